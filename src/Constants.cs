@@ -1,0 +1,18 @@
+using Quest.Tuning.Common;
+using Quest.Tuning.Common.Caption;
+
+namespace Quest.Tuning.Oracle.Common
+{
+    /// <summary>
+    /// Misc common constants
+    /// </summary>
+    class Constants
+    {
+        /// <summary>
+        /// Holds no state; the constructor is empty and does nothing.
+        /// </summary>
+        public Constants()
+        {
+        }
+    }
+}
