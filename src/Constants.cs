@@ -1,5 +1,4 @@
 using Quest.Tuning.Common;
-using Quest.Tuning.Common.Caption;
 
 namespace Quest.Tuning.Oracle.Common
 {

@@ -1,7 +1,6 @@
 using System;
 
 using Quest.Tuning.Common.Business;
-using Quest.Tuning.SQLWorkload;
 
 namespace Quest.Tuning.Oracle.Common
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using Quest.Tuning.Preferences;
 using Quest.Tuning.Common;
 
 namespace Quest.Tuning.Oracle.Common

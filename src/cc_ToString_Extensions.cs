@@ -1,8 +1,6 @@
 using System;
-using Quest.Tuning.SQLWorkload.Common;
 using Quest.Tuning.Oracle.Common;
-using Quest.Tuning.AppContext;
-using rcWorkflowCommon = Quest.Tuning.Oracle.Common.rcWorkflowCommon;
+using rcWorkflowCommon = Quest.Tuning.Oracle.Common.rcWorkflowCommon_TempForReport;
 
 namespace Quest.Tuning.Oracle.Common
 {
