@@ -128,6 +128,7 @@ namespace Quest.Tuning.Oracle.Common
             FInspName = null;
             FInspType = TInspJobType.NotAssigned;
             FLastModified = new DateTime();
+            FAutoSendToOptimizer = -1;
             FTopSQL=-2;
 
             FOrderByColName = new List<string>();
