@@ -1,0 +1,219 @@
+// Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
+// Forms, containers, labels, buttons, list box, picture and progress bar of
+// DevExpress.XtraEditors. Appearance and look-and-feel values are kept and not drawn.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+    public class XtraForm : Form
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        private BorderStyles borderStyle = BorderStyles.Default;
+
+        public PanelControl()
+        {
+            base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        /// <summary>NoBorder removes the frame; every other style shows a single line.</summary>
+        public new BorderStyles BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == BorderStyles.NoBorder
+                    ? System.Windows.Forms.BorderStyle.None
+                    : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+    }
+
+    /// <summary>A captioned frame; Text is the caption.</summary>
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public bool ShowCaption { get; set; } = true;
+
+        public BorderStyles BorderStyle { get; set; }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+    }
+
+    public class LabelControl : Label
+    {
+        private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
+
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        /// <summary>None turns automatic sizing off; the other modes keep it on.</summary>
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => autoSizeMode;
+            set
+            {
+                autoSizeMode = value;
+                AutoSize = value != LabelAutoSizeMode.None;
+            }
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public BorderStyles ButtonStyle { get; set; }
+    }
+
+    /// <summary>A list box; Items, SelectedIndex, SelectedItem and SelectedIndexChanged come from ListBox.</summary>
+    public class ListBoxControl : ListBox, ISupportInitialize
+    {
+        public ListBoxControl()
+        {
+            IntegralHeight = false;
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+    }
+
+    /// <summary>Shows the image held in EditValue (an Image, or the bytes of one).</summary>
+    public class PictureEdit : PictureBox
+    {
+        private object editValue;
+
+        public PictureEdit()
+        {
+            SizeMode = PictureBoxSizeMode.Zoom;
+        }
+
+        public event ChangingEventHandler EditValueChanging;
+        public event EventHandler EditValueChanged;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+
+        public object EditValue
+        {
+            get => editValue;
+            set
+            {
+                if (Equals(editValue, value)) return;
+                var args = new ChangingEventArgs(editValue, value);
+                EditValueChanging?.Invoke(this, args);
+                if (args.Cancel) return;
+                editValue = value;
+                Image = ToImage(value);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private static Image ToImage(object value)
+        {
+            switch (value)
+            {
+                case Image image:
+                    return image;
+                case byte[] bytes when bytes.Length > 0:
+                    try
+                    {
+                        using (var stream = new MemoryStream(bytes))
+                            return new Bitmap(Image.FromStream(stream));
+                    }
+                    catch (ArgumentException)
+                    {
+                        return null;
+                    }
+                default:
+                    return null;
+            }
+        }
+    }
+
+    /// <summary>A progress bar that keeps moving; Properties.Stopped halts it.</summary>
+    public class MarqueeProgressBarControl : ProgressBar
+    {
+        public MarqueeProgressBarControl()
+        {
+            Style = ProgressBarStyle.Marquee;
+            Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            ApplyProperties();
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItemMarqueeProgressBar Properties { get; } = new RepositoryItemMarqueeProgressBar();
+
+        private void ApplyProperties()
+        {
+            Style = Properties.Stopped ? ProgressBarStyle.Blocks : ProgressBarStyle.Marquee;
+            MarqueeAnimationSpeed = Properties.Stopped ? 0 : Properties.MarqueeAnimationSpeed;
+        }
+    }
+}

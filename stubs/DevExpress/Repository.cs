@@ -1,0 +1,248 @@
+// Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
+// The editors' "Properties" objects (DevExpress.XtraEditors.Repository). An editor listens to
+// PropertiesChanged and applies the settings that change its behaviour; the looks-only settings
+// are kept as plain values.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        private int initCount;
+        private bool readOnly;
+
+        /// <summary>Raised after a setting that the owning editor applies has changed.</summary>
+        public event EventHandler PropertiesChanged;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public string AccessibleName { get; set; }
+        public string AccessibleDescription { get; set; }
+        public bool AutoHeight { get; set; } = true;
+        public BorderStyles BorderStyle { get; set; }
+
+        public bool ReadOnly
+        {
+            get => readOnly;
+            set { if (readOnly != value) { readOnly = value; OnPropertiesChanged(); } }
+        }
+
+        public bool IsLoading => initCount > 0;
+
+        public virtual void BeginInit() => initCount++;
+
+        public virtual void EndInit()
+        {
+            if (initCount > 0 && --initCount == 0) OnPropertiesChanged();
+        }
+
+        protected void OnPropertiesChanged()
+        {
+            if (initCount == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        private int maxLength;
+
+        /// <summary>0 or less means no limit.</summary>
+        public int MaxLength
+        {
+            get => maxLength;
+            set { if (maxLength != value) { maxLength = value; OnPropertiesChanged(); } }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public MaskProperties Mask { get; } = new MaskProperties();
+
+        public string NullValuePrompt { get; set; } = "";
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        private TextEditStyles textEditStyle = TextEditStyles.Standard;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+        public TextEditStyles TextEditStyle
+        {
+            get => textEditStyle;
+            set { if (textEditStyle != value) { textEditStyle = value; OnPropertiesChanged(); } }
+        }
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+
+        public int DropDownRows { get; set; } = 7;
+    }
+
+    public class RepositoryItemFontEdit : RepositoryItemComboBox
+    {
+    }
+
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        private decimal minValue;
+        private decimal maxValue;
+
+        /// <summary>With MaxValue not above MinValue the value is not limited.</summary>
+        public decimal MinValue
+        {
+            get => minValue;
+            set { if (minValue != value) { minValue = value; OnPropertiesChanged(); } }
+        }
+
+        public decimal MaxValue
+        {
+            get => maxValue;
+            set { if (maxValue != value) { maxValue = value; OnPropertiesChanged(); } }
+        }
+
+        public decimal Increment { get; set; } = 1m;
+
+        /// <summary>False keeps what the user enters or spins to whole numbers.</summary>
+        public bool IsFloatValue { get; set; } = true;
+
+        internal bool HasRange => maxValue > minValue;
+
+        internal decimal Constrain(decimal value)
+        {
+            if (!HasRange) return value;
+            if (value < minValue) return minValue;
+            if (value > maxValue) return maxValue;
+            return value;
+        }
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        private string caption = "";
+        private int radioGroupIndex = -1;
+        private bool autoWidth;
+        private bool allowGrayed;
+
+        public string Caption
+        {
+            get => caption;
+            set { value = value ?? ""; if (caption != value) { caption = value; OnPropertiesChanged(); } }
+        }
+
+        /// <summary>
+        /// -1: a plain check box. 0 or more: checking this editor unchecks the editors with the same
+        /// index in the same parent, and a click does not uncheck it.
+        /// </summary>
+        public int RadioGroupIndex
+        {
+            get => radioGroupIndex;
+            set { if (radioGroupIndex != value) { radioGroupIndex = value; OnPropertiesChanged(); } }
+        }
+
+        public bool AutoWidth
+        {
+            get => autoWidth;
+            set { if (autoWidth != value) { autoWidth = value; OnPropertiesChanged(); } }
+        }
+
+        public bool AllowGrayed
+        {
+            get => allowGrayed;
+            set { if (allowGrayed != value) { allowGrayed = value; OnPropertiesChanged(); } }
+        }
+
+        public CheckStyles CheckStyle { get; set; }
+
+        public object ValueChecked { get; set; } = true;
+        public object ValueUnchecked { get; set; } = false;
+        public object ValueGrayed { get; set; }
+
+        public string DisplayValueChecked { get; set; } = "";
+        public string DisplayValueUnchecked { get; set; } = "";
+        public string DisplayValueGrayed { get; set; } = "";
+
+        public Image PictureChecked { get; set; }
+        public Image PictureUnchecked { get; set; }
+        public Image PictureGrayed { get; set; }
+    }
+
+    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
+    {
+        private string caption = "";
+
+        /// <summary>Text shown instead of the edit value when not empty.</summary>
+        public string Caption
+        {
+            get => caption;
+            set { value = value ?? ""; if (caption != value) { caption = value; OnPropertiesChanged(); } }
+        }
+
+        /// <summary>The key that opens the link, besides a click.</summary>
+        public KeyShortcut StartKey { get; set; } = new KeyShortcut(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Enter);
+
+        public Color LinkColor { get; set; } = Color.Empty;
+    }
+
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        private int columns;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+
+        /// <summary>0 or 1 lays the items out in one column.</summary>
+        public int Columns
+        {
+            get => columns;
+            set { if (columns != value) { columns = value; OnPropertiesChanged(); } }
+        }
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        public bool ShowMenu { get; set; } = true;
+    }
+
+    public class RepositoryItemMarqueeProgressBar : RepositoryItem
+    {
+        private int marqueeAnimationSpeed = 100;
+        private bool stopped;
+
+        public bool ShowTitle { get; set; }
+
+        public int MarqueeAnimationSpeed
+        {
+            get => marqueeAnimationSpeed;
+            set { if (marqueeAnimationSpeed != value) { marqueeAnimationSpeed = value; OnPropertiesChanged(); } }
+        }
+
+        public bool Stopped
+        {
+            get => stopped;
+            set { if (stopped != value) { stopped = value; OnPropertiesChanged(); } }
+        }
+    }
+}

@@ -1,0 +1,228 @@
+// Stand-in for Devart.Data.Oracle: it hands every statement to a PostgreSQL server through Npgsql.
+// This file: the command, the few rewrites a statement gets on its way, and OracleException with
+// the mapping of PostgreSQL errors to ORA- codes.
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Text;
+using System.Text.RegularExpressions;
+using Npgsql;
+
+namespace Devart.Data.Oracle
+{
+    public class OracleCommand : DbCommand
+    {
+        private OracleConnection connection;
+        private readonly OracleParameterCollection parameters = new OracleParameterCollection();
+        private string commandText = "";
+        private volatile NpgsqlCommand executing;
+
+        public OracleCommand() { }
+
+        public OracleCommand(string commandText) { CommandText = commandText; }
+
+        public OracleCommand(string commandText, OracleConnection connection)
+        {
+            CommandText = commandText;
+            this.connection = connection;
+        }
+
+        public override string CommandText { get => commandText; set => commandText = value ?? ""; }
+        public override int CommandTimeout { get; set; }
+        public override CommandType CommandType { get; set; } = CommandType.Text;
+        public override bool DesignTimeVisible { get; set; }
+        public override UpdateRowSource UpdatedRowSource { get; set; } = UpdateRowSource.Both;
+
+        public new OracleConnection Connection { get => connection; set => connection = value; }
+
+        protected override DbConnection DbConnection
+        {
+            get => connection;
+            set => connection = (OracleConnection)value;
+        }
+
+        public new OracleParameterCollection Parameters => parameters;
+        protected override DbParameterCollection DbParameterCollection => parameters;
+
+        /// <summary>Kept for callers; statements always run in the connection's own transaction.</summary>
+        protected override DbTransaction DbTransaction { get; set; }
+
+        public new OracleParameter CreateParameter() => new OracleParameter();
+        protected override DbParameter CreateDbParameter() => CreateParameter();
+
+        /// <summary>Nothing to do: each statement is sent as it comes.</summary>
+        public override void Prepare() { }
+
+        /// <summary>Cancels a statement that another thread is running; otherwise does nothing.</summary>
+        public override void Cancel()
+        {
+            var c = executing;
+            if (c == null) return;
+            try { c.Cancel(); } catch (Exception) { }
+        }
+
+        public new OracleDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
+
+        public new OracleDataReader ExecuteReader(CommandBehavior behavior) => (OracleDataReader)ExecuteDbDataReader(behavior);
+
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+        {
+            NpgsqlCommand cmd = null;
+            var r = Run(c => { cmd = c; return c.ExecuteReader(behavior & ~CommandBehavior.CloseConnection); }, true);
+            var reader = new OracleDataReader(r, connection, (behavior & CommandBehavior.CloseConnection) != 0, cmd);
+            connection.ActiveReader = reader;
+            return reader;
+        }
+
+        public override int ExecuteNonQuery() => Run(c => c.ExecuteNonQuery(), false);
+
+        public override object ExecuteScalar() => Run(c => OracleDataReader.ToOracleValue(c.ExecuteScalar()), false);
+
+        private T Run<T>(Func<NpgsqlCommand, T> run, bool keepCommand)
+        {
+            if (connection == null) throw new InvalidOperationException("Connection property has not been initialized.");
+            var kind = StatementKind.Normal;
+            string sql = CommandType == CommandType.Text ? OracleSql.Translate(commandText, out kind) : commandText;
+            NpgsqlCommand cmd = null;
+            bool ok = false;
+            try
+            {
+                var tx = connection.BeginStatement(kind);
+                cmd = new NpgsqlCommand(sql, connection.Inner, tx) { CommandTimeout = CommandTimeout, CommandType = CommandType };
+                foreach (OracleParameter p in parameters) cmd.Parameters.Add(p.ToNpgsql());
+                executing = cmd;
+                T result = run(cmd);
+                if (kind == StatementKind.Session) connection.SessionChanged(sql);
+                for (int i = 0; i < parameters.Count; i++)
+                    if (parameters[i].Direction != ParameterDirection.Input)
+                        parameters[i].Value = OracleDataReader.ToOracleValue(cmd.Parameters[i].Value);
+                ok = true;
+                return result;
+            }
+            catch (PostgresException e)
+            {
+                connection.StatementFailed();
+                throw OracleException.FromPostgres(e);
+            }
+            catch (NpgsqlException e)
+            {
+                throw new OracleException(3113, "ORA-03113: end-of-file on communication channel (" + e.Message + ")", e);
+            }
+            finally
+            {
+                executing = null;
+                if (cmd != null && (!ok || !keepCommand)) cmd.Dispose();
+            }
+        }
+    }
+
+    /// <summary>What a statement goes through before PostgreSQL gets it.</summary>
+    internal static class OracleSql
+    {
+        private static readonly Regex AlterSchema = new Regex(
+            @"^\s*ALTER\s+SESSION\s+SET\s+CURRENT_SCHEMA\s*=\s*(?:""([^""]+)""|([^\s""]+))\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        private static readonly Regex Ddl = new Regex(
+            @"^(?!ALTER\s+(?:SESSION|SYSTEM)\b)(?:CREATE|ALTER|DROP|TRUNCATE|GRANT|REVOKE|RENAME|COMMENT|ANALYZE|AUDIT|NOAUDIT|PURGE|FLASHBACK)\b",
+            RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        private static readonly Regex LeadingComments = new Regex(@"^(?:\s+|--[^\n]*(?:\n|$)|/\*.*?\*/)*", RegexOptions.Singleline);
+
+        internal static string Translate(string sql, out StatementKind kind)
+        {
+            string s = DropTerminator(sql);
+            var m = AlterSchema.Match(s);
+            if (m.Success)
+            {
+                kind = StatementKind.Session;
+                string schema = m.Groups[1].Success ? "\"" + m.Groups[1].Value + "\"" : m.Groups[2].Value.ToLowerInvariant();
+                return "SET search_path TO " + schema + ", sys, public";
+            }
+            kind = Ddl.IsMatch(LeadingComments.Replace(s, "", 1)) ? StatementKind.Ddl : StatementKind.Normal;
+            return Binds(s);
+        }
+
+        private static string DropTerminator(string sql)
+        {
+            string s = sql.TrimEnd();
+            if (s.EndsWith("/") && !s.EndsWith("*/")) s = s.Substring(0, s.Length - 1).TrimEnd();
+            if (s.EndsWith(";")) s = s.Substring(0, s.Length - 1).TrimEnd();
+            return s;
+        }
+
+        /// <summary>:name becomes @name outside quotes and comments; :: casts stay.</summary>
+        private static string Binds(string s)
+        {
+            var sb = new StringBuilder(s.Length);
+            int n = s.Length;
+            for (int i = 0; i < n; i++)
+            {
+                char c = s[i];
+                int end = -1;
+                if (c == '\'' || c == '"')
+                {
+                    int j = i + 1;
+                    while (j < n && !(s[j] == c && !(j + 1 < n && s[j + 1] == c))) j += s[j] == c ? 2 : 1;
+                    end = Math.Min(j, n - 1);
+                }
+                else if (c == '-' && i + 1 < n && s[i + 1] == '-')
+                {
+                    int j = s.IndexOf('\n', i);
+                    end = j < 0 ? n - 1 : j;
+                }
+                else if (c == '/' && i + 1 < n && s[i + 1] == '*')
+                {
+                    int j = s.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                    end = j < 0 ? n - 1 : j + 1;
+                }
+                if (end >= 0)
+                {
+                    sb.Append(s, i, end - i + 1);
+                    i = end;
+                    continue;
+                }
+                if (c == ':' && i + 1 < n && (char.IsLetterOrDigit(s[i + 1]) || s[i + 1] == '_') && (i == 0 || s[i - 1] != ':'))
+                    sb.Append('@');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
+        }
+    }
+
+    public class OracleException : DbException
+    {
+        internal OracleException(int code, string message, Exception inner = null) : base(message, inner)
+        {
+            Code = code;
+        }
+
+        /// <summary>The ORA- error number.</summary>
+        public int Code { get; }
+
+        internal static OracleException FromPostgres(PostgresException e)
+        {
+            switch (e.SqlState)
+            {
+                case "28P01":
+                case "28000":
+                    return new OracleException(1017, "ORA-01017: invalid username/password; logon denied", e);
+                case "3D000":
+                    return new OracleException(12514, "ORA-12514: TNS:listener does not currently know of service requested in connect descriptor", e);
+                case "42P01":
+                    return new OracleException(942, "ORA-00942: table or view does not exist", e);
+                case "42703":
+                    return new OracleException(904, "ORA-00904: invalid identifier", e);
+                case "42501":
+                    return new OracleException(1031, "ORA-01031: insufficient privileges", e);
+                case "42601":
+                    return new OracleException(900, "ORA-00900: invalid SQL statement: " + e.MessageText, e);
+                case "57014":
+                    return new OracleException(1013, "ORA-01013: user requested cancel of current operation", e);
+                default:
+                    return new OracleException(900, "ORA-00900: " + e.MessageText, e);
+            }
+        }
+    }
+}
