@@ -85,6 +85,7 @@ namespace Quest.Tuning.Oracle.Common
         QSOO752,
         QSOO753,
         QSOO800,
+        QSOO8161,
         QSOO850,
         QSOO860,
         QSOO870,

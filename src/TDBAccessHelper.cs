@@ -10,6 +10,7 @@ using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.DebugLog;
+using DebugLog = Quest.Tuning.Common.Business.DebugLog;
 
 namespace Quest.Tuning.Oracle.Common
 {

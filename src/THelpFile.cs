@@ -34,7 +34,7 @@ namespace Quest.Tuning.Oracle.Common
 		{
 			// Builds the topic-to-ID table from the BSSCDefault resource. Calling it again reloads
 			// and replaces the table.
-			dtConst = THelpSystem.ConvertConstToDataTable(rsHelpConst.ResourceManager.GetObject("BSSCDefault"));
+			dtConst = THelpSystem.ConvertConstToDataTable(rsHelpConst.ResourceManager.GetObject(ConstOraCommon.BSSCDefault));
 		}
 
 

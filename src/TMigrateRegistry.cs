@@ -12,8 +12,6 @@ using Quest.Tuning.Common.Business;
 using Quest.Tuning.Preferences;
 
 using Devart.Data.Oracle;
-using ActiproSoftware.Products.SyntaxEditor;
-using ActiproSoftware.Shared.UI;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 
 namespace Quest.Tuning.Oracle.Common

@@ -10,16 +10,14 @@ namespace Quest.Tuning.Oracle.Common
    public static class TOracleCommonString
    {
       /// <summary>
-      /// Matching is case-insensitive only if the enum member names are all upper case, since the
-      /// input is upper-cased before parsing. Unknown names fall back to TNS, but null throws
-      /// because ToUpper is called on it.
+      /// Matching is case-insensitive. Unknown names fall back to TNS, but null throws.
       /// </summary>
       public static OraConnectMethod StringToOraConnectMethod(string str)
       {
          try
          {
             return (OraConnectMethod)Enum.Parse(typeof(OraConnectMethod),
-                  str.ToUpper());
+                  str.ToUpper(), true);
          }
          catch (ArgumentException)
          {

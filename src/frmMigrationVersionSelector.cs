@@ -8,7 +8,6 @@ using System;
 using Quest.Tuning.Preferences;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
-using Quest.Tuning.SQLWorkload;
 using Quest.Tuning.Oracle.Common;
 using DevExpress.XtraEditors;
 

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.DebugLog;
-using Quest.Tuning.Common.ToolTipHelper;
 using Quest.Tuning.Common.Business;
 using static Quest.Tuning.Preferences.TParaBase;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -130,7 +129,7 @@ namespace Quest.Tuning.Oracle.Common
     public override ValidateResult ValidateInput(out string aErrMsg)
     {
       aErrMsg = "";
-      return ValidateResult.Succeed;
+      return ValidateResult.Success;
     }
     #endregion
 
@@ -168,12 +167,12 @@ namespace Quest.Tuning.Oracle.Common
     /// </summary>
     private void btnRestoreFonts_Click(object sender, EventArgs e)
     {
-      fontEditSQLText.EditValue = TConnectionManager.GetStrParameterDefaultValue(ParameterKey.SQLTextFontName);
+      fontEditSQLText.EditValue = TConnectionManager.GetStrParameterDefaultValue(ParameterKey.FontName_SQLText);
       // Default sizes are stored as strings, so they are parsed to double and then cast to decimal
       // for the spin editor.
-      spinEditSQLText.Value = (decimal)TCommon.TryParseDoubleWithConversion(TConnectionManager.GetStrParameterDefaultValue(ParameterKey.SQLTextFontSize)); ;
-      fontEditGrid.EditValue = TConnectionManager.GetStrParameterDefaultValue(ParameterKey.DataGridFontName);
-      spinEditGrid.Value = (decimal)TCommon.TryParseDoubleWithConversion(TConnectionManager.GetStrParameterDefaultValue(ParameterKey.DataGridFontSize)); ;
+      spinEditSQLText.Value = (decimal)TCommon.TryParseDoubleWithConversion(TConnectionManager.GetStrParameterDefaultValue(ParameterKey.FontSize_SQLText)); ;
+      fontEditGrid.EditValue = TConnectionManager.GetStrParameterDefaultValue(ParameterKey.FontName_Grid);
+      spinEditGrid.Value = (decimal)TCommon.TryParseDoubleWithConversion(TConnectionManager.GetStrParameterDefaultValue(ParameterKey.FontSize_Grid)); ;
     }
 
     #region helper methods

@@ -119,12 +119,12 @@ namespace Quest.Tuning.Oracle.Common
                     (TParaComm.Instance.ApplicationDataDirectory_New != TParaComm.Instance.ApplicationDataDirectory))
                 {
                     edtApplicationDataDirectory.Text = TParaComm.Instance.ApplicationDataDirectory_New;
-                    TConnectionManager.SetParameterValue(TParaComm.ParameterKey.cApplicationDataDirectory, TParaComm.Instance.ApplicationDataDirectory_New);
-                    TConnectionManager.SetParameterValue(TParaComm.ParameterKey.cApplicationDataDirectory_New, string.Empty);
-                    TConnectionManager.SetParameterValue(TParaComm.ParameterKey.cLogFilePath, TParaComm.Instance.LogFilePath_New);
-                    TConnectionManager.SetParameterValue(TParaComm.ParameterKey.cLogFilePath_New, string.Empty);
-                    TConnectionManager.SetParameterValue(TParaComm.ParameterKey.cExplainPlanXMLDirectory, TParaComm.Instance.ExplainPlanXMLDirectory_New);
-                    TConnectionManager.SetParameterValue(TParaComm.ParameterKey.cExplainPlanXMLDirectory_New, string.Empty);
+                    TConnectionManager.SetParameterValue(TParaBase.ParameterKey.ApplicationDataPath, TParaComm.Instance.ApplicationDataDirectory_New);
+                    TConnectionManager.SetParameterValue(TParaBase.ParameterKey.ApplicationDataPath_New, string.Empty);
+                    TConnectionManager.SetParameterValue(TParaBase.ParameterKey.LogFilePath, TParaComm.Instance.LogFilePath_New);
+                    TConnectionManager.SetParameterValue(TParaBase.ParameterKey.LogFilePath_New, string.Empty);
+                    TConnectionManager.SetParameterValue(TParaBase.ParameterKey.ExplainPlanXMLDirectory, TParaComm.Instance.ExplainPlanXMLDirectory_New);
+                    TConnectionManager.SetParameterValue(TParaBase.ParameterKey.ExplainPlanXMLDirectory_New, string.Empty);
                 }
                 else
                 {
@@ -236,12 +236,12 @@ namespace Quest.Tuning.Oracle.Common
                 DirectoryValidation(edtUIADir, out aErrMsg) == false )
             {
                 if (aErrMsg != "")
-                    return ValidateResult.Invalid;
+                    return ValidateResult.Fail;
 
                 return ValidateResult.CancelPreferencesUpdate;
             }
 
-            return ValidateResult.Valid;
+            return ValidateResult.Success;
         }
 
         /// <summary>
@@ -262,10 +262,10 @@ namespace Quest.Tuning.Oracle.Common
                     return true;
                 }
 
-                // The application-directory flag is derived from the Analyzer text box compared
-                // against the stored application directory, not from a registered message handler
-                // like the other six flags.
-                bool IsApplicationDataDirectoryLoadedFromPopup = (edtAnalyzerDir.Text != TParaComm.Instance.ApplicationDataDirectory);
+                // The application-directory flag is derived from the application directory box
+                // compared against the stored application directory, not from a registered message
+                // handler like the other six flags.
+                bool IsApplicationDataDirectoryLoadedFromPopup = (edtApplicationDataDirectory.Text != TParaComm.Instance.ApplicationDataDirectory);
                 bool IsSQLabLoadedFromPopup = MessageEventLink.IsMessageHandlerExists(TMessageLocation.AlwaysSendMessageToPopupWindow);
                 bool IsQueueLoadedFromPopup = MessageEventLink.IsMessageHandlerExists(TMessageLocation.OptimizationQueue);
                 bool IsScannerLoadedFromPopup = MessageEventLink.IsMessageHandlerExists(TMessageLocation.ScannerPopUp);

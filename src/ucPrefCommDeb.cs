@@ -10,7 +10,6 @@ using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.Foundation;
 using Quest.Tuning.Common.DebugLog;
-using Quest.Tuning.Common.Collection;
 using System.IO;
 
 
@@ -134,7 +133,7 @@ namespace Quest.Tuning.Oracle.Common
                 edtPath.Focus();
                 return ValidateResult.Fail;
             }
-            return ValidateResult.Pass;
+            return ValidateResult.Success;
         }
 
         /// <summary>

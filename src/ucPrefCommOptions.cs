@@ -19,7 +19,7 @@ namespace Quest.Tuning.Oracle.Common
             InitializeComponent();
             // Subscribes to grid font changes; Dispose unsubscribes, so the two calls must stay
             // paired.
-            CustomFontUtil.Subscribe(CustomFontUserType.GRID, this);
+            CustomFontUtil.Subscribe(CustomFontUserType.Grid, this);
         }
 
         public override void UseCustomFont(CustomFontUserType type, Font font)
@@ -136,11 +136,11 @@ namespace Quest.Tuning.Oracle.Common
             if (chkUsePlanTable.Checked && this.txtUserPlanTableName.Text.Trim().Length == 0)
             {
                 aErrMsg = rsOracleCommon.UserPlanTableNameCannotBeBlank;
-                return ValidateResult.Error;
+                return ValidateResult.Fail;
 
             }
             aErrMsg = "";
-            return ValidateResult.Ok;
+            return ValidateResult.Success;
         }
 
         public override bool SaveSetting(out string aErrMsg)

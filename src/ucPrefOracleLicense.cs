@@ -11,7 +11,6 @@ using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.Foundation;
 using Quest.Tuning.Common.DebugLog;
-using Quest.Tuning.Common.Collection;
 using DevExpress.XtraEditors;
 
 namespace Quest.Tuning.Oracle.Common

@@ -4,6 +4,7 @@ using DevExpress.Utils;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.DebugLog;
+using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Preferences;
 
 namespace Quest.Tuning.Oracle.Common

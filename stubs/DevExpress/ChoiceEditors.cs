@@ -1,9 +1,10 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
-// Choice editors of DevExpress.XtraEditors: CheckEdit (a CheckBox), ComboBoxEdit and FontEdit
-// (a ComboBox) and RadioGroup (a panel of RadioButtons). Each keeps an EditValue, raises
+// Choice editors of DevExpress.XtraEditors: CheckEdit (a CheckBox), ComboBoxEdit, FontEdit and
+// LookUpEdit (a ComboBox) and RadioGroup (a panel of RadioButtons). Each keeps an EditValue, raises
 // EditValueChanging (which can cancel) before and EditValueChanged after every change, whether
 // made in code or by the user.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -510,5 +511,116 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanged(EventArgs e) => EditValueChanged?.Invoke(this, e);
 
         protected virtual void OnSelectedIndexChanged(EventArgs e) => SelectedIndexChanged?.Invoke(this, e);
+    }
+
+    /// <summary>
+    /// A drop-down list of the rows of Properties.DataSource (a list, or a DataTable or other
+    /// IListSource), each shown by its Properties.DisplayMember. EditValue is the ValueMember of
+    /// the chosen row (the row itself when ValueMember is empty); a value matching no row is kept,
+    /// with nothing shown and SelectedIndex -1.
+    /// </summary>
+    public class LookUpEdit : ComboBox
+    {
+        private readonly RepositoryItemLookUpEdit properties;
+        private readonly List<object> values = new List<object>();
+        private object editValue;
+        private bool syncing;
+
+        public LookUpEdit()
+        {
+            properties = new RepositoryItemLookUpEdit();
+            DropDownStyle = ComboBoxStyle.DropDownList;
+            properties.PropertiesChanged += (s, e) => LoadRows();
+        }
+
+        public event ChangingEventHandler EditValueChanging;
+        public event EventHandler EditValueChanged;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItemLookUpEdit Properties => properties;
+
+        [Bindable(true)]
+        public object EditValue
+        {
+            get => editValue;
+            set => ChangeEditValue(value, false);
+        }
+
+        private void LoadRows()
+        {
+            syncing = true;
+            BeginUpdate();
+            try
+            {
+                base.Items.Clear();
+                values.Clear();
+                object source = properties.DataSource is IListSource listSource ? listSource.GetList() : properties.DataSource;
+                if (source is IEnumerable rows && !(source is string))
+                {
+                    foreach (object row in rows)
+                    {
+                        object display = GetMember(row, properties.DisplayMember);
+                        base.Items.Add(display == null || display is DBNull ? "" : Convert.ToString(display, CultureInfo.CurrentCulture));
+                        values.Add(GetMember(row, properties.ValueMember));
+                    }
+                }
+            }
+            finally
+            {
+                EndUpdate();
+                syncing = false;
+            }
+            ShowValue();
+        }
+
+        private static object GetMember(object row, string member)
+        {
+            if (string.IsNullOrEmpty(member) || row == null) return row;
+            PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(member, true);
+            return property?.GetValue(row);
+        }
+
+        private void ShowValue()
+        {
+            syncing = true;
+            try
+            {
+                int index = values.FindIndex(v => Equals(v, editValue));
+                if (base.SelectedIndex != index) base.SelectedIndex = index;
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
+        private void ChangeEditValue(object value, bool fromUser)
+        {
+            if (Equals(editValue, value)) return;
+            var args = new ChangingEventArgs(editValue, value);
+            OnEditValueChanging(args);
+            if (args.Cancel)
+            {
+                ShowValue();
+                return;
+            }
+            editValue = value;
+            if (!fromUser) ShowValue();
+            OnEditValueChanged(EventArgs.Empty);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!syncing)
+            {
+                int index = base.SelectedIndex;
+                ChangeEditValue(index >= 0 && index < values.Count ? values[index] : null, true);
+            }
+            base.OnSelectedIndexChanged(e);
+        }
+
+        protected virtual void OnEditValueChanging(ChangingEventArgs e) => EditValueChanging?.Invoke(this, e);
+
+        protected virtual void OnEditValueChanged(EventArgs e) => EditValueChanged?.Invoke(this, e);
     }
 }

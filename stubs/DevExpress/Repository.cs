@@ -72,6 +72,15 @@ namespace DevExpress.XtraEditors.Repository
             set { if (maxLength != value) { maxLength = value; OnPropertiesChanged(); } }
         }
 
+        private char passwordChar;
+
+        /// <summary>The character shown in place of each typed one; '\0' shows the text.</summary>
+        public char PasswordChar
+        {
+            get => passwordChar;
+            set { if (passwordChar != value) { passwordChar = value; OnPropertiesChanged(); } }
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public MaskProperties Mask { get; } = new MaskProperties();
 
@@ -103,6 +112,32 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemFontEdit : RepositoryItemComboBox
     {
+    }
+
+    /// <summary>The rows a lookup editor offers and the members it shows and returns.</summary>
+    public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
+    {
+        private object dataSource;
+        private string displayMember = "";
+        private string valueMember = "";
+
+        public object DataSource
+        {
+            get => dataSource;
+            set { if (!ReferenceEquals(dataSource, value)) { dataSource = value; OnPropertiesChanged(); } }
+        }
+
+        public string DisplayMember
+        {
+            get => displayMember;
+            set { value = value ?? ""; if (displayMember != value) { displayMember = value; OnPropertiesChanged(); } }
+        }
+
+        public string ValueMember
+        {
+            get => valueMember;
+            set { value = value ?? ""; if (valueMember != value) { valueMember = value; OnPropertiesChanged(); } }
+        }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit

@@ -64,6 +64,7 @@ namespace DevExpress.XtraEditors
                 base.MaxLength = appliedMaxLength > 0 ? appliedMaxLength : 32767;
             }
             if (appliedReadOnly != properties.ReadOnly) base.ReadOnly = appliedReadOnly = properties.ReadOnly;
+            if (base.PasswordChar != properties.PasswordChar) base.PasswordChar = properties.PasswordChar;
         }
 
         private void ChangeEditValue(object value, bool fromUser)

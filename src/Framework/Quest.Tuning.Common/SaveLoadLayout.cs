@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+
+namespace Quest.Tuning.Common
+{
+    /// <summary>
+    /// The user's saved layouts of grids, lookups and docked windows: one XML file each in the
+    /// Layouts folder of the data folder. A layout with no file shows the default one.
+    /// </summary>
+    public static partial class SaveLoadLayout
+    {
+        private const string cLayoutsDir = @"Layouts\";
+
+        public static string GetLayoutDirectory()
+        {
+            string root = TCommon.GetApplicationPathFromRegedit();
+            return (string.IsNullOrEmpty(root) ? TCommon.GetApplicationData() : root) + cLayoutsDir;
+        }
+
+        /// <summary>
+        /// Deletes the saved layout aFileName, so its default shows again; false when it could not
+        /// be deleted (true when there was none).
+        /// </summary>
+        public static bool DeleteLookUpEditLayoutInCommon(string aFileName)
+        {
+            try
+            {
+                string file = GetLayoutDirectory() + aFileName;
+                if (File.Exists(file))
+                    File.Delete(file);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
+        }
+    }
+}
