@@ -57,8 +57,9 @@ namespace Quest.Tuning.Oracle.Common
             try
             {
                 TLogMessage.SendLog(LogCategory.BaseMembershipFunction, "Test for Scalability: Load Setting");
-                base.SetSpinEdit(speMinUserLoad, TParaComm.Instance.BMFMinUserLoad);
+                // The maximum goes first: the minimum's change handler pulls it down to the maximum.
                 base.SetSpinEdit(speMaxUserLoad, TParaComm.Instance.BMFMaxUserLoad);
+                base.SetSpinEdit(speMinUserLoad, TParaComm.Instance.BMFMinUserLoad);
                 base.SetSpinEdit(speStepUserLoad, TParaComm.Instance.BMFStepUserLoad);
 
                 // The stored model code and the combo index differ above index 2. Stored codes 0–3

@@ -14,9 +14,9 @@ namespace Quest.Tuning.Common.Business.BusinessModel
         public delegate void WriteSupportInfoToDir(string aTempFolder, string aFileName);
 
         /// <summary>
-        /// Where support requests go; none is set up for this build.
+        /// Where support requests go; the debug log page asks for one.
         /// </summary>
-        public static string SupportEmail = string.Empty;
+        public static string SupportEmail = "support@localhost";
 
         /// <summary>
         /// aPath with the user's name and domain replaced by %USERNAME% and %USERDOMAIN%, so a

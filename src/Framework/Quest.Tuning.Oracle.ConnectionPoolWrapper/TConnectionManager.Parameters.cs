@@ -58,7 +58,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                 case TParaBase.ParameterKey.FontSize_Grid:
                     return TCommon.DoubleToStrWithConversion(Math.Round(TCommon.DefaultFont.Size, 2));
                 case TParaBase.ParameterKey.LanguageName:
-                    return "EN";
+                    return "en-US";
                 case TParaBase.ParameterKey.UserPlanTableName:
                     return "PLAN_TABLE";
                 case TParaBase.ParameterKey.ComparisonWarningThreshold:

@@ -52,11 +52,13 @@ namespace Quest.Tuning.Preferences
         #region settings
 
         /// <summary>
-        /// Shows the stored settings in the page; false with aErrMsg when that failed.
+        /// Shows the stored settings in the page; false with aErrMsg when that failed. The base
+        /// has nothing to load.
         /// </summary>
         public virtual bool LoadSetting(out string aErrMsg)
         {
-            throw new Exception(rcMessageDialog.LoadSettingShouldBeImplementByChild);
+            aErrMsg = string.Empty;
+            return true;
         }
 
         /// <summary>
@@ -69,11 +71,13 @@ namespace Quest.Tuning.Preferences
         }
 
         /// <summary>
-        /// Stores the page's settings; false with aErrMsg when that failed.
+        /// Stores the page's settings; false with aErrMsg when that failed. The base has nothing
+        /// to store.
         /// </summary>
         public virtual bool SaveSetting(out string aErrMsg)
         {
-            throw new Exception(rcMessageDialog.SaveSettingShouldBeImplementByChild);
+            aErrMsg = string.Empty;
+            return true;
         }
 
         /// <summary>
