@@ -9,7 +9,7 @@ namespace Quest.Tuning.Common
     /// </summary>
     public static partial class SaveLoadLayout
     {
-        private const string cLayoutsDir = @"Layouts\";
+        private static readonly string cLayoutsDir = "Layouts" + System.IO.Path.DirectorySeparatorChar;
 
         public static string GetLayoutDirectory()
         {

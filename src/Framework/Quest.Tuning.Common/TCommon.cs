@@ -34,14 +34,15 @@ namespace Quest.Tuning.Common
 
         public const string SQLOPTIMIZER = "Quest SQL Optimizer for Oracle";
         public const string QUESTSQLOPTIMIZER = SQLOPTIMIZER;
-        public const string c_Log_dir = @"Log\";
-        public const string c_Analyzer_dir = @"Analyzer\";
-        public const string c_Inspector_dir = @"Inspector\";
-        public const string c_Queue_dir = @"Queue\";
-        public const string c_Scanner_dir = @"Scanner\";
-        public const string c_SQLab_dir = @"SQLab\";
-        public const string c_UIA_dir = @"UIA\";
-        private const string c_ExplainPlan_dir = @"ExplainPlan\";
+        private static readonly string cSep = Path.DirectorySeparatorChar.ToString();
+        public static readonly string c_Log_dir = "Log" + cSep;
+        public static readonly string c_Analyzer_dir = "Analyzer" + cSep;
+        public static readonly string c_Inspector_dir = "Inspector" + cSep;
+        public static readonly string c_Queue_dir = "Queue" + cSep;
+        public static readonly string c_Scanner_dir = "Scanner" + cSep;
+        public static readonly string c_SQLab_dir = "SQLab" + cSep;
+        public static readonly string c_UIA_dir = "UIA" + cSep;
+        private static readonly string c_ExplainPlan_dir = "ExplainPlan" + cSep;
 
         /// <summary>
         /// Asked for the data folder the user chose; TParaComm answers it.
@@ -104,7 +105,7 @@ namespace Quest.Tuning.Common
 
         private static string ProductFolder(Environment.SpecialFolder aRoot)
         {
-            return Environment.GetFolderPath(aRoot) + @"\Quest Software\" + SQLOPTIMIZER + @"\" + GetTinyProductVersion() + @"\";
+            return Path.Combine(Environment.GetFolderPath(aRoot), "Quest Software", SQLOPTIMIZER, GetTinyProductVersion()) + cSep;
         }
 
         /// <summary>
@@ -126,8 +127,8 @@ namespace Quest.Tuning.Common
         public static string GetTargetApplicationData(string aVersion, ApplicationType aType)
         {
             string product = SQLOPTIMIZER + (aType == ApplicationType.Trial ? " Trial" : aType == ApplicationType.Beta ? " Beta" : "");
-            string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Quest Software\" + product + @"\";
-            return string.IsNullOrEmpty(aVersion) ? path : path + aVersion + @"\";
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Quest Software", product) + cSep;
+            return string.IsNullOrEmpty(aVersion) ? path : path + aVersion + cSep;
         }
 
         /// <summary>
