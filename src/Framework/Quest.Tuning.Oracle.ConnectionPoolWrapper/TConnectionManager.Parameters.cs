@@ -31,7 +31,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                 case TParaBase.ParameterKey.LogFilePath:
                     return TCommon.GetApplicationData() + TCommon.c_Log_dir;
                 case TParaBase.ParameterKey.ExplainPlanXMLDirectory:
-                    return TCommon.GetExplanPlanXMLDirectory();
+                    return TCommon.GetApplicationData() + "ExplainPlan" + System.IO.Path.DirectorySeparatorChar;
                 case TParaBase.ParameterKey.SQLabDataPath:
                     return TCommon.GetApplicationData() + TCommon.c_SQLab_dir;
                 case TParaBase.ParameterKey.QueueDataPath:
