@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
-using Quest.Tuning.Common.Foundation.DB.SQL;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 

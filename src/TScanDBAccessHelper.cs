@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
-using Quest.Tuning.Common.Foundation.DB.SQL;
 using DevExpress.XtraGrid.Columns;
 
 

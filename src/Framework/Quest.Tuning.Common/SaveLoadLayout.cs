@@ -14,7 +14,7 @@ namespace Quest.Tuning.Common
         public static string GetLayoutDirectory()
         {
             string root = TCommon.GetApplicationPathFromRegedit();
-            return (string.IsNullOrEmpty(root) ? TCommon.GetApplicationData() : root) + cLayoutsDir;
+            return Path.Combine(TCommon.ExcludeTrailingPathDelimiter(string.IsNullOrEmpty(root) ? TCommon.GetApplicationData() : root), cLayoutsDir);
         }
 
         /// <summary>

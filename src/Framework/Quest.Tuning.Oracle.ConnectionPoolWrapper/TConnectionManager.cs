@@ -58,6 +58,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                 string folder = TCommon.GetApplicationPathFromRegedit();
                 if (string.IsNullOrEmpty(folder))
                     folder = TCommon.GetApplicationData();
+                folder = TCommon.ExcludeTrailingPathDelimiter(folder);
                 Directory.CreateDirectory(folder);
                 return Path.Combine(folder, cConnPoolFile);
             }
