@@ -2,6 +2,7 @@
 // This file: the command, the few rewrites a statement gets on its way, and OracleException with
 // the mapping of PostgreSQL errors to ORA- codes.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Text;
@@ -140,7 +141,71 @@ namespace Devart.Data.Oracle
                 return "SET search_path TO " + schema + ", sys, public";
             }
             kind = Ddl.IsMatch(LeadingComments.Replace(s, "", 1)) ? StatementKind.Ddl : StatementKind.Normal;
+            if (kind == StatementKind.Normal)
+                s = DistinctOrderBy(SessionUser(RowNum(s)));
             return Binds(s);
+        }
+
+        private static readonly Regex RowNumLimit = new Regex(
+            @"\s+(WHERE|AND)\s+ROWNUM\s*(<=|<|=)\s*(\d+)\s*$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        /// <summary>A last condition "ROWNUM &lt;= n" (PostgreSQL has no ROWNUM) becomes LIMIT n.</summary>
+        private static string RowNum(string s)
+        {
+            var m = RowNumLimit.Match(s);
+            if (!m.Success) return s;
+            int n = int.Parse(m.Groups[3].Value) - (m.Groups[2].Value == "<" ? 1 : 0);
+            if (m.Groups[2].Value == "=" && n > 1) n = 0;
+            return s.Substring(0, m.Index) + " LIMIT " + n;
+        }
+
+        private static readonly Regex SelectUser = new Regex(
+            @"^(\s*SELECT\s+(?:/\*.*?\*/\s*)?)USER(\s+FROM\b)", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant | RegexOptions.Singleline);
+
+        /// <summary>Oracle's USER is the upper-case login name; PostgreSQL gives the role's own case.</summary>
+        private static string SessionUser(string s)
+        {
+            return SelectUser.Replace(s, "$1UPPER(CURRENT_USER) AS \"USER\"$2", 1);
+        }
+
+        private static readonly Regex DistinctOrder = new Regex(
+            @"^\s*SELECT\s+(/\*.*?\*/\s*)?DISTINCT\s+(.*?)\s+FROM\s+(.*?)\s+ORDER\s+BY\s+(.*\(.*)$",
+            RegexOptions.IgnoreCase | RegexOptions.CultureInvariant | RegexOptions.Singleline);
+
+        /// <summary>
+        /// SELECT DISTINCT ... ORDER BY an expression (which PostgreSQL refuses unless it is in the
+        /// select list) is computed in a subquery that also yields the expression.
+        /// </summary>
+        private static string DistinctOrderBy(string s)
+        {
+            var m = DistinctOrder.Match(s);
+            if (!m.Success || new List<string>(SplitTopLevel(m.Groups[4].Value)).Count != 1
+                || Regex.IsMatch(m.Groups[4].Value, @"\s(ASC|DESC)\s*$", RegexOptions.IgnoreCase)) return s;
+            var names = new List<string>();
+            foreach (string item in SplitTopLevel(m.Groups[2].Value))
+            {
+                var alias = Regex.Match(item.Trim(), @"(?:\s+AS)?\s+(""[^""]+""|\w+)$|^(?:\w+\.)*(""[^""]+""|\w+)$", RegexOptions.IgnoreCase);
+                if (!alias.Success) return s;
+                names.Add(alias.Groups[1].Success ? alias.Groups[1].Value : alias.Groups[2].Value);
+            }
+            return "SELECT " + string.Join(", ", names) + " FROM (SELECT DISTINCT " + m.Groups[2].Value + ", " + m.Groups[4].Value
+                + " AS order_key FROM " + m.Groups[3].Value + ") distinct_rows ORDER BY order_key";
+        }
+
+        private static IEnumerable<string> SplitTopLevel(string list)
+        {
+            int depth = 0, start = 0;
+            for (int i = 0; i < list.Length; i++)
+            {
+                if (list[i] == '(') depth++;
+                else if (list[i] == ')') depth--;
+                else if (list[i] == ',' && depth == 0)
+                {
+                    yield return list.Substring(start, i - start);
+                    start = i + 1;
+                }
+            }
+            yield return list.Substring(start);
         }
 
         private static string DropTerminator(string sql)
