@@ -564,9 +564,8 @@ namespace Quest.Tuning.Oracle.Common
                 ConnectionProfile theProfile = new ConnectionProfile();
                 int iRow = 0;
                 int iRowTotal = gridViewConnection.RowCount;
-                // RowCount is re-read on every pass because DeleteRow shrinks it. iRow then
-                // advances by however much the count dropped, and iRowTotal is reset to the new
-                // count.
+                // RowCount is re-read on every pass because DeleteRow shrinks it. After a
+                // deletion the next row moves up to iRow, so iRow stays where it is.
                 while (iRow < gridViewConnection.RowCount)
                 {
                     if (gridViewConnection.IsRowSelected(iRow))
@@ -579,8 +578,6 @@ namespace Quest.Tuning.Oracle.Common
                         if (TConnectionManager.RemoveConnection(theProfile) == DONE)
                         {
                             gridViewConnection.DeleteRow(iRow);
-                            int i_rowCount = gridViewConnection.RowCount;
-                            iRow = iRow + (iRowTotal - i_rowCount);
                             iRowTotal = gridViewConnection.RowCount;
                             this.btnSelect.Enabled = this.gridViewConnection.RowCount > 0;
 

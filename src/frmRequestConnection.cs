@@ -356,11 +356,10 @@ namespace Quest.Tuning.Oracle.Common
 
 		private void frmRequestConnection_Shown(object sender, EventArgs e)
 		{
-			// With one profile the picker is set to item 1, which suggests item 0 is not a profile
-			// entry.
+			// With one profile the picker is set to it.
 			if (ucConnection.NumberOfProfiles == 1)
 			{
-				ucConnection.lkpConnection.ItemIndex = 1;
+				ucConnection.lkpConnection.ItemIndex = 0;
 			}
 		}
 
