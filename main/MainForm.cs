@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Common.Business;
+using Quest.Tuning.MessageBox;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Preferences;
 
 namespace Quest.Tuning.Oracle.Main
@@ -18,7 +23,34 @@ namespace Quest.Tuning.Oracle.Main
             Text = "Oracle SQL Tuning";
             Width = 900;
             Height = 600;
-            Menu("&File").DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (s, e) => Close()));
+            ShowMessage.OwnerForm = this;
+            ToolStripMenuItem file = Menu("&File");
+            Item(file, "&Connection Manager...", () =>
+            {
+                using (frmConnectionManager dialog = new frmConnectionManager(frmConnectionManager.CallingFrom.cfMain))
+                    dialog.ShowDialog(this);
+            });
+            Item(file, "&Request Connection...", () =>
+            {
+                using (frmRequestConnection dialog = new frmRequestConnection())
+                {
+                    dialog.ShowDialog(this);
+                    if (!dialog.ActionCanceled)
+                        System.Windows.Forms.MessageBox.Show(this, "Connected: " + dialog.ConnectionProfileCaption, Text);
+                }
+            });
+            Item(file, "Choose Container, &Schema and Connection...", ChooseContainerSchema);
+            Item(file, "Connection &Picker...", () =>
+            {
+                using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 60), StartPosition = FormStartPosition.CenterParent })
+                {
+                    ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
+                    host.Controls.Add(picker);
+                    host.ShowDialog(this);
+                }
+            });
+            file.DropDownItems.Add(new ToolStripSeparator());
+            file.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (s, e) => Close()));
 
             ToolStripMenuItem preferences = Menu("&Preferences");
             Item(preferences, "&Appearance", () => ShowPage(new ucPrefCommAppearance()));
@@ -53,6 +85,36 @@ namespace Quest.Tuning.Oracle.Main
 
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
+        }
+
+        /// <summary>
+        /// The chooser lists the stored connections; the containers and schemas it offers are the
+        /// databases of the stored profiles and the users of the first one that connects.
+        /// </summary>
+        private void ChooseContainerSchema()
+        {
+            DataTable profiles = null;
+            TConnectionManager.RetrieveConnectionProfile(ref profiles);
+            Dictionary<string, string> containers = new Dictionary<string, string>();
+            Dictionary<string, List<string>> schemas = new Dictionary<string, List<string>>();
+            foreach (DataRow row in profiles.Rows)
+            {
+                string host = row["Host"].ToString();
+                if (containers.ContainsKey(host))
+                    continue;
+                containers[host] = host;
+                List<string> users = new List<string>();
+                if (TConnectionManager.IsConnectionProfileValid(new[] { row["ProfileString"].ToString() }, TBaseCommon.ProductModule.SQLTuner) == TConnectionManager.DONE)
+                    using (TDBAccessHelper helper = new TDBAccessHelper(row["ProfileString"].ToString()))
+                        foreach (DataRow user in helper.Schemas.Rows)
+                            users.Add(user[0].ToString());
+                schemas[host] = users;
+            }
+            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, "", "", "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.mlMainForm))
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, dialog.SelectedConProfile, dialog.SelectedSchema), Text);
+            }
         }
 
         private ToolStripMenuItem Menu(string aText)

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.DebugLog;
+using DebugLog = Quest.Tuning.Common.Business.DebugLog;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Quest.Tuning.SQLWorkload;
 using DevExpress.XtraGrid.Views.Grid;

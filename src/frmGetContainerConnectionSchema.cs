@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using Quest.Tuning.Common;
-using Quest.Tuning.Common.ApplicationUI;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.DevExpressCtrls;
 using Quest.Tuning.Preferences;

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
 // Choice editors of DevExpress.XtraEditors: CheckEdit (a CheckBox), ComboBoxEdit, FontEdit and
-// LookUpEdit (a ComboBox) and RadioGroup (a panel of RadioButtons). Each keeps an EditValue, raises
+// LookUpEdit (ComboBoxes, through the ButtonEdit of ButtonEdit.cs, so their Properties.Buttons
+// work) and RadioGroup (a panel of RadioButtons). Each keeps an EditValue, raises
 // EditValueChanging (which can cancel) before and EditValueChanged after every change, whether
 // made in code or by the user.
 using System;
@@ -169,7 +170,7 @@ namespace DevExpress.XtraEditors
     /// Properties.TextEditStyle is Standard; a value not in the list is kept, with SelectedIndex -1.
     /// Text is EditValue as a string; setting it sets EditValue.
     /// </summary>
-    public class ComboBoxEdit : ComboBox
+    public class ComboBoxEdit : PopupBaseAutoSearchEdit
     {
         private readonly RepositoryItemComboBox properties;
         private object editValue;
@@ -178,7 +179,7 @@ namespace DevExpress.XtraEditors
 
         public ComboBoxEdit()
         {
-            properties = CreateProperties();
+            properties = (RepositoryItemComboBox)base.Properties;
             properties.PropertiesChanged += (s, e) => ApplyProperties();
             properties.Items.Changed += (s, e) => LoadItems();
             ApplyProperties();
@@ -190,8 +191,27 @@ namespace DevExpress.XtraEditors
 
         protected virtual RepositoryItemComboBox CreateProperties() => new RepositoryItemComboBox();
 
+        protected sealed override RepositoryItemButtonEdit CreateRepositoryItem() => CreateProperties();
+
+        /// <summary>Raised as the drop-down list closes; Cancel opens it again.</summary>
+        public event CancelEventHandler QueryCloseUp;
+
+        /// <summary>Opens the drop-down list (when the editor is shown).</summary>
+        public void ShowPopup()
+        {
+            if (Enabled && Visible && IsHandleCreated) DroppedDown = true;
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            var args = new CancelEventArgs();
+            QueryCloseUp?.Invoke(this, args);
+            if (args.Cancel && IsHandleCreated) BeginInvoke(new Action(() => DroppedDown = true));
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public RepositoryItemComboBox Properties => properties;
+        public new RepositoryItemComboBox Properties => properties;
 
         [Bindable(true)]
         public object EditValue
@@ -519,16 +539,17 @@ namespace DevExpress.XtraEditors
     /// the chosen row (the row itself when ValueMember is empty); a value matching no row is kept,
     /// with nothing shown and SelectedIndex -1.
     /// </summary>
-    public class LookUpEdit : ComboBox
+    public class LookUpEdit : LookUpEditBase
     {
         private readonly RepositoryItemLookUpEdit properties;
         private readonly List<object> values = new List<object>();
+        private readonly List<object> rowObjects = new List<object>();
         private object editValue;
         private bool syncing;
 
         public LookUpEdit()
         {
-            properties = new RepositoryItemLookUpEdit();
+            properties = (RepositoryItemLookUpEdit)base.Properties;
             DropDownStyle = ComboBoxStyle.DropDownList;
             properties.PropertiesChanged += (s, e) => LoadRows();
         }
@@ -536,8 +557,33 @@ namespace DevExpress.XtraEditors
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler EditValueChanged;
 
+        protected override RepositoryItemButtonEdit CreateRepositoryItem() => new RepositoryItemLookUpEdit();
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public RepositoryItemLookUpEdit Properties => properties;
+        public new RepositoryItemLookUpEdit Properties => properties;
+
+        /// <summary>Index of the chosen row in the data source; -1 when none. An index out of range chooses none.</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int ItemIndex
+        {
+            get => values.FindIndex(v => Equals(v, editValue));
+            set => EditValue = value >= 0 && value < values.Count ? values[value] : null;
+        }
+
+        /// <summary>The chosen row (a DataRowView for a DataTable source), or null.</summary>
+        public object GetSelectedDataRow()
+        {
+            int index = ItemIndex;
+            return index >= 0 && index < rowObjects.Count ? rowObjects[index] : null;
+        }
+
+        /// <summary>The value of a field (column or property) of the chosen row, or null.</summary>
+        public object GetColumnValue(string fieldName)
+        {
+            object row = GetSelectedDataRow();
+            return row == null ? null : GetMember(row, fieldName);
+        }
 
         [Bindable(true)]
         public object EditValue
@@ -554,6 +600,7 @@ namespace DevExpress.XtraEditors
             {
                 base.Items.Clear();
                 values.Clear();
+                rowObjects.Clear();
                 object source = properties.DataSource is IListSource listSource ? listSource.GetList() : properties.DataSource;
                 if (source is IEnumerable rows && !(source is string))
                 {
@@ -562,6 +609,7 @@ namespace DevExpress.XtraEditors
                         object display = GetMember(row, properties.DisplayMember);
                         base.Items.Add(display == null || display is DBNull ? "" : Convert.ToString(display, CultureInfo.CurrentCulture));
                         values.Add(GetMember(row, properties.ValueMember));
+                        rowObjects.Add(row);
                     }
                 }
             }

@@ -17,11 +17,43 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        public XtraForm()
+        {
+            IconOptions = new FormIconOptions(this);
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
+        /// <summary>The form's icon; IconOptions.Icon sets Form.Icon.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public FormIconOptions IconOptions { get; }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    /// <summary>The icon settings of an XtraForm; Icon is the form's Icon.</summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class FormIconOptions
+    {
+        private readonly Form owner;
+
+        public FormIconOptions(Form owner) { this.owner = owner; }
+
+        public Icon Icon
+        {
+            get => owner.Icon;
+            set => owner.Icon = value;
+        }
+
+        public Image Image { get; set; }
+
+        public bool ShowIcon
+        {
+            get => owner.ShowIcon;
+            set => owner.ShowIcon = value;
+        }
     }
 
     public class XtraUserControl : UserControl

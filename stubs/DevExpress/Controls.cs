@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors.Controls
         Default = 0,
         Standard = 0,
         Radio = 1,
+        UserDefined = 2,
         UserDefined1 = 2,
         UserDefined2 = 3,
         UserDefined3 = 4,
@@ -29,17 +30,127 @@ namespace DevExpress.XtraEditors.Controls
         Plus, Minus, Redo, Undo, Delete, OK, DropDown, Search, Clear,
     }
 
-    /// <summary>A button shown inside an editor (kept, not drawn).</summary>
+    /// <summary>
+    /// A button of an editor (Properties.Buttons). A ButtonEdit shows it and raises ButtonPressed
+    /// and ButtonClick for it; a change of Kind, Caption, Width, Enabled, Visible, IsLeft or Image
+    /// raises Changed so the editor shows it anew. Appearance and tool tips are kept, not shown.
+    /// </summary>
     public class EditorButton
     {
+        private ButtonPredefines kind;
+        private string caption = "";
+        private int width = -1;
+        private bool enabled = true;
+        private bool visible = true;
+        private bool isLeft;
+
         public EditorButton() : this(ButtonPredefines.Combo) { }
 
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind) { this.kind = kind; }
 
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; } = "";
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
+        public EditorButton(ButtonPredefines kind, string caption) : this(kind) { this.caption = caption ?? ""; }
+
+        /// <summary>The designer's full form with image location and image.</summary>
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            DevExpress.XtraEditors.ImageLocation imageLocation, System.Drawing.Image image, DevExpress.Utils.KeyShortcut shortcut,
+            DevExpress.Utils.AppearanceObject appearance, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip,
+            bool enableImageTransparency)
+            : this(kind, caption, width, enabled, visible, isLeft, shortcut, toolTip, tag, superTip)
+        {
+            ImageOptions.Location = imageLocation;
+            ImageOptions.Image = image;
+            ImageOptions.EnableTransparency = enableImageTransparency;
+            if (appearance != null) Appearance = appearance;
+        }
+
+        /// <summary>The designer's full form with image options and four appearances.</summary>
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            EditorButtonImageOptions imageOptions, DevExpress.Utils.KeyShortcut shortcut,
+            DevExpress.Utils.AppearanceObject appearance, DevExpress.Utils.AppearanceObject appearanceHovered,
+            DevExpress.Utils.AppearanceObject appearancePressed, DevExpress.Utils.AppearanceObject appearanceDisabled,
+            string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip, DevExpress.Utils.ToolTipAnchor toolTipAnchor)
+            : this(kind, caption, width, enabled, visible, isLeft, shortcut, toolTip, tag, superTip)
+        {
+            if (imageOptions != null) ImageOptions = imageOptions;
+            if (appearance != null) Appearance = appearance;
+            ToolTipAnchor = toolTipAnchor;
+        }
+
+        private EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            DevExpress.Utils.KeyShortcut shortcut, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip)
+            : this(kind)
+        {
+            this.caption = caption ?? "";
+            this.width = width;
+            this.enabled = enabled;
+            this.visible = visible;
+            this.isLeft = isLeft;
+            Shortcut = shortcut ?? DevExpress.Utils.KeyShortcut.Empty;
+            ToolTip = toolTip ?? "";
+            Tag = tag;
+            SuperTip = superTip;
+        }
+
+        /// <summary>Raised after a setting that changes how the button is shown.</summary>
+        internal event EventHandler Changed;
+
+        private void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+
+        public ButtonPredefines Kind
+        {
+            get => kind;
+            set { if (kind != value) { kind = value; OnChanged(); } }
+        }
+
+        public string Caption
+        {
+            get => caption;
+            set { value = value ?? ""; if (caption != value) { caption = value; OnChanged(); } }
+        }
+
+        /// <summary>Width in pixels; -1 (or 0) sizes the button to its caption.</summary>
+        public int Width
+        {
+            get => width;
+            set { if (width != value) { width = value; OnChanged(); } }
+        }
+
+        public bool Enabled
+        {
+            get => enabled;
+            set { if (enabled != value) { enabled = value; OnChanged(); } }
+        }
+
+        public bool Visible
+        {
+            get => visible;
+            set { if (visible != value) { visible = value; OnChanged(); } }
+        }
+
+        /// <summary>True puts the button at the left end of the editor.</summary>
+        public bool IsLeft
+        {
+            get => isLeft;
+            set { if (isLeft != value) { isLeft = value; OnChanged(); } }
+        }
+
+        /// <summary>The key that clicks the button while the editor has the focus.</summary>
+        public DevExpress.Utils.KeyShortcut Shortcut { get; set; } = DevExpress.Utils.KeyShortcut.Empty;
+
+        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
+
+        /// <summary>Shown on the button; the same as ImageOptions.Image.</summary>
+        public System.Drawing.Image Image
+        {
+            get => ImageOptions.Image;
+            set { if (!ReferenceEquals(ImageOptions.Image, value)) { ImageOptions.Image = value; OnChanged(); } }
+        }
+
+        public DevExpress.Utils.AppearanceObject Appearance { get; private set; } = new DevExpress.Utils.AppearanceObject();
+        public string ToolTip { get; set; } = "";
+        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
+        public DevExpress.Utils.ToolTipAnchor ToolTipAnchor { get; set; }
         public object Tag { get; set; }
     }
 

@@ -35,6 +35,7 @@ namespace DevExpress.XtraEditors.Repository
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
+        public string Name { get; set; } = "";
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
         public bool AutoHeight { get; set; } = true;
@@ -47,6 +48,25 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public bool IsLoading => initCount > 0;
+
+        /// <summary>How the value is turned into text where the item shows it in a cell.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+
+        /// <summary>
+        /// Raised by a control that edits a cell with this item (a tree list) before the value the
+        /// user chose is taken; Cancel keeps the old value.
+        /// </summary>
+        public event ChangingEventHandler EditValueChanging;
+
+        internal void RaiseEditValueChanging(ChangingEventArgs e) => EditValueChanging?.Invoke(this, e);
+
+        /// <summary>Lets a handler replace the text shown for a value (raised by the grid for its cells).</summary>
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+
+        internal bool HasCustomDisplayText => CustomDisplayText != null;
+
+        internal void RaiseCustomDisplayText(object sender, CustomDisplayTextEventArgs e) => CustomDisplayText?.Invoke(sender, e);
 
         public virtual void BeginInit() => initCount++;
 
@@ -102,7 +122,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    public class RepositoryItemComboBox : RepositoryItemPopupBaseAutoSearchEdit
     {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
@@ -115,7 +135,7 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     /// <summary>The rows a lookup editor offers and the members it shows and returns.</summary>
-    public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
+    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         private object dataSource;
         private string displayMember = "";
@@ -138,6 +158,17 @@ namespace DevExpress.XtraEditors.Repository
             get => valueMember;
             set { value = value ?? ""; if (valueMember != value) { valueMember = value; OnPropertiesChanged(); } }
         }
+
+        /// <summary>The columns of the drop-down (kept; the list shows DisplayMember).</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+
+        /// <summary>Index in Columns of the column the drop-down is sorted by (kept, not applied).</summary>
+        public int SortColumnIndex { get; set; }
+
+        public bool ShowHeader { get; set; } = true;
+        public bool ShowFooter { get; set; } = true;
+        public int DropDownRows { get; set; } = 7;
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit

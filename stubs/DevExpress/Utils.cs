@@ -1,5 +1,6 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
-// Helper types of DevExpress.Utils, DevExpress.LookAndFeel and DevExpress.XtraTreeList.Nodes.
+// Helper types of DevExpress.Utils (and .Drawing, .Menu), DevExpress.Data, DevExpress.LookAndFeel and
+// DevExpress.XtraTreeList.Nodes.
 // Appearance and look-and-feel settings are kept as plain values and change nothing on screen.
 using System;
 using System.Collections.Generic;
@@ -38,7 +39,7 @@ namespace DevExpress.Utils
 
     /// <summary>Looks of a control or of one of its parts (kept, not drawn).</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         public Font Font { get; set; }
         public Color BackColor { get; set; }
@@ -53,6 +54,111 @@ namespace DevExpress.Utils
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public TextOptions TextOptions { get; } = new TextOptions();
+    }
+
+    /// <summary>An appearance as the designer stores it for editor buttons (kept, not drawn).</summary>
+    [Serializable]
+    public class SerializableAppearanceObject : AppearanceObject
+    {
+    }
+
+    /// <summary>Draws an appearance's text: its font (or the default font) and fore colour (or black).</summary>
+    public partial class AppearanceObject
+    {
+        public Font GetFont() => Font ?? Control.DefaultFont;
+
+        public Color GetForeColor() => ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor;
+
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds) =>
+            DrawString(cache, text, bounds, null);
+
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds, StringFormat format)
+        {
+            if (cache == null || string.IsNullOrEmpty(text)) return;
+            using (var brush = new SolidBrush(GetForeColor()))
+            {
+                if (format != null) cache.Graphics.DrawString(text, GetFont(), brush, bounds, format);
+                else cache.Graphics.DrawString(text, GetFont(), brush, bounds);
+            }
+        }
+
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds, Brush foreBrush, StringFormat format)
+        {
+            if (cache == null || string.IsNullOrEmpty(text)) return;
+            if (format != null) cache.Graphics.DrawString(text, GetFont(), foreBrush, bounds, format);
+            else cache.Graphics.DrawString(text, GetFont(), foreBrush, bounds);
+        }
+
+        public void FillRectangle(Drawing.GraphicsCache cache, Rectangle bounds)
+        {
+            if (cache == null || BackColor.IsEmpty) return;
+            using (var brush = new SolidBrush(BackColor)) cache.Graphics.FillRectangle(brush, bounds);
+        }
+    }
+
+    /// <summary>A tool tip with a title and several lines (kept, not shown).</summary>
+    public class SuperToolTip
+    {
+        public List<string> Items { get; } = new List<string>();
+    }
+
+    public enum ToolTipAnchor { Default, Object, Cursor }
+
+    public enum DefaultBoolean { True, False, Default }
+
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    /// <summary>How a value is turned into text: FormatString used as in String.Format ("{0:G}" or "G").</summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class FormatInfo
+    {
+        private FormatType formatType;
+        private string formatString = "";
+
+        internal event EventHandler Changed;
+
+        public FormatType FormatType
+        {
+            get => formatType;
+            set { if (formatType != value) { formatType = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        }
+
+        public string FormatString
+        {
+            get => formatString;
+            set { value = value ?? ""; if (formatString != value) { formatString = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        }
+
+        public IFormatProvider Format { get; set; }
+
+        /// <summary>The format of a .NET format string ("G" out of "{0:G}"), or "" when none applies.</summary>
+        internal string NetFormat
+        {
+            get
+            {
+                if (formatType == FormatType.None || string.IsNullOrEmpty(formatString)) return "";
+                string f = formatString;
+                if (f.StartsWith("{0:", StringComparison.Ordinal) && f.EndsWith("}", StringComparison.Ordinal)) f = f.Substring(3, f.Length - 4);
+                return f.Contains("{") ? "" : f;
+            }
+        }
+
+        public string GetDisplayText(object value)
+        {
+            if (value == null || value is DBNull) return "";
+            if (formatType != FormatType.None && !string.IsNullOrEmpty(formatString))
+            {
+                try
+                {
+                    string f = formatString.Contains("{") ? formatString : "{0:" + formatString + "}";
+                    return string.Format(Format ?? System.Globalization.CultureInfo.CurrentCulture, f, value);
+                }
+                catch (FormatException)
+                {
+                }
+            }
+            return Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
+        }
     }
 
     /// <summary>A key combination, such as the key that opens a hyperlink editor's link.</summary>
@@ -124,6 +230,46 @@ namespace DevExpress.Utils
     }
 }
 
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Hands the Graphics of a paint event to custom drawing code.</summary>
+    public class GraphicsCache : IDisposable
+    {
+        public GraphicsCache(Graphics graphics) { Graphics = graphics; }
+
+        public GraphicsCache(PaintEventArgs e) : this(e.Graphics) { }
+
+        public Graphics Graphics { get; }
+
+        public void FillRectangle(Brush brush, Rectangle bounds) => Graphics.FillRectangle(brush, bounds);
+
+        public void FillRectangle(Color color, Rectangle bounds)
+        {
+            using (var brush = new SolidBrush(color)) Graphics.FillRectangle(brush, bounds);
+        }
+
+        public void DrawImage(Image image, Point location) => Graphics.DrawImage(image, location);
+
+        public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) =>
+            Graphics.DrawString(text, font, brush, bounds, format);
+
+        public void Dispose() { }
+    }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    /// <summary>What owns the menus a control shows (a bar manager).</summary>
+    public interface IDXMenuManager
+    {
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder { None, Ascending, Descending }
+}
+
 namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
@@ -149,7 +295,7 @@ namespace DevExpress.LookAndFeel
 namespace DevExpress.XtraTreeList.Nodes
 {
     /// <summary>A node of a tree list; only what a caller may hang data on.</summary>
-    public class TreeListNode
+    public partial class TreeListNode
     {
         public object Tag { get; set; }
     }

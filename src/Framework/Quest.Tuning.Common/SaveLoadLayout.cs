@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Resources;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace Quest.Tuning.Common
 {
@@ -38,6 +40,30 @@ namespace Quest.Tuning.Common
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Shows aView in the layout the user saved as aFileName, else in the default layout
+        /// aDefaults holds under that name, else as designed.
+        /// </summary>
+        public static void LoadGridView(ResourceManager aDefaults, GridView aView, string aFileName)
+        {
+            string file = GetLayoutDirectory() + aFileName;
+            if (File.Exists(file))
+            {
+                aView.RestoreLayoutFromXml(file);
+                return;
+            }
+            string layout = aDefaults == null ? null : aDefaults.GetString(aFileName);
+            if (!string.IsNullOrEmpty(layout))
+                using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(layout)))
+                    aView.RestoreLayoutFromStream(stream);
+        }
+
+        public static void SaveGridView(GridView aView, string aFileName)
+        {
+            Directory.CreateDirectory(GetLayoutDirectory());
+            aView.SaveLayoutToXml(GetLayoutDirectory() + aFileName);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Quest.Tuning.Common
     /// <summary>
     /// Common actions of the product's popup menus and buttons; here the file open dialog.
     /// </summary>
-    public static class TCommonPopupActions
+    public static partial class TCommonPopupActions
     {
         /// <summary>
         /// Asks for an existing file; the chosen path, or "" when the user cancelled.

@@ -25,6 +25,11 @@ namespace Quest.Tuning.MessageBox
             return Show(aMessage, null, aButtons, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
         }
 
+        public static DialogResult Error(string aMessage, string aName)
+        {
+            return Error(aMessage, aName, MessageBoxButtons.OK);
+        }
+
         public static DialogResult Error(string aMessage, string aName, MessageBoxButtons aButtons)
         {
             return Show(aMessage, aName, aButtons, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);

@@ -12,7 +12,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
         /// </summary>
         public string HomeReg = string.Empty;
         public string SID = string.Empty;
-        public string NLS = string.Empty;
+        public string NLS_Lang = string.Empty;
         public string SQLPath = string.Empty;
         public bool BinExist;
         public bool BinInPath;

@@ -32,7 +32,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                             OracleHome home = NewHome(Convert.ToString(key.GetValue("ORACLE_HOME_NAME", name.Substring(4))),
                                 Convert.ToString(key.GetValue("ORACLE_HOME", string.Empty)), key.Name);
                             home.SID = Convert.ToString(key.GetValue("ORACLE_SID", string.Empty));
-                            home.NLS = Convert.ToString(key.GetValue("NLS_LANG", string.Empty));
+                            home.NLS_Lang = Convert.ToString(key.GetValue("NLS_LANG", string.Empty));
                             home.SQLPath = Convert.ToString(key.GetValue("SQLPATH", string.Empty));
                             homes.Add(home);
                         }
