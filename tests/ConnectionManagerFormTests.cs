@@ -1,0 +1,86 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DevExpress.XtraEditors;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Common.Tests
+{
+    /// <summary>
+    /// The Connection Manager as a user drives it, against the PostgreSQL stand-in reached
+    /// through a test Oracle home.
+    /// </summary>
+    public class ConnectionManagerFormTests : IDisposable
+    {
+        readonly string FHome = Path.Combine(Path.GetTempPath(), "orahome" + Guid.NewGuid().ToString("N"));
+        readonly string FOldHome = Environment.GetEnvironmentVariable("ORACLE_HOME");
+
+        public ConnectionManagerFormTests()
+        {
+            string admin = Path.Combine(FHome, "network", "admin");
+            Directory.CreateDirectory(admin);
+            File.WriteAllText(Path.Combine(admin, "tnsnames.ora"),
+                "ORCL = (DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=localhost)(PORT=5432))(CONNECT_DATA=(SERVICE_NAME=orcl)))\n");
+            Environment.SetEnvironmentVariable("ORACLE_HOME", FHome);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("ORACLE_HOME", FOldHome);
+            Directory.Delete(FHome, true);
+        }
+
+        static T Get<T>(object aOwner, string aField)
+        {
+            return (T)aOwner.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(aOwner);
+        }
+
+        static void Call(object aOwner, string aMethod, params object[] aArgs)
+        {
+            aOwner.GetType().GetMethod(aMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aOwner, aArgs);
+        }
+
+        static void Create(frmConnectionManager aForm, string aUser, string aPin)
+        {
+            Get<TextEdit>(aForm, "edtUser").Text = aUser;
+            Get<TextEdit>(aForm, "edtPassword").Text = aPin;
+            Get<ComboBoxEdit>(aForm, "cboDatabaseName").Text = "ORCL";
+            Get<ComboBoxEdit>(aForm, "cboConnectAs").Text = "NORMAL";
+            Get<CheckEdit>(aForm, "chkSavePassword").Checked = true;
+            Call(aForm, "CreateConnection");
+        }
+
+        [Fact]
+        public void ProfilesMadeInTheFormAreListedAndTwoAdjacentOnesAreRemovedTogether()
+        {
+            using (frmConnectionManager form = new frmConnectionManager())
+            {
+                Call(form, "DisplayOracleHomeInfo");
+                Call(form, "ConnectionManager_Shown", form, EventArgs.Empty);
+                Create(form, "scott", "tiger");
+                Create(form, "system", "manager");
+
+                DevExpressGridView view = Get<DevExpressGridView>(form, "gridViewConnection");
+                int[] mine = Enumerable.Range(0, view.RowCount)
+                    .Where(i => (string)view.GetDataRow(i)["Host"] == "ORCL" && new[] { "scott", "system" }.Contains((string)view.GetDataRow(i)["LoginName"]))
+                    .ToArray();
+                Assert.Equal(2, mine.Length);
+                Assert.Equal(mine[0] + 1, mine[1]);
+
+                view.ClearSelection();
+                view.SelectRow(mine[0]);
+                view.SelectRow(mine[1]);
+                Call(form, "RemoveSelectedConnection");
+
+                DataTable stored = null;
+                TConnectionManager.RetrieveConnectionProfile(ref stored);
+                Assert.DoesNotContain(stored.Rows.Cast<DataRow>(), r => (string)r["Host"] == "ORCL" && new[] { "scott", "system" }.Contains((string)r["LoginName"]));
+            }
+        }
+    }
+}
