@@ -82,5 +82,22 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Assert.DoesNotContain(stored.Rows.Cast<DataRow>(), r => (string)r["Host"] == "ORCL" && new[] { "scott", "system" }.Contains((string)r["LoginName"]));
             }
         }
+
+        [Fact]
+        public void TheSecureConnectionLabelFollowsTheClientEncryptionSetting()
+        {
+            string sqlnet = Path.Combine(FHome, "network", "admin", "sqlnet.ora");
+            foreach (var setting in new[] { Tuple.Create("REQUIRED", " Connection is encrypted."), Tuple.Create("REQUESTED", " Connection might not be secure.") })
+            {
+                File.WriteAllText(sqlnet, "SQLNET.ENCRYPTION_CLIENT = " + setting.Item1 + "\n");
+                using (frmConnectionManager form = new frmConnectionManager())
+                {
+                    Call(form, "DisplayOracleHomeInfo");
+                    Get<ComboBoxEdit>(form, "cboDatabaseName").Text = "ORCL";
+                    Call(form, "SetWarnLabel");
+                    Assert.Equal(setting.Item2, Get<System.Windows.Forms.Button>(form, "btnWarnlabel").Text);
+                }
+            }
+        }
     }
 }
