@@ -65,6 +65,7 @@ namespace Quest.Tuning.Oracle.Main
             Item(preferences, "&Debug Log", () => ShowPage(new ucPrefCommDeb()));
             Item(preferences, "Data &Directories", () => ShowPage(new ucPrefCommDataDir(null, null)));
             Item(preferences, "Oracle &Licensing", () => ShowPage(new ucPrefOracleLicense()));
+            Item(preferences, "SQL &Classification", () => ShowPage(new Quest.Tuning.Oracle.Common.SQLClassification.ucPrefCommonSC()));
             preferences.DropDownItems.Add(new ToolStripSeparator());
             Item(preferences, "Lan&guage...", () =>
             {

@@ -13,6 +13,8 @@ namespace Quest.Tuning.Oracle.Main
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The classification rules: the stored ones, else the defaults.
+            Quest.Tuning.Oracle.Common.TParaComm.Instance.DefaultClassification();
             Application.Run(new MainForm());
         }
     }

@@ -578,7 +578,7 @@ namespace Quest.Tuning.Oracle.Common
             List<String> lstRegKeyNames = new List<string>(regHKCUCommon.GetSubKeyNames());
             // Writes the default rules back only when no SQL Classification subkey exists, so
             // rules already saved by the user are never overwritten here.
-            if (lstRegKeyNames.IndexOf(cSQLClassification) == -1)
+            if (!lstRegKeyNames.Exists(n => string.Equals(n, cSQLClassification, StringComparison.OrdinalIgnoreCase)))
             {
                 this.SaveSQLClassificationRulesToReg();
             }
@@ -693,7 +693,7 @@ namespace Quest.Tuning.Oracle.Common
             // When the SQL Classification subkey is missing, the built-in default rules are
             // returned. When it exists, the XML is rebuilt from the values stored in it.
             List<String> lstRegKeyNames = new List<string>(regHKCUCommon.GetSubKeyNames());
-            if (lstRegKeyNames.IndexOf(cSQLClassification) == -1)
+            if (!lstRegKeyNames.Exists(n => string.Equals(n, cSQLClassification, StringComparison.OrdinalIgnoreCase)))
             {
                 return Oracle.Common.SQLClassification.TSCRulesManager.DefaultRules;
             }

@@ -128,12 +128,16 @@ namespace Quest.Tuning.Oracle.Common.SQLClassification
 
         /// <summary>
         /// Every navigation is cancelled, so a link click never leaves the generated page.
-        /// Link_Click does the work instead.
+        /// Link_Click does the work instead, or this handler when the link's address comes here.
         /// </summary>
         private void wbDesc_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
             // can't be navigated
             e.Cancel = true;
+            // Without a rendering engine (Mono) no link raises Click; its address arrives here.
+            HtmlLinkActions action = StrToLinkActions(TSCRuleLink.ActionName(e.Url));
+            if (action != HtmlLinkActions.Unknow)
+                ShowPopupList(action, this.wbDesc.Location);
         }
 
         internal TSCRule Rule
@@ -161,6 +165,8 @@ namespace Quest.Tuning.Oracle.Common.SQLClassification
         /// </summary>
         private void ConvertLink()
         {
+            if (this.wbDesc.Document == null)
+                return;
             this.wbDesc.Document.ActiveLinkColor = Color.Blue;
             this.wbDesc.Document.VisitedLinkColor = Color.Blue;
             foreach (HtmlElement link in this.wbDesc.Document.Links)
@@ -248,6 +254,12 @@ namespace Quest.Tuning.Oracle.Common.SQLClassification
         private void SetHtml(string strHtml)
         {
             this.wbDesc.AllowNavigation = true;
+            if (this.wbDesc.Document == null)
+            {
+                // No rendering engine (Mono) gives no document to write to: the page goes in whole.
+                this.wbDesc.DocumentText = strHtml;
+                return;
+            }
             this.wbDesc.Document.OpenNew(true);
             this.wbDesc.Document.Write(strHtml);
             ConvertLink();

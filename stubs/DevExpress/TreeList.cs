@@ -1637,7 +1637,7 @@ namespace DevExpress.XtraTreeList
         // Called by the grid before its current cell moves to another row.
         internal bool AllowGridRow(int rowIndex)
         {
-            if (syncing > 0) return true;
+            if (syncing > 0 || rowIndex == approvedRow) return true;
             TreeListNode node = NodeOfRow(rowIndex);
             return node == null || node == focusedNode || AllowFocus(node);
         }
@@ -1734,6 +1734,9 @@ namespace DevExpress.XtraTreeList
         }
 
         private bool clickOnCurrent;
+
+        // The row a mouse click was already allowed to focus (BeforeFocusNode asked once).
+        private int approvedRow = -1;
 
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
@@ -1897,7 +1900,13 @@ namespace DevExpress.XtraTreeList
 
             protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             {
-                if (rowIndex >= 0 && rowIndex != CurrentCellAddress.Y && !owner.AllowGridRow(rowIndex)) return false;
+                if (rowIndex >= 0 && rowIndex != CurrentCellAddress.Y && !owner.AllowGridRow(rowIndex))
+                {
+                    // The grid may already have moved its selection (a key): select the row that
+                    // keeps the focus again once it is done.
+                    if (IsHandleCreated) BeginInvoke(new Action(() => { if (CurrentRow != null) CurrentRow.Selected = true; }));
+                    return false;
+                }
                 bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
                 KeepColumnsInView();
                 return moved;
@@ -1979,6 +1988,25 @@ namespace DevExpress.XtraTreeList
                 owner.clickOnCurrent = e.Button == MouseButtons.Left && CurrentCell != null
                     && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex;
                 base.OnCellMouseDown(e);
+            }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                HitTestInfo hit = HitTest(e.X, e.Y);
+                if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex != CurrentCellAddress.Y)
+                {
+                    // Asked once here; a refused node takes neither the focus nor the selection.
+                    if (!owner.AllowGridRow(hit.RowIndex)) return;
+                    owner.approvedRow = hit.RowIndex;
+                }
+                try
+                {
+                    base.OnMouseDown(e);
+                }
+                finally
+                {
+                    owner.approvedRow = -1;
+                }
             }
         }
     }
