@@ -1,0 +1,91 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.Common.SQLClassification;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Common.Tests
+{
+    public class SQLClassificationTests
+    {
+        static T Get<T>(object aOwner, string aField)
+        {
+            return (T)aOwner.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(aOwner);
+        }
+
+        static ucPrefCommonSC LoadedPage()
+        {
+            TParaComm.InitializeTParam();
+            TParaComm.Instance.DefaultClassification();
+            ucPrefCommonSC page = new ucPrefCommonSC();
+            string message;
+            Assert.True(page.LoadSetting(out message), message);
+            return page;
+        }
+
+        static void Save(Quest.Tuning.Preferences.ucPrefBase aPage)
+        {
+            string message;
+            Assert.Equal(Quest.Tuning.Preferences.ValidateResult.Success, aPage.ValidateInput(out message));
+            Assert.True(aPage.SaveSetting(out message), message);
+        }
+
+        [Fact]
+        public void ADeletedRuleStaysDeletedAndRestoreDefaultsBringsItBack()
+        {
+            ucPrefCommonSC page = LoadedPage();
+            Get<Button>(page, "btnRestore").PerformClick();
+            TreeList rules = Get<TreeList>(page, "trvRuleList");
+            int count = rules.Nodes.Count;
+            TSCRule first = (TSCRule)rules.Nodes[0].Tag;
+            rules.FocusedNode = rules.Nodes[0];
+            Get<Button>(page, "btnDel").PerformClick();
+            Save(page);
+
+            ucPrefCommonSC again = LoadedPage();
+            TreeList reloaded = Get<TreeList>(again, "trvRuleList");
+            Assert.Equal(count - 1, reloaded.Nodes.Count);
+            Assert.DoesNotContain(reloaded.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>(), n => ((TSCRule)n.Tag).ID == first.ID);
+
+            Get<Button>(again, "btnRestore").PerformClick();
+            Save(again);
+            TSCRulesManager defaults = new TSCRulesManager();
+            defaults.LoadFromXml(TSCRulesManager.DefaultRules);
+            Assert.Equal(defaults.Rules.Select(r => r.ToXml()).OrderBy(x => x),
+                Get<TSCRulesManager>(LoadedPage(), "FRulesManager").Rules.Select(r => r.ToXml()).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void EveryRuleKindReadsBackWhatItWritesAndDescribesItsValues()
+        {
+            TSCRulesManager manager = new TSCRulesManager();
+            manager.LoadFromXml(TSCRulesManager.DefaultRules);
+
+            Assert.Equal(8, manager.Rules.Select(r => r.Type).Distinct().Count());
+            foreach (TSCRule rule in manager.Rules)
+            {
+                Assert.True(rule.IsValid, rule.ID);
+                Assert.Matches(@"\d", rule.Description);
+                Assert.Equal(rule.ToXml(), manager.BuildRule(rule.Type, rule.ToXml()).ToXml());
+            }
+        }
+
+        [Fact]
+        public void ARuleNewFromATemplateIsIncompleteUntilItsValuesAreSetAndGetsAFreshID()
+        {
+            TSCRulesManager manager = new TSCRulesManager();
+            manager.LoadFromXml(TSCRulesManager.DefaultRules);
+            foreach (TSCRuleTemplate template in manager.Templates)
+            {
+                TSCRule rule = manager.BuildRule(template.Type, string.Empty);
+                Assert.False(rule.IsValid, template.Type.ToString());
+                manager.Add(rule);
+                Assert.Single(manager.Rules, r => r.ID == rule.ID);
+            }
+            Assert.True(manager.RuleNameExists(manager.Rules[0].Name));
+        }
+    }
+}
