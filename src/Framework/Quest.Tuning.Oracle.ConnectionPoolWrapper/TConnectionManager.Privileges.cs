@@ -146,8 +146,28 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                 return false;
             }
             lock (FLock)
+            {
                 FPrivileges[aProfileString] = aPrivilege;
+                var sections = ReadStore();
+                Dictionary<string, string> section = FindSection(sections, aProfileString);
+                if (section != null)
+                {
+                    section["Privileges"] = IsPowerUser(aPrivilege) ? "Power User" : "Limited User";
+                    WriteStore(sections);
+                }
+            }
             return true;
+        }
+
+        /// <summary>
+        /// A power user may use what Optimize SQL needs: run statements on the server, read their
+        /// run-time statistics and the session's SQL.
+        /// </summary>
+        private static bool IsPowerUser(ConnectionPrivilege aPrivilege)
+        {
+            return aPrivilege.PrivExec.AlterSession && aPrivilege.PrivExec.DBMSSql && aPrivilege.PrivExec.SqlArea
+                && aPrivilege.PrivExec.ViewSession && aPrivilege.PrivRunTime.MyStat && aPrivilege.PrivRunTime.StatName
+                && aPrivilege.PrivRunTime.Parameter;
         }
 
         private static string LastLogonError(ConnectionProfile aProfile)

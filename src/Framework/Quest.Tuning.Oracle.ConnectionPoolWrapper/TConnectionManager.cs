@@ -166,6 +166,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
             section["InstantClient"] = aProfile.InstantClient ? "T" : "F";
             section["InstantClientPath"] = Text(aProfile.InstantClientPath);
             section["LastConnectionTime"] = aOld == null ? string.Empty : Get(aOld, "LastConnectionTime");
+            section["Privileges"] = aOld == null ? string.Empty : Get(aOld, "Privileges");
             return section;
         }
 
@@ -260,7 +261,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                 row["Method"] = MethodToText(profile.ConnectMethod);
                 row["OracleHome"] = profile.OraHome;
                 row["LookupDisplay"] = profile.LookupDisplay;
-                row["Privileges"] = FPrivileges.ContainsKey(profile.ProfileString) ? "Connected" : string.Empty;
+                row["Privileges"] = Get(section.Value, "Privileges");
                 row["Message"] = string.Empty;
                 row["ErrorMessage"] = string.Empty;
                 row["LastConnectionTime"] = Get(section.Value, "LastConnectionTime");
@@ -310,6 +311,9 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                 FSessionPins[aProfile.ProfileString] = aProfile.Pin;
             }
             aProfile.LookupDisplay = ReverseConnectionString(aProfile.ProfileString);
+            string message;
+            ConnectionPrivilege privilege;
+            GetPrivilege(aProfile.ProfileString, out message, out privilege);
             RetrieveConnectionProfile(ref aTable);
             return DONE;
         }
