@@ -74,6 +74,33 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
+        public void ARuleIsMadeFromATemplateWithItsValueSetThroughTheDescriptionLink()
+        {
+            TSCRulesManager manager = new TSCRulesManager();
+            manager.LoadFromXml(TSCRulesManager.DefaultRules);
+            ConstructorInfo create = typeof(frmSCNewRule).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(TSCRulesManager) }, null);
+            using (frmSCNewRule dialog = (frmSCNewRule)create.Invoke(new object[] { manager }))
+            {
+                ucSCRuleDescBrowser browser = Get<ucSCRuleDescBrowser>(dialog, "ucDescBrowser");
+                WebBrowser page = Get<WebBrowser>(browser, "wbDesc");
+                Assert.False(Get<Button>(dialog, "btnOK").Enabled);
+
+                typeof(WebBrowser).GetMethod("OnNavigating", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { new WebBrowserNavigatingEventArgs(new System.Uri("SCRule_SelectObjCount", System.UriKind.RelativeOrAbsolute), "") });
+                DevExpress.XtraEditors.ComboBoxEdit list = Get<DevExpress.XtraEditors.ComboBoxEdit>(browser, "cboPopupList");
+                string count = list.Properties.Items[0].ToString();
+                list.SelectedIndex = 0;
+
+                TSCRule rule = (TSCRule)typeof(frmSCNewRule).GetProperty("NewRule", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                Assert.Equal(TSCRuleTypes.R001, rule.Type);
+                Assert.True(rule.IsValid);
+                Assert.True(Get<Button>(dialog, "btnOK").Enabled);
+                Assert.Contains(count, rule.Description);
+                Assert.Equal(rule.DefaultName, rule.Name);
+            }
+        }
+
+        [Fact]
         public void ARuleNewFromATemplateIsIncompleteUntilItsValuesAreSetAndGetsAFreshID()
         {
             TSCRulesManager manager = new TSCRulesManager();
