@@ -109,12 +109,8 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
             aPrivilege = new ConnectionPrivilege();
             string schema;
             OracleConnection connection;
-            if (RequestOracleSession(aProfileString, out schema, out connection) != DONE)
-            {
-                ConnectionProfile? profile = FindProfile(aProfileString);
-                aMsg = profile == null ? string.Format("The connection profile {0} does not exist.", aProfileString) : LastLogonError(profile.Value);
+            if (OpenSession(aProfileString, out schema, out connection, out aMsg) != DONE)
                 return false;
-            }
             try
             {
                 using (connection)
@@ -168,19 +164,6 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
             return aPrivilege.PrivExec.AlterSession && aPrivilege.PrivExec.DBMSSql && aPrivilege.PrivExec.SqlArea
                 && aPrivilege.PrivExec.ViewSession && aPrivilege.PrivRunTime.MyStat && aPrivilege.PrivRunTime.StatName
                 && aPrivilege.PrivRunTime.Parameter;
-        }
-
-        private static string LastLogonError(ConnectionProfile aProfile)
-        {
-            try
-            {
-                using (Open(aProfile))
-                    return string.Empty;
-            }
-            catch (Exception ex)
-            {
-                return ex.Message;
-            }
         }
 
         private static HashSet<string> Names(OracleConnection aConnection, string aSQL, List<string> aValues)

@@ -448,11 +448,23 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
         /// </summary>
         public static int RequestOracleSession(string aProfileString, out string aCurrentSchema, out OracleConnection aConnection)
         {
+            string error;
+            return OpenSession(aProfileString, out aCurrentSchema, out aConnection, out error);
+        }
+
+        /// <summary>
+        /// RequestOracleSession, also giving why it failed.
+        /// </summary>
+        private static int OpenSession(string aProfileString, out string aCurrentSchema, out OracleConnection aConnection, out string aError)
+        {
             aCurrentSchema = string.Empty;
             aConnection = null;
             ConnectionProfile? found = FindProfile(aProfileString);
             if (found == null)
+            {
+                aError = string.Format("The connection profile {0} does not exist.", aProfileString);
                 return FAILED;
+            }
             ConnectionProfile profile = found.Value;
             try
             {
@@ -467,9 +479,10 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                 if (aConnection != null)
                     aConnection.Dispose();
                 aConnection = null;
-                profile.ErrorMessage = ex.Message;
+                aError = ex.Message;
                 return FAILED;
             }
+            aError = string.Empty;
             MarkConnected(profile);
             return DONE;
         }
