@@ -84,8 +84,52 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            ToolStripMenuItem tools = Menu("&Tools");
+            Item(tools, "&Session Parameters...", ShowSessionParameters);
+
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
+        }
+
+        /// <summary>
+        /// The session parameters editor for a profile the user picks (the request-connection dialog
+        /// connects to it), in a host form; on OK the changed parameters are shown with their old and
+        /// new values.
+        /// </summary>
+        private void ShowSessionParameters()
+        {
+            string profile;
+            using (frmRequestConnection request = new frmRequestConnection())
+            {
+                request.ShowDialog(this);
+                if (request.ActionCanceled)
+                    return;
+                profile = request.ConnectionProfile;
+            }
+            using (TDBAccessHelper helper = new TDBAccessHelper(profile))
+            using (Form host = new Form { Text = "Session Parameters", ClientSize = new Size(640, 480), StartPosition = FormStartPosition.CenterParent })
+            {
+                ucSessionParameters editor = new ucSessionParameters { Dock = DockStyle.Fill };
+                FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+                Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                buttons.Controls.Add(cancel);
+                buttons.Controls.Add(ok);
+                host.Controls.Add(editor);
+                host.Controls.Add(buttons);
+                host.CancelButton = cancel;
+                editor.BuildSessionParameters(helper, null);
+                editor.ShowFreezeAndUnfreeze = true;
+                if (!editor.CanViewSessionParameters)
+                    System.Windows.Forms.MessageBox.Show(this, "This login may not read SYS.V_$PARAMETER.", host.Text);
+                if (host.ShowDialog(this) != DialogResult.OK)
+                    return;
+                TSessionParameterChangesList changes = TSessionParameterChangesList.ToChangesList(editor.GetParametersCurrentValueList(), editor.GetCurrentChangedParametersValue());
+                List<string> lines = new List<string>();
+                foreach (TSessionParameterChanges change in changes)
+                    lines.Add(string.Format("{0}: {1} -> {2}", change.Name, change.ValueOriginal, change.ValueChanged));
+                System.Windows.Forms.MessageBox.Show(this, lines.Count == 0 ? "No parameter changed." : "Changed parameters:\n" + string.Join("\n", lines), host.Text);
+            }
         }
 
         /// <summary>

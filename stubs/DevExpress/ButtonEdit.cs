@@ -700,5 +700,25 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowPopupCloseButton { get; set; } = true;
         public bool PopupSizeable { get; set; } = true;
         public bool CloseOnLostFocus { get; set; } = true;
+
+        /// <summary>Raised before the drop-down shows; Cancel keeps it closed.</summary>
+        public event CancelEventHandler QueryPopUp;
+
+        /// <summary>Raised when the drop-down closes with a value: the handler gives the value taken.</summary>
+        public event QueryResultValueEventHandler QueryResultValue;
+
+        internal bool RaiseQueryPopUp(object sender)
+        {
+            var args = new CancelEventArgs();
+            QueryPopUp?.Invoke(sender, args);
+            return !args.Cancel;
+        }
+
+        internal object RaiseQueryResultValue(object sender, object value)
+        {
+            var args = new QueryResultValueEventArgs(value);
+            QueryResultValue?.Invoke(sender, args);
+            return args.Value;
+        }
     }
 }

@@ -163,6 +163,9 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanging(ChangingEventArgs e) => EditValueChanging?.Invoke(this, e);
 
         protected virtual void OnEditValueChanged(EventArgs e) => EditValueChanged?.Invoke(this, e);
+
+        /// <summary>The bar manager whose menus the editor's callers show (kept).</summary>
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
     }
 
     /// <summary>

@@ -3,7 +3,9 @@
 // PropertiesChanged and applies the settings that change its behaviour; the looks-only settings
 // are kept as plain values.
 using System;
+using System.Collections;
 using System.ComponentModel;
+using System.Reflection;
 using System.Drawing;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -78,6 +80,36 @@ namespace DevExpress.XtraEditors.Repository
         protected void OnPropertiesChanged()
         {
             if (initCount == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>How the value is turned into text while it is edited (kept).</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+
+        /// <summary>
+        /// A new item of the same kind with the same settings and event handlers; its lists (combo
+        /// box items, buttons) are copies, so items added to the copy are its own.
+        /// </summary>
+        public virtual object Clone()
+        {
+            var copy = (RepositoryItem)Activator.CreateInstance(GetType());
+            for (Type type = GetType(); type != typeof(Component); type = type.BaseType)
+            {
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    object value = field.GetValue(this);
+                    if (value is IList items && field.GetValue(copy) is IList target && !ReferenceEquals(items, target))
+                    {
+                        target.Clear();
+                        foreach (object item in items) target.Add(item);
+                    }
+                    else if (!field.IsInitOnly)
+                    {
+                        field.SetValue(copy, value);
+                    }
+                }
+            }
+            return copy;
         }
     }
 

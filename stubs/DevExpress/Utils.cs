@@ -197,7 +197,7 @@ namespace DevExpress.Utils
     /// <summary>A list of images that controls can share.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        private readonly List<Image> images = new List<Image>();
+        private readonly ImageCollectionImages images = new ImageCollectionImages();
         private ImageCollectionStreamer imageStream;
 
         public ImageCollection() { }
@@ -207,7 +207,7 @@ namespace DevExpress.Utils
             container?.Add(this);
         }
 
-        public List<Image> Images => images;
+        public ImageCollectionImages Images => images;
 
         public Size ImageSize { get; set; } = new Size(16, 16);
 

@@ -612,7 +612,7 @@ SELECT upper(current_user), 'DBA', 'YES', 'NO', 'YES', 'NO', 'NO', 'NO'
 
 -- TYPE as Oracle numbers it: 1 boolean, 2 string (also enum and real), 3 integer, 6 big integer
 -- (an integer counted in bytes or blocks). VALUE of a big integer is in bytes; DISPLAY_VALUE is
--- PostgreSQL's own text. ISSES_MODIFIABLE: settable with SET (context user or superuser).
+-- PostgreSQL's own text. ISSES_MODIFIABLE: settable with SET by any session (context user).
 CREATE OR REPLACE VIEW sys.v_$parameter AS
 SELECT row_number() OVER (ORDER BY s.name)::int AS num,
        s.name,
@@ -626,7 +626,7 @@ SELECT row_number() OVER (ORDER BY s.name)::int AS num,
             ELSE s.setting END AS value,
        current_setting(s.name) AS display_value,
        CASE WHEN s.source = 'default' THEN 'TRUE' ELSE 'FALSE' END AS isdefault,
-       CASE WHEN s.context IN ('user', 'superuser') THEN 'TRUE' ELSE 'FALSE' END AS isses_modifiable,
+       CASE WHEN s.context = 'user' THEN 'TRUE' ELSE 'FALSE' END AS isses_modifiable,
        CASE WHEN s.context IN ('user', 'superuser', 'sighup') THEN 'IMMEDIATE'
             WHEN s.context IN ('backend', 'superuser-backend') THEN 'DEFERRED'
             ELSE 'FALSE' END AS issys_modifiable,

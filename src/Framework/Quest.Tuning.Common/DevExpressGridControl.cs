@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -21,6 +22,33 @@ namespace Quest.Tuning.Common
             Appearance.Row.Font = aFont;
             Appearance.HeaderPanel.Font = aFont;
             LayoutChanged();
+        }
+
+        private bool FEnableFixedRows;
+        private readonly List<int> FFixedRowsList = new List<int>();
+
+        /// <summary>
+        /// True shows the rows of FixedRowsList at the top, frozen there while the others scroll;
+        /// the change shows at the next RefreshData.
+        /// </summary>
+        public bool EnableFixedRows
+        {
+            get { return FEnableFixedRows; }
+            set { FEnableFixedRows = value; }
+        }
+
+        /// <summary>The data source positions of the fixed rows.</summary>
+        public List<int> FixedRowsList
+        {
+            get { return FFixedRowsList; }
+        }
+
+        /// <summary>The colour of the line under the fixed rows.</summary>
+        public Color FixedRowLineColor { get; set; }
+
+        protected override ICollection<int> RowsShownFirst
+        {
+            get { return FEnableFixedRows ? FFixedRowsList : null; }
         }
     }
 }
