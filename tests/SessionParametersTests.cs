@@ -88,9 +88,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 List<string> listed = Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "DisplayName")).ToList();
                 foreach (DataRow row in helper.Parameters.Rows)
                     Assert.Contains((string)row["name"], listed);
-                // A session may change settings of context user, not those only a superuser or the server sets.
+                // A session may change settings of context user, not those the server sets at its start.
                 Assert.Contains("work_mem", listed);
-                Assert.DoesNotContain("log_statement", listed);
                 Assert.DoesNotContain("shared_buffers", listed);
 
                 GridColumn column = editor.ColumnNewValue;
