@@ -141,8 +141,10 @@ namespace Devart.Data.Oracle
                 return "SET search_path TO " + schema + ", sys, public";
             }
             kind = Ddl.IsMatch(LeadingComments.Replace(s, "", 1)) ? StatementKind.Ddl : StatementKind.Normal;
+            if (PlsqlBlock.IsMatch(s))
+                return PlsqlToDo(s, out kind);
             if (kind == StatementKind.Normal)
-                s = DistinctOrderBy(SessionUser(RowNum(s)));
+                s = TableCollection(DistinctOrderBy(SessionUser(RowNum(s))));
             return Binds(s);
         }
 
@@ -253,6 +255,42 @@ namespace Devart.Data.Oracle
                     sb.Append(c);
             }
             return sb.ToString();
+        }
+
+        private static readonly Regex PlsqlBlock = new Regex(
+            @"^\s*(?:DECLARE|BEGIN)\b.*\bEND(?:\s+\w+)?$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant | RegexOptions.Singleline);
+
+        private static readonly Regex SpmCall = new Regex(@"\bDBMS_SPM\s*\.", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        /// <summary>
+        /// An anonymous PL/SQL block (DECLARE/BEGIN ... END) runs as a PL/pgSQL DO block (schema sys
+        /// has PLS_INTEGER). A block calling DBMS_SPM runs outside the open transaction, as DDL
+        /// does: DBMS_SPM commits its changes itself.
+        /// </summary>
+        private static string PlsqlToDo(string s, out StatementKind kind)
+        {
+            kind = SpmCall.IsMatch(s) ? StatementKind.Ddl : StatementKind.Normal;
+            return "DO $plsql$ " + s + " $plsql$";
+        }
+
+        private static readonly Regex FromTable = new Regex(@"\bFROM\s+TABLE\s*\(", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        /// <summary>FROM TABLE(f(...)) (a table function's rows) becomes FROM f(...).</summary>
+        private static string TableCollection(string s)
+        {
+            var m = FromTable.Match(s);
+            if (!m.Success) return s;
+            int depth = 1, i = m.Index + m.Length;
+            for (char quote = '\0'; i < s.Length && depth > 0; i++)
+            {
+                char c = s[i];
+                if (quote != '\0') { if (c == quote) quote = '\0'; }
+                else if (c == '\'' || c == '"') quote = c;
+                else if (c == '(') depth++;
+                else if (c == ')') depth--;
+            }
+            if (depth > 0) return s;
+            return s.Substring(0, m.Index) + "FROM " + s.Substring(m.Index + m.Length, i - 1 - m.Index - m.Length) + TableCollection(s.Substring(i));
         }
     }
 

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 
 namespace Quest.Tuning.Common
@@ -17,5 +18,10 @@ namespace Quest.Tuning.Common
         {
             aContainer?.Add(this);
         }
+
+        /// <summary>
+        /// The popup menu kept with the tree list; its owner opens it (TCommonPopupActions.TreeList.ShowPopupMenu).
+        /// </summary>
+        public PopupMenu PopupMenu { get; set; }
     }
 }
