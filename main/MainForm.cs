@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Common.Business;
@@ -84,6 +85,8 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            Item(Menu("&Baselines"), "SQL Plan &Baselines...", ShowPlanBaselines);
+
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
         }
@@ -117,6 +120,133 @@ namespace Quest.Tuning.Oracle.Main
                     System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, dialog.SelectedConProfile, dialog.SelectedSchema), Text);
             }
         }
+
+        #region Plan baselines (J13)
+
+        /// <summary>
+        /// The baselines of a connection the user picks, in a grid page by page (More), filtered
+        /// by SQL handle or text; the chosen baseline's plan, statistics and details, and its
+        /// enable, fix, auto-purge and drop actions, after which the list is read again.
+        /// </summary>
+        private void ShowPlanBaselines()
+        {
+            string profile;
+            using (frmRequestConnection request = new frmRequestConnection())
+            {
+                request.ShowDialog(this);
+                if (request.ActionCanceled || string.IsNullOrEmpty(request.ConnectionProfile))
+                    return;
+                profile = request.ConnectionProfile;
+            }
+            BaselineSession session = new BaselineSession(profile);
+            using (Form host = new Form { Text = "SQL Plan Baselines - " + TConnectionManager.ReverseConnectionString(profile), ClientSize = new Size(1200, 720), StartPosition = FormStartPosition.CenterScreen })
+            {
+                DataGridView grid = new DataGridView { Name = "grdBaselines", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, DataSource = session.BaselineTable };
+                TextBox filter = new TextBox { Name = "edtFilter", Width = 240 };
+                TextBox plan = new TextBox { Name = "memPlan", Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Font = new Font(FontFamily.GenericMonospace, 8.25f) };
+                ucBaselineStatisticsTreeList statistics = new ucBaselineStatisticsTreeList(TBaselineStatType.StatisticsInformation) { Dock = DockStyle.Fill };
+                ucBaselineStatisticsTreeList details = new ucBaselineStatisticsTreeList(TBaselineStatType.BaselineInformation) { Dock = DockStyle.Fill };
+                statistics.Init();
+                details.Init();
+                Label config = new Label { Dock = DockStyle.Bottom, Height = 20 };
+                Func<DataRow> current = () => grid.CurrentRow == null ? null : (grid.CurrentRow.DataBoundItem as DataRowView)?.Row;
+                bool reading = false;
+                Action show = () =>
+                {
+                    if (reading)
+                        return;
+                    DataRow row = current();
+                    if (row == null)
+                    {
+                        plan.Clear();
+                        statistics.ClearStatistics();
+                        details.ClearStatistics();
+                        return;
+                    }
+                    statistics.UpdateStatistics(row);
+                    details.UpdateStatistics(row);
+                    plan.Lines = session.GetXPlan(row[BaselineSession.C_SQL_HANDLE].ToString(), row[BaselineSession.C_PLAN_NAME].ToString())
+                        .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+                };
+                grid.SelectionChanged += (s, e) => show();
+                Action<bool> read = (start) =>
+                {
+                    reading = true;
+                    try
+                    {
+                        if (session.FilterType == FilterType.FilterWithSQLHandle)
+                            session.FilterBaselinesWithSQLHandle(start, session.FilterString);
+                        else if (session.FilterType == FilterType.FitlerWithSQLText)
+                            session.FilterBaselinesWithSQLText(start, session.FilterString);
+                        else
+                            session.BrowseData(start);
+                    }
+                    catch (Exception ex)
+                    {
+                        ShowMessage.Error(ex.Message, rsOracleCommon.ErrorOccursDuringBrowsingDataFromDatabase, MessageBoxButtons.OK);
+                    }
+                    reading = false;
+                    show();
+                };
+                Action<Func<string, string, bool, bool>, string> act = (change, flag) =>
+                {
+                    DataRow row = current();
+                    if (row == null)
+                        return;
+                    bool value = flag == null || !(bool)row[flag];
+                    if (change(row[BaselineSession.C_SQL_HANDLE].ToString(), row[BaselineSession.C_PLAN_NAME].ToString(), value))
+                        read(true);
+                };
+                FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+                bar.Controls.Add(filter);
+                Action<string, Action> button = (text, click) =>
+                {
+                    Button b = new Button { Text = text, AutoSize = true };
+                    b.Click += (s, e) => click();
+                    bar.Controls.Add(b);
+                };
+                button("All", () => { session.FilterType = FilterType.NoFilter; read(true); });
+                button("By Handle", () => { session.FilterType = FilterType.FilterWithSQLHandle; session.FilterString = filter.Text; read(true); });
+                button("By Text", () => { session.FilterType = FilterType.FitlerWithSQLText; session.FilterString = filter.Text; read(true); });
+                button("More", () => read(false));
+                button("Enable/Disable", () => act((h, p, v) => session.DBAccessHelper.AlterPlanBaselineEnabled(h, p, v, false), BaselineSession.C_ENABLED));
+                button("Fix/Unfix", () => act((h, p, v) => session.DBAccessHelper.AlterPlanBaselineFixed(h, p, v, false), BaselineSession.C_FIXED));
+                button("Auto-purge", () => act((h, p, v) => session.DBAccessHelper.AlterPlanBaselineAutoPurge(h, p, v, false), BaselineSession.C_AUTOPURGE));
+                button("Drop", () => act((h, p, v) => session.DBAccessHelper.DeletePlanBaseline(h, p, false), null));
+                TableLayoutPanel below = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 1 };
+                below.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+                below.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
+                below.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
+                below.Controls.Add(plan, 0, 0);
+                below.Controls.Add(statistics, 1, 0);
+                below.Controls.Add(details, 2, 0);
+                SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
+                split.Panel1.Controls.Add(grid);
+                split.Panel2.Controls.Add(below);
+                host.Controls.Add(split);
+                host.Controls.Add(bar);
+                host.Controls.Add(config);
+                host.Shown += (s, e) =>
+                {
+                    split.SplitterDistance = split.Height / 2;
+                    session.FilterType = FilterType.NoFilter;
+                    read(true);
+                    try
+                    {
+                        config.Text = string.Format("Auto capture: {0}   Use baselines: {1}   Space budget: {2}%   Plan retention: {3} weeks   SYSAUX: {4} MB",
+                            session.AutoCaptureBaseline, session.UseBaseline, session.SpaceBudgetPercent, session.PlanRetentionWeeks, session.SYSAUXSize);
+                    }
+                    catch (Exception ex)
+                    {
+                        config.Text = ex.Message;
+                    }
+                };
+                host.ShowDialog(this);
+                session.DBAccessHelper.CloseDataReader();
+            }
+        }
+
+        #endregion
 
         private ToolStripMenuItem Menu(string aText)
         {

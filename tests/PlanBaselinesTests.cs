@@ -38,7 +38,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         public void Dispose()
         {
-            Sql("DELETE FROM sys.dba_sql_plan_baselines WHERE sql_text LIKE '%" + FMarker + "%'");
+            Sql("DELETE FROM sys.dba_sql_plan_baselines WHERE sql_text ILIKE '%" + FMarker + "%'");
             TConnectionManager.RemoveConnection(FProfile);
         }
 
@@ -177,6 +177,27 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Contains("Plan name: " + plan, lines);
             Assert.DoesNotContain(lines, l => l.StartsWith("Plan name: ") && l != "Plan name: " + plan);
             Assert.Contains(lines, l => l.Contains("pg_class_relname_nsp_index"));
+        }
+
+        [Fact]
+        public void TheSettingsAreReadOnceUntilRefreshed()
+        {
+            BaselineSession session = Session();
+            int weeks = session.PlanRetentionWeeks;
+            Assert.True(session.UseBaseline && !session.AutoCaptureBaseline);
+            Assert.Equal(10, session.SpaceBudgetPercent);
+            Assert.True(session.SYSAUXSize > 0);
+            Sql("UPDATE sys.dba_sql_management_config SET parameter_value = parameter_value + 1 WHERE parameter_name = 'PLAN_RETENTION_WEEKS'");
+            try
+            {
+                Assert.Equal(weeks, session.PlanRetentionWeeks);
+                session.RefreshConfiguration();
+                Assert.Equal(weeks + 1, session.PlanRetentionWeeks);
+            }
+            finally
+            {
+                Sql("UPDATE sys.dba_sql_management_config SET parameter_value = parameter_value - 1 WHERE parameter_name = 'PLAN_RETENTION_WEEKS'");
+            }
         }
 
         static Dictionary<string, TreeListNode> Nodes(ucBaselineStatisticsTreeList aControl)
