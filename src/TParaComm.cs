@@ -1574,8 +1574,8 @@ namespace Quest.Tuning.Oracle.Common
         }
 
         /// <summary>
-        /// Appends a backslash unless the path already ends in one. Null and empty paths stay as
-        /// they are. Example: "C:\Data" becomes "C:\Data\"; "C:\Data\" is unchanged.
+        /// Appends a directory separator unless the path already ends in one. Null and empty paths
+        /// stay as they are. Example: "C:\Data" becomes "C:\Data\"; "C:\Data\" is unchanged.
         /// </summary>
         public static void FillMissingEndingSlash(ref string aDirectoryPath)
         {
@@ -1585,9 +1585,9 @@ namespace Quest.Tuning.Oracle.Common
                 )
             {
                 //append a directory seperator if directory path does not have an ending one
-                if (aDirectoryPath[aDirectoryPath.Length - 1] != '\\')
+                if (aDirectoryPath[aDirectoryPath.Length - 1] != Path.DirectorySeparatorChar)
                 {
-                    aDirectoryPath = aDirectoryPath + @"\";
+                    aDirectoryPath = aDirectoryPath + Path.DirectorySeparatorChar;
                 }
             }
         }

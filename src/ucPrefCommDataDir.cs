@@ -277,11 +277,11 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     TParaComm.Instance.ApplicationDataDirectory_New = edtApplicationDataDirectory.Text;
                     // The log and explain-plan paths are formed by plain concatenation, so they
-                    // rely on the application directory ending in a backslash, as
+                    // rely on the application directory ending in a directory separator, as
                     // AddEndingSlashToDirectory keeps it. For example "C:\Data\" gives
                     // "C:\Data\ExplainPlan\".
                     TParaComm.Instance.LogFilePath_New = edtApplicationDataDirectory.Text + TCommon.c_Log_dir;
-                    TParaComm.Instance.ExplainPlanXMLDirectory_New = edtApplicationDataDirectory.Text + "ExplainPlan\\";
+                    TParaComm.Instance.ExplainPlanXMLDirectory_New = edtApplicationDataDirectory.Text + "ExplainPlan" + Path.DirectorySeparatorChar;
                 }
                 else
                 {
@@ -574,7 +574,7 @@ namespace Quest.Tuning.Oracle.Common
 
 		/// <summary>
 		/// Paths are joined without a separator, so the application directory must end in a
-		/// backslash. Nothing changes while the check box is clear.
+		/// directory separator. Nothing changes while the check box is clear.
 		/// </summary>
 		private void UpdateDataFileDirectoryAccordingToApplicationDataDirectory()
 		{
@@ -667,8 +667,8 @@ namespace Quest.Tuning.Oracle.Common
 		}
 
         /// <summary>
-        /// Changing the text appends a backslash, which sets Text again and re-enters this handler
-        /// once; the second pass sees the trailing backslash and stops.
+        /// Changing the text appends a directory separator, which sets Text again and re-enters
+        /// this handler once; the second pass sees the trailing separator and stops.
         /// </summary>
         private void edtApplicationDataDirectory_TextChanged(object sender, EventArgs e)
         {
@@ -683,16 +683,16 @@ namespace Quest.Tuning.Oracle.Common
         }
 
         /// <summary>
-        /// An empty box gets no backslash, so clearing the box leaves it empty for validation to
-        /// reject.
+        /// An empty box gets no directory separator, so clearing the box leaves it empty for
+        /// validation to reject.
         /// </summary>
         private void AddEndingSlashToDirectory()
         {
             if (!String.IsNullOrEmpty(edtApplicationDataDirectory.Text) &&
                (edtApplicationDataDirectory.Text.Length > 0) &&
-               (edtApplicationDataDirectory.Text[edtApplicationDataDirectory.Text.Length - 1] != '\\'))
+               (edtApplicationDataDirectory.Text[edtApplicationDataDirectory.Text.Length - 1] != Path.DirectorySeparatorChar))
             {
-                edtApplicationDataDirectory.Text = edtApplicationDataDirectory.Text + "\\";
+                edtApplicationDataDirectory.Text = edtApplicationDataDirectory.Text + Path.DirectorySeparatorChar;
             }
         }
 

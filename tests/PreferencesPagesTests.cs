@@ -32,7 +32,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         static void Save(ucPrefBase aPage)
         {
             string message;
-            Assert.Equal(ValidateResult.Success, aPage.ValidateInput(out message));
+            Assert.True(ValidateResult.Success == aPage.ValidateInput(out message), message);
             Assert.True(aPage.SaveSetting(out message), message);
             TParaComm.InitializeTParam();
         }
@@ -115,25 +115,41 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void DataDirectoriesRefuseAnUnwritableFolderAndStoreAWritableOne()
         {
-            string before = TParaComm.Instance.SQLabDataDirectory;
-            ucPrefCommDataDir page = Loaded(new ucPrefCommDataDir(null, null));
-            TextEdit sqlab = Get<TextEdit>(page, "edtSQLabDir");
-            sqlab.Text = "/proc/";
-            Assert.NotEqual(string.Empty, Refused(page));
-
-            string folder = Path.Combine(Path.GetTempPath(), "sqlab" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(folder);
-            sqlab.Text = folder;
-            Save(page);
+            // Every folder the page checks is one the test made, so validation never asks to
+            // create a missing one, whatever the machine holds.
+            TParaComm settings = TParaComm.Instance;
+            string[] before = { settings.ApplicationDataDirectory, settings.SQLabDataDirectory, settings.QueueDataDirectory, settings.ScanDataDirectory, settings.InspectorDataDirectory, settings.AnalyzerDataDirectory, settings.UIADataDirectory };
+            string root = Path.Combine(Path.GetTempPath(), "data" + Guid.NewGuid().ToString("N"));
+            Func<string, string> folder = name => Directory.CreateDirectory(Path.Combine(root, name)).FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            settings.ApplicationDataDirectory = folder("");
+            settings.QueueDataDirectory = folder("Queue");
+            settings.ScanDataDirectory = folder("Scanner");
+            settings.InspectorDataDirectory = folder("Inspector");
+            settings.AnalyzerDataDirectory = folder("Analyzer");
+            settings.UIADataDirectory = folder("UIA");
             try
             {
-                Assert.Equal(folder, Get<TextEdit>(Loaded(new ucPrefCommDataDir(null, null)), "edtSQLabDir").Text);
+                ucPrefCommDataDir page = Loaded(new ucPrefCommDataDir(null, null));
+                TextEdit sqlab = Get<TextEdit>(page, "edtSQLabDir");
+                sqlab.Text = "/proc/";
+                Assert.NotEqual(string.Empty, Refused(page));
+
+                sqlab.Text = folder("SQLab");
+                Save(page);
+                Assert.Equal(Path.Combine(root, "SQLab") + Path.DirectorySeparatorChar, Get<TextEdit>(Loaded(new ucPrefCommDataDir(null, null)), "edtSQLabDir").Text);
             }
             finally
             {
-                TParaComm.Instance.SQLabDataDirectory = before;
-                TParaComm.Instance.SaveDataDirectoryValuesToReg(false, false, false, false, false, false, false);
-                Directory.Delete(folder, true);
+                settings = TParaComm.Instance;
+                settings.ApplicationDataDirectory = before[0];
+                settings.SQLabDataDirectory = before[1];
+                settings.QueueDataDirectory = before[2];
+                settings.ScanDataDirectory = before[3];
+                settings.InspectorDataDirectory = before[4];
+                settings.AnalyzerDataDirectory = before[5];
+                settings.UIADataDirectory = before[6];
+                settings.SaveDataDirectoryValuesToReg(false, false, false, false, false, false, false);
+                Directory.Delete(root, true);
             }
         }
 
