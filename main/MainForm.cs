@@ -42,11 +42,21 @@ namespace Quest.Tuning.Oracle.Main
             Item(file, "Choose Container, &Schema and Connection...", ChooseContainerSchema);
             Item(file, "Connection &Picker...", () =>
             {
-                using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 60), StartPosition = FormStartPosition.CenterParent })
+                using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 96), StartPosition = FormStartPosition.CenterParent })
                 {
                     ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
+                    picker.OnSelectedGroupChanged += () => host.Text = "Connection: " + picker.CurrentProfileCaption;
+                    FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+                    Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                    Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                    buttons.Controls.Add(cancel);
+                    buttons.Controls.Add(ok);
                     host.Controls.Add(picker);
-                    host.ShowDialog(this);
+                    host.Controls.Add(buttons);
+                    host.AcceptButton = ok;
+                    host.CancelButton = cancel;
+                    if (host.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(picker.CurrentProfileString))
+                        System.Windows.Forms.MessageBox.Show(this, "Chosen: " + picker.CurrentProfileCaption, Text);
                 }
             });
             file.DropDownItems.Add(new ToolStripSeparator());
@@ -111,7 +121,7 @@ namespace Quest.Tuning.Oracle.Main
                             users.Add(user[0].ToString());
                 schemas[host] = users;
             }
-            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, "", "", "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.mlMainForm))
+            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, "", "", "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.OptimizeSQL))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, dialog.SelectedConProfile, dialog.SelectedSchema), Text);

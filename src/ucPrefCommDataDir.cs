@@ -692,7 +692,10 @@ namespace Quest.Tuning.Oracle.Common
                (edtApplicationDataDirectory.Text.Length > 0) &&
                (edtApplicationDataDirectory.Text[edtApplicationDataDirectory.Text.Length - 1] != Path.DirectorySeparatorChar))
             {
+                // The caret stays where the user is typing, before the separator added.
+                int caret = edtApplicationDataDirectory.SelectionStart;
                 edtApplicationDataDirectory.Text = edtApplicationDataDirectory.Text + Path.DirectorySeparatorChar;
+                edtApplicationDataDirectory.SelectionStart = caret;
             }
         }
 

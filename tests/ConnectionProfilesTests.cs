@@ -126,6 +126,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
                     Assert.False(user.PrivExec.AlterSession || user.PrivExec.DBMSSql || user.PrivExec.ViewSession);
                     Assert.True(dba.PrivAllModules.Version > 0);
                 }
+                DataTable stored = Stored();
+                Assert.Equal("Power User", stored.Rows.Cast<DataRow>().Single(r => (string)r["ProfileString"] == system.ProfileString)["Privileges"]);
+                Assert.Equal("Limited User", stored.Rows.Cast<DataRow>().Single(r => (string)r["ProfileString"] == scott.ProfileString)["Privileges"]);
             }
             finally
             {

@@ -489,6 +489,8 @@ namespace DevExpress.XtraEditors
                     home.Controls.Remove(this);
                     home.Disposed += (s, e) => Dispose();
                 }
+                // Its place in the form would offset its children inside the drop-down.
+                Location = Point.Empty;
                 var host = new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size };
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty };
                 dropDown.Items.Add(host);
@@ -503,6 +505,11 @@ namespace DevExpress.XtraEditors
             pendingClosed = closed;
             Visible = true;
             dropDown.Show(screenLocation);
+            // Children shown while the panel was away get their layout (a grid its scroll bars)
+            // only from a change of size.
+            Size shown = Size;
+            Size = new Size(shown.Width, shown.Height + 1);
+            Size = shown;
         }
 
         /// <summary>True while the drop-down with the panel is open.</summary>

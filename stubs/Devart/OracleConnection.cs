@@ -109,6 +109,11 @@ namespace Devart.Data.Oracle
                 conn.Dispose();
                 throw OracleException.FromPostgres(e);
             }
+            catch (NpgsqlException e) when (string.IsNullOrEmpty(target.Password) && !(e.InnerException is SocketException))
+            {
+                conn.Dispose();
+                throw new OracleException(1005, "ORA-01005: null password given; logon denied", e);
+            }
             catch (Exception e) when (e is NpgsqlException || e is SocketException || e is IOException || e is TimeoutException)
             {
                 conn.Dispose();

@@ -680,6 +680,28 @@ SELECT lpad(upper(to_hex(a.pid)), 16, '0') AS saddr,
        a.backend_type AS backend_type
   FROM pg_stat_activity a;
 
+-- The shared SQL area: one row per statement text the server's sessions are running or ran last
+-- (pg_stat_activity.query), with the sessions that have it. ADDRESS and HASH_VALUE come from the
+-- text's hash; PostgreSQL keeps no execution counts beyond the sessions now there.
+CREATE OR REPLACE VIEW sys.v_$sqlarea AS
+SELECT left(a.query, 1000) AS sql_text,
+       a.query AS sql_fulltext,
+       md5(a.query) AS sql_id,
+       upper(left(md5(a.query), 16)) AS address,
+       ('x' || left(md5(a.query), 8))::bit(32)::int::bigint AS hash_value,
+       min(nullif(a.application_name, '')) AS module,
+       NULL::text AS action,
+       upper(min(a.usename::text)) AS parsing_schema_name,
+       min(a.usesysid)::bigint AS parsing_user_id,
+       count(*)::bigint AS executions,
+       count(*) FILTER (WHERE a.state = 'active')::bigint AS users_executing,
+       to_char(min(coalesce(a.query_start, a.backend_start)), 'YYYY-MM-DD/HH24:MI:SS') AS first_load_time,
+       1 AS command_type,
+       0 AS con_id
+  FROM pg_stat_activity a
+ WHERE a.backend_type = 'client backend' AND coalesce(a.query, '') <> ''
+ GROUP BY a.query;
+
 CREATE OR REPLACE VIEW sys.v_$process AS
 SELECT lpad(upper(to_hex(a.pid)), 16, '0') AS addr,
        a.pid AS pid,
@@ -760,8 +782,8 @@ GRANT SELECT ON sys.dual, sys.v_$version, sys.all_users, sys.all_objects, sys.al
    TO PUBLIC;
 
 REVOKE ALL ON sys.v_$instance, sys.v_$parameter, sys.v_$session, sys.v_$process, sys.v_$mystat,
-              sys.v_$statname
+              sys.v_$statname, sys.v_$sqlarea
   FROM PUBLIC;
 GRANT SELECT ON sys.v_$instance, sys.v_$parameter, sys.v_$session, sys.v_$process, sys.v_$mystat,
-                sys.v_$statname
+                sys.v_$statname, sys.v_$sqlarea
    TO pg_read_all_stats;

@@ -67,12 +67,15 @@ namespace Quest.Tuning.Common
 
         /// <summary>
         /// Fills the placeholders \{0\}, \{1\}... of an RTF template with the arguments. The
-        /// arguments are RTF themselves: only characters beyond ASCII are escaped.
+        /// arguments are RTF themselves: only characters beyond ASCII are escaped. A style the
+        /// template's stylesheet lists without a number is style 0, as RTF reads it; the number is
+        /// written out, since the platform's rich text box refuses a style without one.
         /// </summary>
         public static string RtfFormat(string aRtf, params object[] aArgs)
         {
             if (aRtf == null)
                 return string.Empty;
+            aRtf = aRtf.Replace(@"{\stylesheet{ ", @"{\stylesheet{\s0 ");
             return FPlaceholder.Replace(aRtf, m =>
             {
                 int index = int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture);
