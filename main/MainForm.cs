@@ -84,8 +84,27 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            // Integration requests: what each request brought, and where it went.
+            FRequests.Dock = DockStyle.Fill;
+            FRequests.Multiline = true;
+            FRequests.ReadOnly = true;
+            FRequests.ScrollBars = ScrollBars.Both;
+            FRequests.WordWrap = false;
+            Controls.Add(FRequests);
+
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
+        }
+
+        private readonly TextBox FRequests = new TextBox();
+
+        /// <summary>
+        /// Adds the lines to the main window's request list.
+        /// </summary>
+        public void ShowRequestLines(IEnumerable<string> aLines)
+        {
+            foreach (string line in aLines)
+                FRequests.AppendText(line + Environment.NewLine);
         }
 
         /// <summary>

@@ -1,21 +1,33 @@
 using System;
 using System.Windows.Forms;
+using Quest.Tuning.Common.Business.Integration;
+using Quest.Tuning.Oracle.Common;
 
 namespace Quest.Tuning.Oracle.Main
 {
     /// <summary>
     /// The start program: shows the main window, whose menu opens each screen of the library.
+    /// Started with request files on its command line, it hands each to the integration's
+    /// command-line processor once the window shows.
     /// </summary>
     static class Program
     {
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The classification rules: the stored ones, else the defaults.
             Quest.Tuning.Oracle.Common.TParaComm.Instance.DefaultClassification();
-            Application.Run(new MainForm());
+            // The help topic table the screens' F1 wiring reads.
+            THelpFile.init();
+            MainForm form = new MainForm();
+            // Integration requests: the command-line processor parses with TQPIProcessor, which
+            // hands each request to the program's handler.
+            TQPIProcessor.HookDelegate();
+            TQPIProcessor.ProcessQAITRequest = new QAITRequestHandler(form).ProcessQAITRequest;
+            form.Shown += (s, e) => TCmdLineProcessor.ProcessCmdLine(args);
+            Application.Run(form);
         }
     }
 }

@@ -667,7 +667,7 @@ namespace Quest.Tuning.Oracle.Common
 
                                     // A missing Method keeps the profile's current connect method.
                                     // A value is upper-cased before being parsed.
-                                    lOracleProfile.ConnectMethod = (lMethod != null) ? (OraConnectMethod)Enum.Parse(typeof(OraConnectMethod), lMethod.ToUpper()) : lOracleProfile.ConnectMethod;
+                                    lOracleProfile.ConnectMethod = (lMethod != null) ? (OraConnectMethod)Enum.Parse(typeof(OraConnectMethod), lMethod.ToUpper(), true) : lOracleProfile.ConnectMethod;
 
                                     // Read Attribute mode
                                     lConMode = subTreeReader.GetAttribute(NA_MODE);

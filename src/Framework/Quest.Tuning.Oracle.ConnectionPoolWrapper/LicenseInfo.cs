@@ -11,7 +11,11 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
         Released,
         Trial15,
         Trial7,
-        Beta
+        Beta,
+        // The names the usage statistics give the licence tiers.
+        BETA_VERSION = Beta,
+        TRIAL_VERSION = Trial15,
+        COMMERCIAL_VERSION = Released
     }
 
     /// <summary>

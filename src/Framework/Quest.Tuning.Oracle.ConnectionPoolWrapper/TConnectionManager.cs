@@ -410,7 +410,8 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                     builder["Host"] = Text(aProfile.DirectHost);
                     if (!string.IsNullOrEmpty(aProfile.Port))
                         builder["Port"] = aProfile.Port;
-                    if (aProfile.ConnectMethod == OraConnectMethod.cmSID)
+                    // A request's direct profile with no service name names its database by SID.
+                    if (aProfile.ConnectMethod == OraConnectMethod.cmSID || string.IsNullOrEmpty(aProfile.ServiceName))
                         builder["Sid"] = Text(aProfile.SID);
                     else
                         builder["Service Name"] = Text(aProfile.ServiceName);
