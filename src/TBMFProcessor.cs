@@ -181,10 +181,11 @@ namespace Quest.Tuning.Oracle.Common
             {
                 source = GetBMFParameters();
                 // Everything from the first "<Binds" up to "</Context>" is replaced by the
-                // generated parameters. Both markers must occur, or SubstringAfter has no second
-                // part and throws.
+                // generated parameters, and the context is closed again. Both markers must occur,
+                // or SubstringAfter has no second part and throws.
                 sbXml.Append(SubstringBefore(context, "<Binds"));
                 sbXml.Append(source);
+                sbXml.Append("</Context>");
                 sbXml.Append(SubstringAfter(context, "</Context>"));
             }
             else
@@ -253,9 +254,9 @@ namespace Quest.Tuning.Oracle.Common
         /// </summary>
         private static String SubstringAfter(String s1, String s2)
         {
-            // Returns only the piece between the first and second occurrence of s2, not the whole
-            // remainder; with fewer than two pieces this throws.
-            string[] split = s1.Split(new[] { s2 }, StringSplitOptions.RemoveEmptyEntries);
+            // Returns all that follows the first occurrence of s2 (empty when s2 ends s1); without
+            // s2 this throws.
+            string[] split = s1.Split(new[] { s2 }, 2, StringSplitOptions.None);
             return split[1];
         }
 
