@@ -62,7 +62,7 @@ namespace Quest.Tuning.Oracle.Main
                 lines.Add("Statement: " + statement);
             if (!string.IsNullOrEmpty(binds))
                 lines.Add("Binds: " + binds);
-            lines.Add(string.Format("This program has no screen for {0}: the request's statements are listed here.", feature));
+            lines.Add(string.Format(statements.Count == 0 ? "This program has no screen for {0}." : "This program has no screen for {0}: the request's statements are listed here.", feature));
             lines.Add(string.Empty);
             FForm.ShowRequestLines(lines);
             return string.Empty;
