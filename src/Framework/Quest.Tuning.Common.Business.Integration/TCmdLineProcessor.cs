@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
+using System.Xml;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.DebugLog;
+using Quest.Tuning.MessageBox;
 
 namespace Quest.Tuning.Common.Business.Integration
 {
@@ -52,7 +55,17 @@ namespace Quest.Tuning.Common.Business.Integration
                     continue;
                 }
                 TLogMessage.SendLog(LogCategory.TQPIProcessor, string.Format("Decoding request file: {0}", arg));
-                result.Add(DecodeCmdLineXML(Path.GetFullPath(arg)));
+                try
+                {
+                    result.Add(DecodeCmdLineXML(Path.GetFullPath(arg)));
+                }
+                catch (XmlException ex)
+                {
+                    // A file that is not XML at all is no request: the user is told, the rest go on.
+                    TLogMessage.SendException(LogCategory.TQPIProcessor, ex);
+                    ShowMessage.Error(string.Format("The request file {0} could not be read: {1}", arg, ex.Message), MessageBoxButtons.OK);
+                    result.Add(string.Empty);
+                }
             }
             return result;
         }
