@@ -43,11 +43,21 @@ namespace Quest.Tuning.Oracle.Main
             Item(file, "Choose Container, &Schema and Connection...", ChooseContainerSchema);
             Item(file, "Connection &Picker...", () =>
             {
-                using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 60), StartPosition = FormStartPosition.CenterParent })
+                using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 96), StartPosition = FormStartPosition.CenterParent })
                 {
                     ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
+                    picker.OnSelectedGroupChanged += () => host.Text = "Connection: " + picker.CurrentProfileCaption;
+                    FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+                    Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                    Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                    buttons.Controls.Add(cancel);
+                    buttons.Controls.Add(ok);
                     host.Controls.Add(picker);
-                    host.ShowDialog(this);
+                    host.Controls.Add(buttons);
+                    host.AcceptButton = ok;
+                    host.CancelButton = cancel;
+                    if (host.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(picker.CurrentProfileString))
+                        System.Windows.Forms.MessageBox.Show(this, "Chosen: " + picker.CurrentProfileCaption, Text);
                 }
             });
             file.DropDownItems.Add(new ToolStripSeparator());
@@ -85,10 +95,29 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            // Integration requests: what each request brought, and where it went.
+            FRequests.Dock = DockStyle.Fill;
+            FRequests.Multiline = true;
+            FRequests.ReadOnly = true;
+            FRequests.ScrollBars = ScrollBars.Both;
+            FRequests.WordWrap = false;
+            Controls.Add(FRequests);
+
             Item(Menu("&Baselines"), "SQL Plan &Baselines...", ShowPlanBaselines);
 
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
+        }
+
+        private readonly TextBox FRequests = new TextBox();
+
+        /// <summary>
+        /// Adds the lines to the main window's request list.
+        /// </summary>
+        public void ShowRequestLines(IEnumerable<string> aLines)
+        {
+            foreach (string line in aLines)
+                FRequests.AppendText(line + Environment.NewLine);
         }
 
         /// <summary>
@@ -114,7 +143,7 @@ namespace Quest.Tuning.Oracle.Main
                             users.Add(user[0].ToString());
                 schemas[host] = users;
             }
-            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, "", "", "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.mlMainForm))
+            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, "", "", "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.OptimizeSQL))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, dialog.SelectedConProfile, dialog.SelectedSchema), Text);
