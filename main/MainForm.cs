@@ -66,6 +66,7 @@ namespace Quest.Tuning.Oracle.Main
             Item(preferences, "Data &Directories", () => ShowPage(new ucPrefCommDataDir(null, null)));
             Item(preferences, "Oracle &Licensing", () => ShowPage(new ucPrefOracleLicense()));
             Item(preferences, "SQL &Classification", () => ShowPage(new Quest.Tuning.Oracle.Common.SQLClassification.ucPrefCommonSC()));
+            Item(preferences, "T&race Setup", () => ShowPage(new ucTraceSetup()));
             preferences.DropDownItems.Add(new ToolStripSeparator());
             Item(preferences, "Lan&guage...", () =>
             {

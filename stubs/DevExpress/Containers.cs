@@ -227,6 +227,21 @@ namespace DevExpress.XtraEditors
                     return null;
             }
         }
+
+        /// <summary>The tip the ToolTipController shows while the mouse rests on the picture.</summary>
+        public SuperToolTip SuperTip { get; set; } = new SuperToolTip();
+
+        private ToolTipController toolTipController;
+
+        public ToolTipController ToolTipController
+        {
+            get => toolTipController;
+            set
+            {
+                toolTipController = value;
+                value?.Attach(this, () => SuperTip);
+            }
+        }
     }
 
     /// <summary>A progress bar that keeps moving; Properties.Stopped halts it.</summary>

@@ -2,7 +2,7 @@
 // The tree list of DevExpress.XtraTreeList, shown by a DataGridView whose rows are the visible
 // nodes: nodes with one value per column (GetValue/SetValue), the focused node and column,
 // in-place editing of cells through the columns' repository items (check box, combo box, text),
-// and the events FocusedNodeChanged, BeforeFocusNode, CellValueChanging, CellValueChanged,
+// and the events FocusedNodeChanged, BeforeFocusNode, BeforeExpand, CellValueChanging, CellValueChanged,
 // CustomDrawNodeCell and PopupMenuShowing. Child nodes are indented under their parent and
 // expand on a double click. Appearance settings are kept as plain values and change nothing on
 // screen. Also ImageLocation (DevExpress.XtraEditors), RepositoryItemCollection
@@ -92,7 +92,14 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeListNodes Nodes { get; }
 
-        public bool HasChildren => Nodes.Count > 0;
+        private bool hasChildren;
+
+        /// <summary>Whether the node shows an expand button: it has child nodes, or was told it has (set before they are loaded).</summary>
+        public bool HasChildren
+        {
+            get => Nodes.Count > 0 || hasChildren;
+            set => hasChildren = value;
+        }
 
         /// <summary>0 for a node at the root.</summary>
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
@@ -115,6 +122,7 @@ namespace DevExpress.XtraTreeList.Nodes
             set
             {
                 if (expanded == value) return;
+                if (value && TreeList != null && !TreeList.RaiseBeforeExpand(this)) return;
                 expanded = value;
                 TreeList?.OnNodeExpandedChanged(this);
             }
@@ -556,6 +564,12 @@ namespace DevExpress.XtraTreeList
 
         public bool AllowExpandOnDblClick { get; set; } = true;
         public bool ImmediateEditor { get; set; } = true;
+
+        // Kept without effect.
+        public bool AutoChangeParent { get; set; } = true;
+        public bool AutoMoveRowFocus { get; set; }
+        public bool AutoNodeHeight { get; set; } = true;
+        public bool ExpandNodeOnDrag { get; set; } = true;
     }
 
     public class TreeListOptionsSelection
@@ -563,6 +577,7 @@ namespace DevExpress.XtraTreeList
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool MultiSelect { get; set; }
+        public bool InvertSelection { get; set; }
     }
 
     public class NodeEventArgs : EventArgs
@@ -596,6 +611,16 @@ namespace DevExpress.XtraTreeList
     }
 
     public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
+
+    /// <summary>Raised before Node's children are shown; CanExpand false keeps it collapsed.</summary>
+    public class BeforeExpandEventArgs : NodeEventArgs
+    {
+        public BeforeExpandEventArgs(TreeListNode node) : base(node) { CanExpand = true; }
+
+        public bool CanExpand { get; set; }
+    }
+
+    public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
 
     /// <summary>A cell's value that the user set: before (CellValueChanging) and after (CellValueChanged) it is stored.</summary>
     public class CellValueChangedEventArgs : NodeEventArgs
@@ -2008,6 +2033,25 @@ namespace DevExpress.XtraTreeList
                     owner.approvedRow = -1;
                 }
             }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
+
+        /// <summary>The images of focused nodes (kept, not drawn).</summary>
+        public object SelectImageList { get; set; }
+
+        /// <summary>The indent of a level in pixels (kept; levels are indented by a fixed width).</summary>
+        public int TreeLevelWidth { get; set; } = 18;
+
+        /// <summary>Raised before a node is expanded (by the user or in code); the handler may load its children.</summary>
+        public event BeforeExpandEventHandler BeforeExpand;
+
+        internal bool RaiseBeforeExpand(TreeListNode node)
+        {
+            var args = new BeforeExpandEventArgs(node);
+            BeforeExpand?.Invoke(this, args);
+            return args.CanExpand;
         }
     }
 }

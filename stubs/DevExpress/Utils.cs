@@ -96,10 +96,10 @@ namespace DevExpress.Utils
         }
     }
 
-    /// <summary>A tool tip with a title and several lines (kept, not shown).</summary>
+    /// <summary>A tool tip with a title and several lines; a ToolTipController shows it.</summary>
     public class SuperToolTip
     {
-        public List<string> Items { get; } = new List<string>();
+        public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
     }
 
     public enum ToolTipAnchor { Default, Object, Cursor }
@@ -298,5 +298,8 @@ namespace DevExpress.XtraTreeList.Nodes
     public partial class TreeListNode
     {
         public object Tag { get; set; }
+
+        /// <summary>The node's image in the tree list's image list (kept, not drawn).</summary>
+        public int ImageIndex { get; set; } = -1;
     }
 }

@@ -639,7 +639,13 @@ SELECT row_number() OVER (ORDER BY s.name)::int AS num,
        NULL::text AS update_comment,
        s.boot_val AS default_value,
        0 AS con_id
-  FROM pg_settings s;
+  FROM (SELECT name, vartype, unit, setting, source, context, short_desc, boot_val FROM pg_settings
+        UNION ALL
+        -- Oracle's trace folders, which PostgreSQL lacks: the database setting oracle.<name> (trace.sql).
+        SELECT p.name, 'string', NULL, coalesce(current_setting('oracle.' || p.name, true), ''), 'database',
+               'sighup', p.descr, ''
+          FROM (VALUES ('user_dump_dest', 'Destination of the trace files'),
+                       ('utl_file_dir', 'Folders UTL_FILE may open by path')) p(name, descr)) s;
 
 -- Every server process. SID is the process id; SCHEMANAME is the current schema for this session
 -- and the login name for others (PostgreSQL does not show another session's search_path); OSUSER
