@@ -1,0 +1,164 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
+using Npgsql;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common.TraceSetupWrapper;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Common.Tests
+{
+    /// <summary>
+    /// The trace setup page and the FTP folder browser against the PostgreSQL stand-in (login
+    /// system/manager) and the FTP server of stubs/ftp/start.sh (127.0.0.1:21, login tracer/tracer).
+    /// </summary>
+    public class TraceSetupTests : IDisposable
+    {
+        const string cFTPUser = "tracer";
+        const string cTraceFolder = "/srv/ftp-trace/oracle/diag/rdbms/orcl/trace";
+        readonly ConnectionProfile FProfile;
+
+        public TraceSetupTests()
+        {
+            ConnectionProfile profile = new ConnectionProfile();
+            profile.LoginName = "system";
+            profile.Pin = "manager";
+            profile.SavePin = true;
+            profile.Host = "//localhost:5432/orcl";
+            profile.DirectHost = "localhost";
+            profile.Port = "5432";
+            profile.ServiceName = "orcl";
+            profile.ConnectMethod = OraConnectMethod.cmServiceName;
+            TParaComm.InitializeTParam();
+            DataTable table = null;
+            TConnectionManager.NewConnection(ref profile, ref table);
+            FProfile = profile;
+        }
+
+        public void Dispose()
+        {
+            TParaComm.Instance.RegHKCUSQLTrace.DeleteSubKeyTree(FProfile.ProfileString, false);
+            TConnectionManager.RemoveConnection(FProfile);
+        }
+
+        static T Get<T>(object aOwner, string aField)
+        {
+            return (T)aOwner.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(aOwner);
+        }
+
+        /// <summary>The page as the start program opens it, with the test profile chosen.</summary>
+        ucTraceSetup Page()
+        {
+            ucTraceSetup page = new ucTraceSetup();
+            string message;
+            Assert.True(page.LoadSetting(out message), message);
+            ucChooseConnection chooser = Get<ucChooseConnection>(page, "ucChooseConnection1");
+            chooser.GetConnectionInfo();
+            chooser.lkpConnection.EditValue = FProfile.ProfileString;
+            Assert.Equal(FProfile.ProfileString, chooser.CurrentProfileString);
+            return page;
+        }
+
+        static string ValidateFTP(ucTraceSetup aPage, string aPassword, string aFolder)
+        {
+            Get<CheckEdit>(aPage, "radFTP").Checked = true;
+            Get<TextEdit>(aPage, "edtHostName").Text = "127.0.0.1";
+            Get<TextEdit>(aPage, "edtPort").Text = "21";
+            Get<TextEdit>(aPage, "edtUserName").Text = cFTPUser;
+            Get<TextEdit>(aPage, "edtPassword").Text = aPassword;
+            Get<CheckEdit>(aPage, "chkPassive").Checked = true;
+            Get<TextEdit>(aPage, "edtFTPTrace").Text = aFolder;
+            aPage.GetType().GetMethod("btnFTPValidate_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aPage, new object[] { aPage, EventArgs.Empty });
+            return Get<TextEdit>(aPage, "edtFTPValidate").Text;
+        }
+
+        [Fact]
+        public void AProfilesFTPSettingIsValidatedAgainstTheServerSavedAndReadBack()
+        {
+            using (ucTraceSetup page = Page())
+            {
+                string dumpDest;
+                Assert.True(TTraceXpert.GetUserDumpDestDir(FProfile.ProfileString, out dumpDest), dumpDest);
+                Assert.Equal(dumpDest, Get<TextEdit>(page, "edtFTPdumpdest").Text);
+                Assert.StartsWith("Validation succeeded", ValidateFTP(page, "tracer", cTraceFolder));
+                string message;
+                Assert.True(page.SaveSetting(out message), message);
+            }
+            using (ucTraceSetup page = Page())
+            {
+                Assert.True(Get<CheckEdit>(page, "radFTP").Checked);
+                Assert.Equal(cTraceFolder, Get<TextEdit>(page, "edtFTPTrace").Text);
+                Assert.Equal(cFTPUser, Get<TextEdit>(page, "edtUserName").Text);
+                Assert.Equal("tracer", Get<TextEdit>(page, "edtPassword").Text);
+                Assert.True(Get<CheckEdit>(page, "chkPassive").Checked);
+            }
+        }
+
+        [Fact]
+        public void AWrongFTPPasswordAndAnUnknownFolderAreRefusedWithThePagesMessages()
+        {
+            using (ucTraceSetup page = Page())
+            {
+                Assert.Equal(rsOracleCommon.FailedToBrowseTheTraceFileLocationReasonThePasswordIsInvalid, ValidateFTP(page, "wrong", cTraceFolder));
+                Assert.StartsWith(string.Format(rsOracleCommon.FailedToBrowseTheTraceFileLocationReason0, "550"), ValidateFTP(page, "tracer", "/srv/ftp-trace/no-such-folder"));
+            }
+        }
+
+        [Fact]
+        public void AUTLFileDirectoryIsReadOnlyWhenTheDatabaseHasItAndGrantsRead()
+        {
+            using (NpgsqlConnection pg = new NpgsqlConnection("Host=localhost;Database=orcl;Username=system;Password=manager"))
+            {
+                pg.Open();
+                using (NpgsqlCommand insert = new NpgsqlCommand(
+                    "insert into sys.directories (directory_name, directory_path, readers) values ('I14_TRACE', '/var/log/postgresql', '{PUBLIC}'), ('I14_CLOSED', '/tmp', '{NOBODY}')", pg))
+                    insert.ExecuteNonQuery();
+                try
+                {
+                    Assert.StartsWith("Validation succeeded", TTraceXpert.UTLValidation(FProfile.ProfileString, "I14_TRACE"));
+                    Assert.StartsWith("ORA-29289", TTraceXpert.UTLValidation(FProfile.ProfileString, "I14_CLOSED"));
+                    Assert.StartsWith("ORA-29280", TTraceXpert.UTLValidation(FProfile.ProfileString, "I14_NO_SUCH_DIRECTORY"));
+                    Assert.StartsWith("ORA-29280", TTraceXpert.UTLValidation(FProfile.ProfileString, "/var/log/postgresql"));
+                }
+                finally
+                {
+                    using (NpgsqlCommand delete = new NpgsqlCommand("delete from sys.directories where directory_name in ('I14_TRACE', 'I14_CLOSED')", pg))
+                        delete.ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheBrowserListsAFolderTwoLevelsDownAndPicksIt()
+        {
+            using (FTPFactory ftp = new FTPFactory())
+            using (frmFTPBrowse form = new frmFTPBrowse())
+            {
+                ftp.SetFTPHost("127.0.0.1");
+                ftp.SetFTPUser(cFTPUser);
+                ftp.SetFTPPassword("tracer");
+                ftp.SetFTPPassive(true);
+                string message;
+                Assert.True(ftp.Login(out message), message);
+                ftp.Chdir("/");
+                form.ftp = ftp;
+                form.Show();
+                Application.DoEvents();
+                DevExpressTreeList tree = Get<DevExpressTreeList>(form, "trvDir");
+                TreeListNode srv = tree.Nodes[0].Nodes.Single(n => n.GetDisplayText(0) == "srv");
+                srv.Expanded = true;
+                TreeListNode home = srv.Nodes.Single(n => n.GetDisplayText(0) == "ftp-trace");
+                home.Expanded = true;
+                Assert.Equal(new[] { "oracle", "pub" }, home.Nodes.Select(n => n.GetDisplayText(0)).OrderBy(n => n));
+                tree.FocusedNode = home;
+                Assert.Equal("/srv/ftp-trace/", form.GetCurrentDirectory());
+                form.Close();
+            }
+        }
+    }
+}
