@@ -22,6 +22,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         const string cFTPUser = "tracer";
         const string cTraceFolder = "/srv/ftp-trace/oracle/diag/rdbms/orcl/trace";
         readonly ConnectionProfile FProfile;
+        readonly Form FHost = new Form();
 
         public TraceSetupTests()
         {
@@ -42,6 +43,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         public void Dispose()
         {
+            FHost.Dispose();
             TParaComm.Instance.RegHKCUSQLTrace.DeleteSubKeyTree(FProfile.ProfileString, false);
             TConnectionManager.RemoveConnection(FProfile);
         }
@@ -55,6 +57,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
         ucTraceSetup Page()
         {
             ucTraceSetup page = new ucTraceSetup();
+            FHost.Controls.Clear();
+            FHost.Controls.Add(page);
+            FHost.Show();
             string message;
             Assert.True(page.LoadSetting(out message), message);
             ucChooseConnection chooser = Get<ucChooseConnection>(page, "ucChooseConnection1");
@@ -67,6 +72,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         static string ValidateFTP(ucTraceSetup aPage, string aPassword, string aFolder)
         {
             Get<CheckEdit>(aPage, "radFTP").Checked = true;
+            Assert.True(Get<Control>(aPage, "tlpFTP").Visible);
             Get<TextEdit>(aPage, "edtHostName").Text = "127.0.0.1";
             Get<TextEdit>(aPage, "edtPort").Text = "21";
             Get<TextEdit>(aPage, "edtUserName").Text = cFTPUser;

@@ -141,9 +141,10 @@ namespace DevExpress.XtraEditors
             base.OnClick(e);
         }
 
+        // The other radio of the group is cleared (and tells its handlers) before this one's
+        // handlers hear it was checked.
         protected override void OnCheckedChanged(EventArgs e)
         {
-            base.OnCheckedChanged(e);
             if (base.Checked && properties.RadioGroupIndex >= 0 && Parent != null)
             {
                 foreach (CheckEdit other in Parent.Controls.OfType<CheckEdit>().ToList())
@@ -152,6 +153,7 @@ namespace DevExpress.XtraEditors
                         other.Checked = false;
                 }
             }
+            base.OnCheckedChanged(e);
         }
 
         protected override void OnCheckStateChanged(EventArgs e)
