@@ -30,8 +30,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
             profile.LoginName = "system";
             profile.Pin = "manager";
             profile.SavePin = true;
-            profile.Host = "//localhost:5432/orcl";
-            profile.DirectHost = "localhost";
+            profile.Host = "//127.0.0.1:5432/orcl";
+            profile.DirectHost = "127.0.0.1";
             profile.Port = "5432";
             profile.ServiceName = "orcl";
             profile.ConnectMethod = OraConnectMethod.cmServiceName;
@@ -90,6 +90,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             {
                 string dumpDest;
                 Assert.True(TTraceXpert.GetUserDumpDestDir(FProfile.ProfileString, out dumpDest), dumpDest);
+                Assert.StartsWith("/", dumpDest);
                 Assert.Equal(dumpDest, Get<TextEdit>(page, "edtFTPdumpdest").Text);
                 Assert.StartsWith("Validation succeeded", ValidateFTP(page, "tracer", cTraceFolder));
                 string message;
