@@ -624,7 +624,7 @@ SELECT row_number() OVER (ORDER BY s.name)::int AS num,
                                                         WHEN 'MB' THEN 1048576 WHEN 'GB' THEN 1073741824
                                                         ELSE 1 END)::text
             ELSE s.setting END AS value,
-       current_setting(s.name) AS display_value,
+       coalesce(current_setting(s.name, true), s.setting) AS display_value,
        CASE WHEN s.source = 'default' THEN 'TRUE' ELSE 'FALSE' END AS isdefault,
        CASE WHEN s.context = 'user' THEN 'TRUE' ELSE 'FALSE' END AS isses_modifiable,
        CASE WHEN s.context IN ('user', 'superuser', 'sighup') THEN 'IMMEDIATE'
