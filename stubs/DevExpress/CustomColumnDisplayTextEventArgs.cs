@@ -1,6 +1,6 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
-// The arguments of ColumnView.CustomColumnDisplayText: the handler may replace the text a cell
-// shows for its value.
+// DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs: the text a cell shows for
+// its value; a handler may set DisplayText.
 using System;
 using DevExpress.XtraGrid.Columns;
 
@@ -8,16 +8,16 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(int rowHandle, GridColumn column, object value, string displayText)
+        public CustomColumnDisplayTextEventArgs(GridColumn column, int listSourceRowIndex, object value, string displayText)
         {
-            RowHandle = rowHandle;
             Column = column;
+            ListSourceRowIndex = listSourceRowIndex;
             Value = value;
-            DisplayText = displayText;
+            DisplayText = displayText ?? "";
         }
 
-        public int RowHandle { get; }
         public GridColumn Column { get; }
+        public int ListSourceRowIndex { get; }
         public object Value { get; }
         public string DisplayText { get; set; }
     }

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
-// The arguments of GridView.CustomRowCellEdit: the handler names the editor (RepositoryItem) that
-// one cell of the grid is edited with; null keeps the column's own editor.
+// DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs: the editor of one cell; a
+// handler may hand another RepositoryItem (a read-only one keeps the cell from being edited).
 using System;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;

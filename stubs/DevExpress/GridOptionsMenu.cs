@@ -1,12 +1,15 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
-// A grid view's built-in menu settings; kept as plain values (the stand-in grid has no built-in
-// menus, the callers show their own from ShowGridMenu).
+// DevExpress.XtraGrid.Views.Grid.GridOptionsMenu: which of the grid's own menus are offered
+// (kept; this stand-in's grid has no built-in menu entries).
+using System.ComponentModel;
+
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    [TypeConverter(typeof(ExpandableObjectConverter))]
     public class GridOptionsMenu
     {
-        public bool EnableGroupPanelMenu { get; set; } = true;
         public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
     }
 }

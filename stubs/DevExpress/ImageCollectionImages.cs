@@ -1,5 +1,7 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
-// The images of an ImageCollection, each of which may be given a key name.
+// The images of a DevExpress.Utils.ImageCollection, with their keys. The designer's image data
+// (ImageStream) can't be read here, so SetKeyName on a place the collection has no image for
+// puts a blank placeholder of the collection's ImageSize there.
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -7,19 +9,22 @@ namespace DevExpress.Utils
 {
     public class ImageCollectionImages : List<Image>
     {
+        private readonly ImageCollection owner;
         private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
 
-        public void SetKeyName(int index, string name) => keys[index] = name;
+        internal ImageCollectionImages(ImageCollection owner) { this.owner = owner; }
 
-        /// <summary>The image with the key name, or null.</summary>
-        public Image this[string name]
+        public void SetKeyName(int index, string name)
         {
-            get
-            {
-                foreach (KeyValuePair<int, string> key in keys)
-                    if (key.Value == name && key.Key < Count) return this[key.Key];
-                return null;
-            }
+            while (Count <= index) Add(new Bitmap(owner.ImageSize.Width, owner.ImageSize.Height));
+            keys[index] = name;
+        }
+
+        public int IndexOfKey(string name)
+        {
+            foreach (KeyValuePair<int, string> pair in keys)
+                if (pair.Value == name) return pair.Key;
+            return -1;
         }
     }
 }

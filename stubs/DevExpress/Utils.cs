@@ -197,10 +197,10 @@ namespace DevExpress.Utils
     /// <summary>A list of images that controls can share.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        private readonly ImageCollectionImages images = new ImageCollectionImages();
+        private readonly ImageCollectionImages images;
         private ImageCollectionStreamer imageStream;
 
-        public ImageCollection() { }
+        public ImageCollection() { images = new ImageCollectionImages(this); }
 
         public ImageCollection(IContainer container) : this()
         {
