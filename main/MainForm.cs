@@ -84,8 +84,109 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            // Bind-value sets grid (J12): the sets of a statement the user types, kept per statement.
+            ToolStripMenuItem tuning = Menu("&Tuning");
+            Item(tuning, "&Bind Value Sets...", ShowBindValueSets);
+
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
+        }
+
+        private readonly Dictionary<string, CTRBindVarSets> FBindVarSets = new Dictionary<string, CTRBindVarSets>();
+
+        /// <summary>
+        /// Asks for a statement, then edits the bind value sets of its bind variables (:name) in
+        /// the bind set grid; the grid's own menu imports and exports them. On OK the sets are kept
+        /// for the statement and listed; Cancel drops the changes.
+        /// </summary>
+        private void ShowBindValueSets()
+        {
+            string sql = "SELECT ename FROM emp WHERE deptno = :deptno AND hiredate > :hired";
+            using (Form ask = new Form { Text = "Statement", ClientSize = new Size(520, 140), StartPosition = FormStartPosition.CenterParent })
+            {
+                TextBox text = new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = sql };
+                Button next = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                ask.Controls.Add(text);
+                ask.Controls.Add(next);
+                ask.AcceptButton = next;
+                if (ask.ShowDialog(this) != DialogResult.OK)
+                    return;
+                sql = text.Text.Trim();
+            }
+            CTRBindVarSets kept;
+            if (!FBindVarSets.TryGetValue(sql, out kept))
+            {
+                kept = new CTRBindVarSets { BindVars = new List<CTRBindVar>(), BindSets = new System.ComponentModel.BindingList<CTRBindSet>() };
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql, @"'[^']*'|(?<!:):([A-Za-z][A-Za-z0-9_$#]*)"))
+                    if (m.Groups[1].Success && kept.BindVars.Find(v => string.Equals(v.Name, ":" + m.Groups[1].Value, StringComparison.OrdinalIgnoreCase)) == null)
+                        kept.BindVars.Add(new CTRBindVar { ID = kept.BindVars.Count + 1, Name = ":" + m.Groups[1].Value, DataType = "", RefCount = 1 });
+            }
+            if (kept.BindVars.Count == 0)
+            {
+                System.Windows.Forms.MessageBox.Show(this, "The statement has no bind variables.", Text);
+                return;
+            }
+            CTRBindVarSets sets = kept.DataClone();
+            using (Form host = new Form { Text = "Bind Value Sets", ClientSize = new Size(760, 360), StartPosition = FormStartPosition.CenterParent })
+            {
+                ucBindSetGrid grid = new ucBindSetGrid { Dock = DockStyle.Fill };
+                FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+                Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                Button ok = new Button { Text = "OK" };
+                Label state = new Label { AutoSize = true, Padding = new Padding(0, 8, 0, 0) };
+                buttons.Controls.AddRange(new Control[] { cancel, ok, state });
+                host.Controls.Add(grid);
+                host.Controls.Add(buttons);
+                host.CancelButton = cancel;
+                DevExpress.XtraBars.BarButtonItem add = new DevExpress.XtraBars.BarButtonItem { Caption = "Add Set" };
+                DevExpress.XtraBars.BarButtonItem delete = new DevExpress.XtraBars.BarButtonItem { Caption = "Delete Sets..." };
+                DevExpress.XtraBars.BarButtonItem import = new DevExpress.XtraBars.BarButtonItem { Caption = "Import..." };
+                DevExpress.XtraBars.BarButtonItem export = new DevExpress.XtraBars.BarButtonItem { Caption = "Export..." };
+                add.ItemClick += (s, e) => grid.FocusInputRow();
+                delete.ItemClick += (s, e) => { if (grid.IsAnySelectedBindSet) grid.DeleteBindSet(); };
+                import.ItemClick += (s, e) =>
+                {
+                    using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Bind values (*.csv)|*.csv|All files (*.*)|*.*" })
+                    {
+                        if (dialog.ShowDialog(host) != DialogResult.OK)
+                            return;
+                        string error = null;
+                        if (!grid.ImportBindVarSetsFromFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",", true, ref error, false))
+                            grid.ImportBindVarSetsFromFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",", false, ref error, false);
+                        if (!string.IsNullOrEmpty(error))
+                            ShowMessage.Warning(error, MessageBoxButtons.OK);
+                    }
+                };
+                export.ItemClick += (s, e) =>
+                {
+                    using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Bind values (*.csv)|*.csv", DefaultExt = "csv" })
+                        if (dialog.ShowDialog(host) == DialogResult.OK)
+                            grid.ExportBindVarSetsToFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",");
+                };
+                grid.AddPopupMenuItem(add, true);
+                grid.AddPopupMenuItem(delete, false);
+                grid.AddPopupMenuItem(import, true);
+                grid.AddPopupMenuItem(export, false);
+                grid.AttachCommonMenuItemInPopup();
+                grid.SetFlags(true, true, false);
+                grid.LoadBindSets(sql, sets, () => state.Text = sets.BindSets.Count + " set(s)" + (grid.IsValid() ? "" : ", some invalid"), null);
+                ok.Click += (s, e) =>
+                {
+                    if (!grid.IsValid())
+                    {
+                        grid.ShowInvalidExplanationPopup();
+                        return;
+                    }
+                    host.DialogResult = DialogResult.OK;
+                };
+                if (host.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            FBindVarSets[sql] = sets;
+            List<string> lines = new List<string>();
+            foreach (CTRBindSet set in sets.BindSets)
+                lines.Add(set.Name + ": " + string.Join(", ", set.Values.ConvertAll(v => v ?? "NULL")));
+            System.Windows.Forms.MessageBox.Show(this, "Sets kept for the statement:\n" + string.Join("\n", lines), Text);
         }
 
         /// <summary>

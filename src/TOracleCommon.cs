@@ -30,6 +30,12 @@ namespace Quest.Tuning.Oracle.Common
          CustomDrawCellDrawStringFormat.LineAlignment = StringAlignment.Center;
          CustomDrawCellDrawStringFormat.FormatFlags = StringFormatFlags.NoWrap;
          CustomDrawCellDrawStringFormat.Trimming = StringTrimming.EllipsisCharacter;
+         // The bind variable data types: the character and number types the bind code knows, and
+         // the Date types with the Oracle format in brackets that GetOracleDateTimeFormat reads.
+         BindVarDataTypes.AddRange(new string[] {
+            ConstOraCommon.Oracle_DataType_VARCHAR2, ConstOraCommon.CHAR, ConstOraCommon.NCHAR,
+            ConstOraCommon.Oracle_DataType_NUMBER, ConstOraCommon.Oracle_DataType_CLOB,
+            ConstOraCommon.FC_Date + " (DD-MM-YYYY)", ConstOraCommon.FC_DateTime + " (DD-MM-YYYY HH24:MI:SS)" });
       }
 
       public enum Layouts

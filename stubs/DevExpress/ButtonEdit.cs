@@ -656,7 +656,7 @@ namespace DevExpress.XtraEditors.Repository
         private string nullText = "";
 
         /// <summary>Shown in grey while the editor has no value (drop-down list style).</summary>
-        public string NullText
+        public new string NullText
         {
             get => nullText;
             set { value = value ?? ""; if (nullText != value) { nullText = value; OnPropertiesChanged(); } }

@@ -79,6 +79,11 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (initCount == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>Raised when a grid cell's editor made from this item loses the focus.</summary>
+        public event EventHandler Leave;
+
+        internal void RaiseLeave(object sender, EventArgs e) => Leave?.Invoke(sender, e);
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -106,6 +111,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public string NullValuePrompt { get; set; } = "";
         public bool NullValuePromptShowForEmptyValue { get; set; }
+
+        /// <summary>The text shown for an empty value (kept).</summary>
+        public string NullText { get; set; } = "";
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit

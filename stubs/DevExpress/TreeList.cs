@@ -39,6 +39,20 @@ namespace DevExpress.XtraEditors.Repository
 
         public int Add(RepositoryItem item) => List.Contains(item) ? List.IndexOf(item) : List.Add(item);
 
+        /// <summary>Makes, adds and returns an item of the editor named ("TextEdit", "CheckEdit").</summary>
+        public RepositoryItem Add(string editorName)
+        {
+            RepositoryItem item;
+            switch (editorName)
+            {
+                case "TextEdit": item = new RepositoryItemTextEdit(); break;
+                case "CheckEdit": item = new RepositoryItemCheckEdit(); break;
+                default: throw new ArgumentException("No repository item for the editor " + editorName + ".", nameof(editorName));
+            }
+            Add(item);
+            return item;
+        }
+
         public void AddRange(RepositoryItem[] items)
         {
             if (items == null) return;

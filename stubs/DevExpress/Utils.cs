@@ -24,6 +24,7 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
     }
 
     /// <summary>Flags telling which appearance values are in use (kept, not drawn).</summary>
@@ -197,17 +198,17 @@ namespace DevExpress.Utils
     /// <summary>A list of images that controls can share.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        private readonly List<Image> images = new List<Image>();
+        private readonly ImageCollectionImages images;
         private ImageCollectionStreamer imageStream;
 
-        public ImageCollection() { }
+        public ImageCollection() { images = new ImageCollectionImages(this); }
 
         public ImageCollection(IContainer container) : this()
         {
             container?.Add(this);
         }
 
-        public List<Image> Images => images;
+        public ImageCollectionImages Images => images;
 
         public Size ImageSize { get; set; } = new Size(16, 16);
 
@@ -254,6 +255,15 @@ namespace DevExpress.Utils.Drawing
             Graphics.DrawString(text, font, brush, bounds, format);
 
         public void Dispose() { }
+
+        /// <summary>A brush of the colour, kept for the cache's life.</summary>
+        public SolidBrush GetSolidBrush(Color color)
+        {
+            if (!brushes.TryGetValue(color, out SolidBrush brush)) brushes[color] = brush = new SolidBrush(color);
+            return brush;
+        }
+
+        private readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
     }
 }
 

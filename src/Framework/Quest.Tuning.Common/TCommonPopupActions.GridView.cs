@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Grid;
 using XtraGridView = DevExpress.XtraGrid.Views.Grid.GridView;
 
@@ -67,6 +69,42 @@ namespace Quest.Tuning.Common
                 bool show = aArgs.HitInfo == null || aArgs.HitInfo.InRow || aOnEmptyArea || (aOnColumn && aArgs.HitInfo.InColumn);
                 if (show)
                     aMenu.ShowPopup(aScreenPoint);
+            }
+
+            /// <summary>
+            /// The "Grid Functions" submenu of aMenu (made on first use): sorts the grid attached to
+            /// aMenu by its focused column, or clears the sorting.
+            /// </summary>
+            public static BarItem GetGridFunctionsMenuItem(PopupMenu aMenu)
+            {
+                foreach (BarItemLink link in aMenu.ItemLinks)
+                    if (link.Item is BarSubItem sub && sub.Caption == GridFunctions)
+                        return sub;
+                BarSubItem functions = new BarSubItem(aMenu.Manager, GridFunctions);
+                AddSortItem(aMenu, functions, GridStringId.MenuColumnSortAscending, ColumnSortOrder.Ascending);
+                AddSortItem(aMenu, functions, GridStringId.MenuColumnSortDescending, ColumnSortOrder.Descending);
+                AddSortItem(aMenu, functions, GridStringId.MenuColumnClearSorting, ColumnSortOrder.None);
+                aMenu.AddItem(functions).BeginGroup = aMenu.ItemLinks.Count > 0;
+                return functions;
+            }
+
+            private const string GridFunctions = "Grid Functions";
+
+            private static void AddSortItem(PopupMenu aMenu, BarSubItem aFunctions, GridStringId aCaption, ColumnSortOrder aOrder)
+            {
+                BarButtonItem item = new BarButtonItem(aMenu.Manager, GridLocalizer.Active.GetLocalizedString(aCaption));
+                item.ItemClick += (sender, e) =>
+                {
+                    XtraGridView view;
+                    lock (FViews)
+                        if (!FViews.TryGetValue(aMenu, out view))
+                            return;
+                    if (aOrder == ColumnSortOrder.None)
+                        view.ClearSorting();
+                    else if (view.FocusedColumn != null)
+                        view.FocusedColumn.SortOrder = aOrder;
+                };
+                aFunctions.AddItem(item);
             }
         }
     }

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Quest.Tuning.Common;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Common.Tests
+{
+    /// <summary>
+    /// The bind value sets grid in a form, as the start program hosts it: sets added through the
+    /// new-item row and typed into, import and export of sets files.
+    /// </summary>
+    public class BindSetGridTests : IDisposable
+    {
+        readonly Form FHost = new Form { Width = 900, Height = 400 };
+        readonly ucBindSetGrid FGrid = new ucBindSetGrid { Dock = DockStyle.Fill };
+        readonly string FFile = Path.Combine(Path.GetTempPath(), "bindsets" + Guid.NewGuid().ToString("N") + ".csv");
+        int FNotified;
+
+        public BindSetGridTests()
+        {
+            FHost.Controls.Add(FGrid);
+        }
+
+        public void Dispose()
+        {
+            FHost.Dispose();
+            if (File.Exists(FFile))
+                File.Delete(FFile);
+        }
+
+        static CTRBindVarSets Sets(params string[] aNameTypes)
+        {
+            CTRBindVarSets sets = new CTRBindVarSets { BindVars = new List<CTRBindVar>(), BindSets = new BindingList<CTRBindSet>() };
+            for (int i = 0; i < aNameTypes.Length; i += 2)
+                sets.BindVars.Add(new CTRBindVar { ID = i / 2 + 1, Name = aNameTypes[i], DataType = aNameTypes[i + 1], RefCount = 1 });
+            return sets;
+        }
+
+        void Load(CTRBindVarSets aSets)
+        {
+            FGrid.SetFlags(true, true, false);
+            FGrid.LoadBindSets("select 1 from dual", aSets, () => FNotified++, null);
+            FHost.Show();
+            Application.DoEvents();
+        }
+
+        GridControl Grid => FGrid.Controls.OfType<GridControl>().Single();
+
+        GridView View => (GridView)Grid.MainView;
+
+        static T Get<T>(object aOwner, string aField)
+        {
+            return (T)aOwner.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aOwner);
+        }
+
+        /// <summary>Types aText into the cell of the focused row under the column of aVar, as a user does.</summary>
+        void Type(CTRBindVar aVar, string aText)
+        {
+            GridColumn column = View.Columns.First(c => c.Tag == aVar);
+            View.FocusedColumn = column;
+            Assert.True(Grid.BeginEdit(true));
+            Grid.EditingControl.Text = aText;
+            Grid.NotifyCurrentCellDirty(true);
+            Assert.True(Grid.EndEdit());
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void SetsAddedThroughTheNewItemRowAndTypedIntoAreReadBackFromTheSets()
+        {
+            CTRBindVarSets sets = Sets(":DEPTNO", "NUMBER", ":HIRED", "Date (DD-MM-YYYY)");
+            Load(sets);
+
+            FGrid.FocusInputRow();
+            Application.DoEvents();
+            Type(sets.BindVars[0], "10");
+            Type(sets.BindVars[1], "01-02-2026");
+            FGrid.FocusInputRow();
+            Application.DoEvents();
+            Type(sets.BindVars[0], "20");
+
+            Assert.Equal(2, sets.BindSets.Count);
+            Assert.Equal(new[] { "10", "01-02-2026" }, sets.BindSets[0].Values);
+            Assert.Equal(new[] { "20", null }, sets.BindSets[1].Values);
+            Assert.Equal(1, sets.BindSets[1].Flag);
+            Assert.NotEqual(sets.BindSets[0].Name, sets.BindSets[1].Name);
+            Assert.True(FGrid.IsValid());
+            Assert.Equal("20", View.GetRowCellDisplayText(1, View.Columns.First(c => c.Tag == sets.BindVars[0])));
+        }
+    }
+}
