@@ -1626,12 +1626,13 @@ namespace Quest.Tuning.Oracle.Common
                         {
                             arrImportIndex[i] = j;
                             // Types from the file are applied only when the grid has no sets yet,
-                            // and only if the upper-cased type is one of BindVarDataTypes.
+                            // and only if the type is one of BindVarDataTypes, whatever its case.
                             if (FBindVarSets.BindSets.Count == 0 && arrTypes.Length > i)
                             {
-                                if (TOracleCommon.BindVarDataTypes.IndexOf(arrTypes[i].ToUpper()) >= 0)
+                                int lType = TOracleCommon.BindVarDataTypes.FindIndex(t => String.Equals(t, arrTypes[i], StringComparison.OrdinalIgnoreCase));
+                                if (lType >= 0)
                                 {
-                                    FBindVarSets.BindVars[j].DataType = arrTypes[i].ToUpper();
+                                    FBindVarSets.BindVars[j].DataType = TOracleCommon.BindVarDataTypes[lType];
                                 }
                             }
                             // intMissCount counts file columns that matched a bind variable. Zero

@@ -97,5 +97,95 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.True(FGrid.IsValid());
             Assert.Equal("20", View.GetRowCellDisplayText(1, View.Columns.First(c => c.Tag == sets.BindVars[0])));
         }
+
+        static string Text(string aKey)
+        {
+            return (string)typeof(ucBindSetGrid).Assembly.GetType("Quest.Tuning.Oracle.Common.rcCustomTestRun")
+                .GetProperty(aKey, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+        }
+
+        bool Import(string aContent, ref string aError)
+        {
+            File.WriteAllText(FFile, aContent);
+            return FGrid.ImportBindVarSetsFromFile(FFile, Encoding.UTF8, "\"", ",", true, ref aError, false);
+        }
+
+        /// <summary>The hint the grid shows for the set's name cell when the set is focused.</summary>
+        string Hint(int aRow)
+        {
+            GridColumn name = View.Columns[1];
+            View.FocusedRowHandle = aRow;
+            View.FocusedColumn = name;
+            ToolTipController hints = Get<ToolTipController>(FGrid, "toolTipController1");
+            return hints.ActiveTitle + ": " + hints.ActiveText;
+        }
+
+        [Fact]
+        public void ImportedSetsWithABadValueOrTheSameValuesAsAnotherAreMarkedAndExplained()
+        {
+            CTRBindVarSets sets = Sets(":DEPTNO", "", ":HIRED", "");
+            Load(sets);
+            string error = null;
+
+            Assert.True(Import("QSOBindvars\n\"QSOSetName\",\":DEPTNO\",\":hired\"\n\"QSODataType\",\"NUMBER\",\"Date (DD-MM-YYYY)\"\n"
+                + "\"S1\",\"10\",\"01-02-2026\"\n\"S2\",\"ten\",\"02-02-2026\"\n\"S3\",\"10\",\"01-02-2026\"\n", ref error));
+            Application.DoEvents();
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "NUMBER", "Date (DD-MM-YYYY)" }, sets.BindVars.Select(v => v.DataType));
+            Assert.Equal(new[] { "S1", "S2", "S3" }, sets.BindSets.Select(b => b.Name));
+            Assert.Equal(0, sets.BindSets[2].Flag);
+            Assert.False(FGrid.IsValid());
+            Assert.Equal(": ", Hint(0));
+            Assert.StartsWith(Text("BindSetGrid_IncorrectDataType") + ": ", Hint(1));
+            Assert.Equal(Text("BindSetGrid_SameSetOfBindValuesFound") + ": "
+                + string.Format(Text("BindSetGrid_TheListOfBindValuesDefinedHereIsTheSameAsThatDefinedIn0UpdateTheValuesOrDeleteThisSetIfItIsADuplicate"), "S1"), Hint(2));
+        }
+
+        [Fact]
+        public void ExportedSetsImportBackEqual()
+        {
+            CTRBindVarSets sets = Sets(":NAME", "VARCHAR2", ":HIRED", "DateTime (DD-MM-YYYY HH24:MI:SS)");
+            foreach (string[] values in new[] { new[] { "O\"Brien, Jr", "01-02-2026 10:30:00" }, new[] { "Smith", null } })
+            {
+                CTRBindSet set = sets.NewBindSet();
+                set.Values = values.ToList();
+                sets.BindSets.Add(set);
+            }
+            Load(sets);
+            FGrid.ExportBindVarSetsToFile(FFile, Encoding.UTF8, "\"", ",");
+
+            CTRBindVarSets back = Sets(":NAME", "", ":HIRED", "");
+            using (Form host = new Form())
+            {
+                ucBindSetGrid grid = new ucBindSetGrid();
+                host.Controls.Add(grid);
+                grid.LoadBindSets("again", back, () => { }, null);
+                string error = null;
+                Assert.True(grid.ImportBindVarSetsFromFile(FFile, Encoding.UTF8, "\"", ",", true, ref error, false));
+                Assert.Null(error);
+            }
+
+            Assert.Equal(sets.BindVars.Select(v => v.DataType), back.BindVars.Select(v => v.DataType));
+            Assert.Equal(sets.BindSets.Select(b => b.Name), back.BindSets.Select(b => b.Name));
+            Assert.Equal(sets.BindSets.Select(b => string.Join("|", b.Values)), back.BindSets.Select(b => string.Join("|", b.Values.Select(v => v ?? ""))));
+        }
+
+        [Fact]
+        public void AnImportNamingAnUnknownVariableOrTypeIsRefused()
+        {
+            CTRBindVarSets sets = Sets(":DEPTNO", "");
+            Load(sets);
+            string error = null;
+
+            Assert.True(Import("QSOBindvars\n\"QSOSetName\",\":OTHER\"\n\"QSODataType\",\"NUMBER\"\n\"S1\",\"10\"\n", ref error));
+            Assert.Equal(Text("BindVarNoMatch"), error);
+            Assert.Empty(sets.BindSets);
+
+            error = null;
+            Assert.True(Import("QSOBindvars\n\"QSOSetName\",\":DEPTNO\"\n\"QSODataType\",\"WIDGET\"\n\"S1\",\"10\"\n", ref error));
+            Assert.Equal("", sets.BindVars[0].DataType);
+            Assert.False(FGrid.IsValid());
+        }
     }
 }
