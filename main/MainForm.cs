@@ -155,6 +155,7 @@ namespace Quest.Tuning.Oracle.Main
                             grid.ImportBindVarSetsFromFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",", false, ref error, false);
                         if (!string.IsNullOrEmpty(error))
                             ShowMessage.Warning(error, MessageBoxButtons.OK);
+                        state.Text = sets.BindSets.Count + " set(s)" + (grid.IsValid() ? "" : ", some invalid");
                     }
                 };
                 export.ItemClick += (s, e) =>

@@ -40,7 +40,8 @@ namespace DevExpress.Utils
                 return;
             tip.ToolTipTitle = ActiveTitle.Replace("&&", "&");
             shownOn = form;
-            tip.Show(ActiveText.Replace("&&", "&"), form, form.PointToClient(new Point(screenPoint.X, screenPoint.Y + 20)));
+            // A super tip's <br> breaks the line.
+            tip.Show(ActiveText.Replace("&&", "&").Replace("<br>", "\n"), form, form.PointToClient(new Point(screenPoint.X, screenPoint.Y + 20)));
         }
 
         public void ShowHint(string toolTip, Point screenPoint) => ShowHint(toolTip, "", screenPoint);

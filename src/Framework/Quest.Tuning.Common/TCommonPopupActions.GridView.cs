@@ -38,6 +38,7 @@ namespace Quest.Tuning.Common
                 BarButtonItem copy = new BarButtonItem(aManager, "Copy");
                 copy.ItemClick += (sender, e) => CopyRows(aMenu);
                 aMenu.AddItem(copy).BeginGroup = aMenu.ItemLinks.Count > 0;
+                GetGridFunctionsMenuItem(aMenu);
             }
 
             private static void CopyRows(PopupMenu aMenu)
