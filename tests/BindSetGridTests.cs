@@ -172,6 +172,29 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
+        public void NumbersSortByValueAndTheSortIsKeptPerStatement()
+        {
+            CTRBindVarSets sets = Sets(":DEPTNO", "NUMBER");
+            foreach (string value in new[] { "10", "9", "100" })
+            {
+                CTRBindSet set = sets.NewBindSet();
+                set.Values[0] = value;
+                sets.BindSets.Add(set);
+            }
+            Load(sets);
+            View.Columns.First(c => c.Tag == sets.BindVars[0]).SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+            Func<string[]> shown = () => Enumerable.Range(0, View.RowCount).Select(r => ((CTRBindSet)View.GetRow(r)).Values[0]).ToArray();
+            Assert.Equal(new[] { "100", "10", "9" }, shown());
+
+            FGrid.LoadBindSets("another statement", Sets(":X", "VARCHAR2"), () => { }, null);
+            Assert.Empty(View.SortedColumns);
+            FGrid.LoadBindSets("select 1 from dual", sets, () => { }, null);
+
+            Assert.Equal(new[] { "100", "10", "9" }, shown());
+            Assert.Equal(new[] { "10", "9", "100" }, sets.BindSets.Select(b => b.Values[0]));
+        }
+
+        [Fact]
         public void AnImportNamingAnUnknownVariableOrTypeIsRefused()
         {
             CTRBindVarSets sets = Sets(":DEPTNO", "");
