@@ -92,6 +92,19 @@ namespace Quest.Tuning.Oracle.Main
             Controls.Add(FMenu);
         }
 
+        /// <summary>Shows aInput in a small dialog with an OK button; true when OK was chosen.</summary>
+        private static bool Ask(IWin32Window aOwner, string aTitle, Control aInput)
+        {
+            using (Form ask = new Form { Text = aTitle, ClientSize = new Size(520, 140), StartPosition = FormStartPosition.CenterParent })
+            {
+                Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                ask.Controls.Add(aInput);
+                ask.Controls.Add(ok);
+                ask.AcceptButton = ok;
+                return ask.ShowDialog(aOwner) == DialogResult.OK;
+            }
+        }
+
         private readonly Dictionary<string, CTRBindVarSets> FBindVarSets = new Dictionary<string, CTRBindVarSets>();
 
         /// <summary>
@@ -102,17 +115,10 @@ namespace Quest.Tuning.Oracle.Main
         private void ShowBindValueSets()
         {
             string sql = "SELECT ename FROM emp WHERE deptno = :deptno AND hiredate > :hired";
-            using (Form ask = new Form { Text = "Statement", ClientSize = new Size(520, 140), StartPosition = FormStartPosition.CenterParent })
-            {
-                TextBox text = new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = sql };
-                Button next = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-                ask.Controls.Add(text);
-                ask.Controls.Add(next);
-                ask.AcceptButton = next;
-                if (ask.ShowDialog(this) != DialogResult.OK)
-                    return;
-                sql = text.Text.Trim();
-            }
+            TextBox statement = new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = sql };
+            if (!Ask(this, "Statement", statement))
+                return;
+            sql = statement.Text.Trim();
             CTRBindVarSets kept;
             if (!FBindVarSets.TryGetValue(sql, out kept))
             {
@@ -142,6 +148,26 @@ namespace Quest.Tuning.Oracle.Main
                 DevExpress.XtraBars.BarButtonItem delete = new DevExpress.XtraBars.BarButtonItem { Caption = "Delete Sets..." };
                 DevExpress.XtraBars.BarButtonItem import = new DevExpress.XtraBars.BarButtonItem { Caption = "Import..." };
                 DevExpress.XtraBars.BarButtonItem export = new DevExpress.XtraBars.BarButtonItem { Caption = "Export..." };
+                DevExpress.XtraBars.BarButtonItem fill = new DevExpress.XtraBars.BarButtonItem { Caption = "Fill from List..." };
+                DevExpress.XtraBars.BarButtonItem browse = new DevExpress.XtraBars.BarButtonItem { Caption = "Set Date in Selected Sets..." };
+                fill.ItemClick += (s, e) =>
+                {
+                    // One ":name=value" a line; a name again starts the next set.
+                    TextBox list = new TextBox { Multiline = true, AcceptsReturn = true, Dock = DockStyle.Fill };
+                    if (!Ask(host, "Fill from List (" + sets.BindVars[0].Name + "=value, a line each)", list))
+                        return;
+                    List<TBindVar> values = new List<TBindVar>();
+                    foreach (string line in list.Lines)
+                        if (line.Contains("="))
+                            values.Add(new TBindVar("", "", line.Substring(0, line.IndexOf('=')).Trim(), false, "", line.Substring(line.IndexOf('=') + 1)));
+                    grid.AutoFill(values, false);
+                };
+                browse.ItemClick += (s, e) =>
+                {
+                    DateTimePicker date = new DateTimePicker { Dock = DockStyle.Top };
+                    if (grid.IsAnySelectedBindSet && Ask(host, "Date", date))
+                        grid.BrowseData("DATE", date.Value);
+                };
                 add.ItemClick += (s, e) => grid.FocusInputRow();
                 delete.ItemClick += (s, e) => { if (grid.IsAnySelectedBindSet) grid.DeleteBindSet(); };
                 import.ItemClick += (s, e) =>
@@ -168,6 +194,15 @@ namespace Quest.Tuning.Oracle.Main
                 grid.AddPopupMenuItem(delete, false);
                 grid.AddPopupMenuItem(import, true);
                 grid.AddPopupMenuItem(export, false);
+                grid.AddPopupMenuItem(fill, true);
+                grid.AddPopupMenuItem(browse, false);
+                // The menu opens on a set; an empty grid imports or fills through these buttons.
+                foreach (DevExpress.XtraBars.BarButtonItem item in new[] { fill, import })
+                {
+                    Button button = new Button { Text = item.Caption, AutoSize = true };
+                    button.Click += (s, e) => item.PerformClick();
+                    buttons.Controls.Add(button);
+                }
                 grid.AttachCommonMenuItemInPopup();
                 grid.SetFlags(true, true, false);
                 grid.LoadBindSets(sql, sets, () => state.Text = sets.BindSets.Count + " set(s)" + (grid.IsValid() ? "" : ", some invalid"), null);

@@ -195,6 +195,43 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
+        public void AListFillsOneSetPerRoundOfNamesAndDropsARepeatedSet()
+        {
+            CTRBindVarSets sets = Sets(":A", "NUMBER", ":B", "VARCHAR2");
+            Load(sets);
+            string[] list = { ":A", "1", ":B", "x", ":A", "2", ":B", "y", ":B", "x", ":A", "1" };
+
+            FGrid.AutoFill(Enumerable.Range(0, list.Length / 2).Select(i => new TBindVar("", "", list[2 * i], false, "", list[2 * i + 1])).ToList(), false);
+            Application.DoEvents();
+
+            Assert.Equal(new[] { "1|x", "2|y" }, sets.BindSets.Select(b => string.Join("|", b.Values)));
+            Assert.All(sets.BindSets, b => Assert.Equal(2, b.Flag));
+            Assert.True(FGrid.IsValid());
+        }
+
+        [Fact]
+        public void ABrowsedDateGoesIntoEverySelectedSetInTheColumnsFormat()
+        {
+            CTRBindVarSets sets = Sets(":HIRED", "Date (DD-MM-YYYY)");
+            for (int i = 0; i < 3; i++)
+            {
+                CTRBindSet set = sets.NewBindSet();
+                set.Values[0] = "0" + (i + 1) + "-01-2026";
+                sets.BindSets.Add(set);
+            }
+            Load(sets);
+            View.FocusedRowHandle = 0;
+            View.FocusedColumn = View.Columns.First(c => c.Tag == sets.BindVars[0]);
+            View.ClearSelection();
+            View.SelectRow(0);
+            View.SelectRow(2);
+
+            FGrid.BrowseData("DATE", new DateTime(2026, 3, 15));
+
+            Assert.Equal(new[] { "15-03-2026", "02-01-2026", "15-03-2026" }, sets.BindSets.Select(b => b.Values[0]));
+        }
+
+        [Fact]
         public void AnImportNamingAnUnknownVariableOrTypeIsRefused()
         {
             CTRBindVarSets sets = Sets(":DEPTNO", "");
