@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -40,6 +41,12 @@ namespace Quest.Tuning.Oracle.Main
                 }
             });
             Item(file, "Choose Container, &Schema and Connection...", ChooseContainerSchema);
+            // Settings migration from an older install (issue 15).
+            Item(file, "&Migrate Settings...", () =>
+            {
+                if (!MigrateSettings(this))
+                    System.Windows.Forms.MessageBox.Show(this, "No older install of " + TCommon.QUESTSQLOPTIMIZER + " is registered.", Text);
+            });
             Item(file, "Connection &Picker...", () =>
             {
                 using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 96), StartPosition = FormStartPosition.CenterParent })
@@ -145,6 +152,26 @@ namespace Quest.Tuning.Oracle.Main
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, dialog.SelectedConProfile, dialog.SelectedSchema), Text);
             }
+        }
+
+        /// <summary>
+        /// The migration selector over the older installs ReadOldProductRegistry finds (the current
+        /// and unknown versions left out); false when there is none. Closed with OK, the settings
+        /// no longer ask for a migration; the settings are read anew either way.
+        /// </summary>
+        public static bool MigrateSettings(IWin32Window aOwner)
+        {
+            ProductVersionsInfo installs = new ProductVersionsInfo();
+            if (installs.ReadOldProductRegistry(true, true) == 0)
+                return false;
+            using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+            {
+                dialog.AddProductToList(installs.ProductVersionInfo);
+                if (dialog.ShowDialog(aOwner) == DialogResult.OK)
+                    TParaComm.Instance.AskMigrate = false;
+            }
+            TParaComm.InitializeTParam();
+            return true;
         }
 
         private ToolStripMenuItem Menu(string aText)

@@ -85,7 +85,10 @@ namespace Quest.Tuning.Oracle.Common
         QSOO752,
         QSOO753,
         QSOO800,
-        QSOO8161,
+        // The last of the releases whose data folders are kept per version (see
+        // frmMigrationVersionSelector.PerformMigration); no release of its own, so it takes
+        // QSOO800's place and the rule list stays indexed by the releases.
+        QSOO8161 = QSOO800,
         QSOO850,
         QSOO860,
         QSOO870,

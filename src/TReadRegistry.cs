@@ -29,9 +29,10 @@ namespace Quest.Tuning.Oracle.Common
 
             string aRootRegistryPath = aRegistryKey.ToString();
             // The trailing separator is added so that stripping this prefix leaves relative paths
-            // like "Sub\Key\" with no leading slash.
-            if (aRootRegistryPath[aRootRegistryPath.Length - 1] != Path.DirectorySeparatorChar)
-                aRootRegistryPath += Path.DirectorySeparatorChar;
+            // like "Sub\Key\" with no leading slash. Registry paths are separated by backslashes
+            // on every platform.
+            if (aRootRegistryPath[aRootRegistryPath.Length - 1] != '\\')
+                aRootRegistryPath += '\\';
 
             ReadKeys(aRegistryKey, ref ListOfRegistryValues, aRootRegistryPath);
 

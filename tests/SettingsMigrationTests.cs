@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Quest.Tuning.Preferences;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Common.Tests
+{
+    /// <summary>
+    /// An older install as its installer and its own runs leave it: the product key under
+    /// HKLM\Software\Quest Software, its settings under the version's HKCU key and its data folders.
+    /// The selector lists it and migrates the parts chosen into this version. Each test puts the
+    /// current settings back and removes all it wrote.
+    /// </summary>
+    public class SettingsMigrationTests : IDisposable
+    {
+        const string cTestInstall = "i15 migration test";
+        readonly string FFolder = Path.Combine(Path.GetTempPath(), "i15-migration-" + Guid.NewGuid().ToString("N"));
+        readonly Dictionary<string, object> FSettings = new Dictionary<string, object>();
+        bool FMadeQuestKey;
+        bool FMadeProductKey;
+        string FOldVersion;
+
+        public SettingsMigrationTests()
+        {
+            using (RegistryKey current = TParaBase.regHKCUParameter)
+                foreach (string name in current.GetValueNames())
+                    FSettings[name] = current.GetValue(name);
+            // This version's data folders, for the copies, are the test's own.
+            Directory.CreateDirectory(Path.Combine(FFolder, "new"));
+            TConnectionManager.SetParameterValue(TParaBase.ParameterKey.SQLabDataPath, Path.Combine(FFolder, "new", "SQLab") + Path.DirectorySeparatorChar);
+            TConnectionManager.SetParameterValue(TParaBase.ParameterKey.ScanDataPath, Path.Combine(FFolder, "new", "Scanner") + Path.DirectorySeparatorChar);
+            TParaComm.InitializeTParam();
+        }
+
+        public void Dispose()
+        {
+            using (RegistryKey current = TParaBase.regHKCUParameter)
+            {
+                foreach (string name in current.GetValueNames())
+                    if (!FSettings.ContainsKey(name))
+                        current.DeleteValue(name);
+                foreach (KeyValuePair<string, object> value in FSettings)
+                    current.SetValue(value.Key, value.Value);
+            }
+            TParaComm.InitializeTParam();
+            if (FOldVersion != null)
+                TParaBase.FRegHKCUQuestSQLOptimizer.DeleteSubKeyTree(FOldVersion, false);
+            if (FMadeQuestKey)
+                Registry.LocalMachine.DeleteSubKeyTree(TParaBase.cQuestSoftware, false);
+            else using (RegistryKey quest = Registry.LocalMachine.CreateSubKey(TParaBase.cQuestSoftware))
+            {
+                if (FMadeProductKey)
+                    quest.DeleteSubKeyTree(TParaComm.SQLOPTIMIZER, false);
+                else
+                    quest.DeleteSubKeyTree(TParaComm.SQLOPTIMIZER + @"\" + cTestInstall, false);
+            }
+            if (Directory.Exists(FFolder))
+                Directory.Delete(FFolder, true);
+        }
+
+        /// <summary>
+        /// Registers an older install of version aVersion with its settings (aSettings, under
+        /// aSettingsKey of the product's HKCU key) and two data files, one in its optimizer
+        /// folder, one in its scanner folder.
+        /// </summary>
+        void OlderInstall(string aVersion, string aSettingsKey, Dictionary<string, string> aSettings)
+        {
+            FMadeQuestKey = Registry.LocalMachine.OpenSubKey(TParaBase.cQuestSoftware) == null;
+            using (RegistryKey quest = Registry.LocalMachine.CreateSubKey(TParaBase.cQuestSoftware))
+            {
+                FMadeProductKey = quest.OpenSubKey(TParaComm.SQLOPTIMIZER) == null;
+                using (RegistryKey install = quest.CreateSubKey(TParaComm.SQLOPTIMIZER + @"\" + cTestInstall))
+                {
+                    install.SetValue("Product Version", aVersion);
+                    install.SetValue("Product", TParaComm.SQLOPTIMIZER);
+                    install.SetValue("Application Path", FFolder);
+                    install.SetValue("Build Number", "1");
+                }
+            }
+            FOldVersion = aSettingsKey.Split('\\')[0];
+            Assert.Null(TParaBase.FRegHKCUQuestSQLOptimizer.OpenSubKey(FOldVersion));
+            string old = Path.Combine(FFolder, "old");
+            Directory.CreateDirectory(Path.Combine(old, "SQLab", "Session1"));
+            File.WriteAllText(Path.Combine(old, "SQLab", "Session1", "session.xml"), "<Session/>");
+            Directory.CreateDirectory(Path.Combine(old, "Scanner", "Scan7"));
+            File.WriteAllText(Path.Combine(old, "Scanner", "Scan7", "scan.xml"), "<Scan/>");
+            aSettings[TParaBase.ParameterKey.SQLabDataPath.ToString()] = Path.Combine(old, "SQLab") + Path.DirectorySeparatorChar;
+            aSettings[TParaBase.ParameterKey.ScanDataPath.ToString()] = Path.Combine(old, "Scanner") + Path.DirectorySeparatorChar;
+            using (RegistryKey settings = TParaBase.FRegHKCUQuestSQLOptimizer.CreateSubKey(aSettingsKey))
+                foreach (KeyValuePair<string, string> value in aSettings)
+                    settings.SetValue(value.Key, value.Value);
+        }
+
+        static T Field<T>(frmMigrationVersionSelector aForm, string aName)
+        {
+            return (T)typeof(frmMigrationVersionSelector).GetField(aName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(aForm);
+        }
+
+        static void Click(frmMigrationVersionSelector aForm, string aButton)
+        {
+            Button button = Field<Button>(aForm, aButton);
+            Assert.True(button.Enabled, aButton + " is disabled");
+            button.PerformClick();
+        }
+
+        /// <summary>
+        /// The selector as the program opens it, with the older installs the registry names; the
+        /// test's install chosen, with Copy.
+        /// </summary>
+        static frmMigrationVersionSelector Selector(out string aListed)
+        {
+            ProductVersionsInfo installs = new ProductVersionsInfo();
+            Assert.True(installs.ReadOldProductRegistry(true, true) > 0);
+            frmMigrationVersionSelector form = new frmMigrationVersionSelector();
+            form.AddProductToList(installs.ProductVersionInfo);
+            form.Show();
+            ListBox list = Field<ListBox>(form, "lbInstalledProduct");
+            int index = form.ProductInfo.ToList().FindIndex(p => p.strProductID.EndsWith(cTestInstall));
+            list.SelectedIndex = index;
+            aListed = list.Items[index].ToString();
+            Field<CheckBox>(form, "radCopyFile").Checked = true;
+            Click(form, "btnOk");
+            return form;
+        }
+
+        static string[] Copied(string aFolder)
+        {
+            return Directory.Exists(aFolder)
+                ? Directory.GetFiles(aFolder, "*", SearchOption.AllDirectories).Select(f => f.Substring(aFolder.Length).TrimStart(Path.DirectorySeparatorChar)).OrderBy(f => f).ToArray()
+                : new string[0];
+        }
+
+        [Fact]
+        public void SettingsAndDataFilesOfAnOlderVersionAreMigrated()
+        {
+            OlderInstall("9.2.3", @"9.2.3\Preferences", new Dictionary<string, string>
+            {
+                { "FontSize_SQLText", "14" },
+                { "FullTableScanWarningThreshold", "4321" },
+                { "ShowWelcomeWindow", "F" },
+                { "AskMigrate", "T" }
+            });
+            string listed;
+            using (frmMigrationVersionSelector form = Selector(out listed))
+            {
+                Assert.Equal(string.Format(rsOracleCommon._0Version1, TParaComm.SQLOPTIMIZER, "9.2.3"), listed);
+                Field<CheckBox>(form, "chkSettings").Checked = true;
+                Field<CheckBox>(form, "chkFiles").Checked = true;
+                Field<CheckBox>(form, "chkSQLab").Checked = true;
+                Field<CheckBox>(form, "chkScanner").Checked = true;
+                Click(form, "btnConfirmMigrate");
+            }
+            TParaComm.InitializeTParam();
+
+            Assert.Equal(14d, TParaComm.Instance.SQLTextFontSize);
+            Assert.Equal(4321m, TParaComm.Instance.FullTableScanWarningThreshold.Value);
+            // Shown again after an upgrade to another major.minor line.
+            Assert.True(TParaComm.Instance.ShowWelcomeWindow);
+            Assert.False(TParaComm.Instance.AskMigrate);
+            Assert.Equal(new[] { Path.Combine("Session1", "session.xml") }, Copied(TParaComm.Instance.SQLabDataDirectory));
+            Assert.Equal(new[] { Path.Combine("Scan7", "scan.xml") }, Copied(TParaComm.Instance.ScanDataDirectory));
+            // This version's own folders stay its own.
+            Assert.StartsWith(Path.Combine(FFolder, "new"), TParaComm.Instance.SQLabDataDirectory);
+        }
+
+        [Fact]
+        public void AVersionBefore75MigratesOnlyItsDataFiles()
+        {
+            OlderInstall("7.4.1", @"Preferences", new Dictionary<string, string> { { "FontSize_SQLText", "15" } });
+            double fontSize = TParaComm.Instance.SQLTextFontSize;
+            string listed;
+            using (frmMigrationVersionSelector form = Selector(out listed))
+            {
+                Assert.Equal(string.Format(rsOracleCommon._0Version70741OnlyDataFilesWillBeMigrated, TParaComm.SQLOPTIMIZER), listed);
+                CheckBox settings = Field<CheckBox>(form, "chkSettings");
+                Assert.False(settings.Enabled);
+                Assert.False(settings.Checked);
+                Field<CheckBox>(form, "chkFiles").Checked = true;
+                Field<CheckBox>(form, "chkSQLab").Checked = true;
+                Click(form, "btnConfirmMigrate");
+            }
+            TParaComm.InitializeTParam();
+
+            Assert.Equal(fontSize, TParaComm.Instance.SQLTextFontSize);
+            Assert.Equal(new[] { Path.Combine("Session1", "session.xml") }, Copied(TParaComm.Instance.SQLabDataDirectory));
+            Assert.Empty(Copied(TParaComm.Instance.ScanDataDirectory));
+        }
+    }
+}
