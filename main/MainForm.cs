@@ -157,7 +157,8 @@ namespace Quest.Tuning.Oracle.Main
         /// <summary>
         /// The migration selector over the older installs ReadOldProductRegistry finds (the current
         /// and unknown versions left out); false when there is none. Closed with OK, the settings
-        /// no longer ask for a migration; the settings are read anew either way.
+        /// no longer ask for a migration, and migrated settings bring the install's connection
+        /// profiles when this version has none; the settings are read anew either way.
         /// </summary>
         public static bool MigrateSettings(IWin32Window aOwner)
         {
@@ -168,7 +169,12 @@ namespace Quest.Tuning.Oracle.Main
             {
                 dialog.AddProductToList(installs.ProductVersionInfo);
                 if (dialog.ShowDialog(aOwner) == DialogResult.OK)
+                {
                     TParaComm.Instance.AskMigrate = false;
+                    // The settings take the connection profiles with them.
+                    if (dialog.IsMigrationNeeded && dialog.IsMigrateSettingsNeeded)
+                        TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                }
             }
             TParaComm.InitializeTParam();
             return true;

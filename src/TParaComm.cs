@@ -751,11 +751,11 @@ namespace Quest.Tuning.Oracle.Common
             }
             // Copy profiles from old version (if not already exists)
 
-            string strQuest = @"\" + "Quest Software";
-            string strQSOO = @"\" + SQLOPTIMIZER;
-            string strQSOOTrial = @"\" + SQLOPTIMIZERTRIAL;
-            string strQSOOBeta = @"\" + SQLOPTIMIZERBETA;
-            string strConnPoolName = @"\" + aLastLatestVersion.strVersion;
+            string strQuest = Path.DirectorySeparatorChar + "Quest Software";
+            string strQSOO = Path.DirectorySeparatorChar + SQLOPTIMIZER;
+            string strQSOOTrial = Path.DirectorySeparatorChar + SQLOPTIMIZERTRIAL;
+            string strQSOOBeta = Path.DirectorySeparatorChar + SQLOPTIMIZERBETA;
+            string strConnPoolName = Path.DirectorySeparatorChar + aLastLatestVersion.strVersion;
             string oldPath = "";
             string strNewPath;
 
@@ -777,9 +777,9 @@ namespace Quest.Tuning.Oracle.Common
             else
             {
                 oldPath = TParaComm.Instance.ApplicationDataDirectory;
-                // Trim runs only on the literal, giving "CONNPOOL.INI". This relies on
-                // ApplicationDataDirectory always ending in a backslash, which its getter ensures.
-                strNewPath = TParaComm.Instance.ApplicationDataDirectory + @"\CONNPOOL.INI".Trim(Path.DirectorySeparatorChar);
+                // This relies on ApplicationDataDirectory always ending in a separator, which its
+                // getter ensures.
+                strNewPath = TParaComm.Instance.ApplicationDataDirectory + "CONNPOOL.INI";
             }
 
             // The target folder must exist before File.Copy can write into it.
@@ -857,7 +857,7 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     case TProductEdition.Production:
                         //\Application Data\<QuestSoftware>\<PreProduct>\<PreVersion>
-                        string aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOO + strConnPoolName + "\\CONNPOOL.INI";
+                        string aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOO + strConnPoolName + Path.DirectorySeparatorChar + "CONNPOOL.INI";
                         //check if it is located in <PreVersion> directory
                         if (File.Exists(aPossibleSOOConnpoolPath))
                         {
@@ -870,7 +870,7 @@ namespace Quest.Tuning.Oracle.Common
                             return;
                         }
 
-                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOO + "\\CONNPOOL.INI";
+                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOO + Path.DirectorySeparatorChar + "CONNPOOL.INI";
                         //check if it is located in parent directory
                         if (File.Exists(aPossibleSOOConnpoolPath))
                         {
@@ -886,7 +886,7 @@ namespace Quest.Tuning.Oracle.Common
                         break;
                     case TProductEdition.Trial:
                         //\Application Data\<QuestSoftware>\<PreProduct>\<PreVersion>
-                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOOTrial + strConnPoolName + "\\CONNPOOL.INI";
+                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOOTrial + strConnPoolName + Path.DirectorySeparatorChar + "CONNPOOL.INI";
                         if (File.Exists(aPossibleSOOConnpoolPath))
                         {
                             try
@@ -900,7 +900,7 @@ namespace Quest.Tuning.Oracle.Common
 
                         
                         //\Application Data\<QuestSoftware>\<PreProduct>
-                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOOTrial + "\\CONNPOOL.INI";
+                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOOTrial + Path.DirectorySeparatorChar + "CONNPOOL.INI";
                         if (File.Exists(aPossibleSOOConnpoolPath))
                         {
                             try
@@ -914,7 +914,7 @@ namespace Quest.Tuning.Oracle.Common
                         break;
                     case TProductEdition.Beta:
                         //\Application Data\<QuestSoftware>\<PreProduct>\<PreVersion>
-                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOOBeta + strConnPoolName + "\\CONNPOOL.INI";
+                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOOBeta + strConnPoolName + Path.DirectorySeparatorChar + "CONNPOOL.INI";
                         if (File.Exists(aPossibleSOOConnpoolPath))
                         {
                             try
@@ -927,7 +927,7 @@ namespace Quest.Tuning.Oracle.Common
                         }
 
                         //\Application Data\<QuestSoftware>\<PreProduct>
-                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOOBeta + "\\CONNPOOL.INI";
+                        aPossibleSOOConnpoolPath = strFileDirectory + strQuest + strQSOOBeta + Path.DirectorySeparatorChar + "CONNPOOL.INI";
                         if (File.Exists(aPossibleSOOConnpoolPath))
                         {
                             try
@@ -946,7 +946,7 @@ namespace Quest.Tuning.Oracle.Common
             else
             {
                 //ACommon Version >= 7.5
-                string aPossibleSOOConnpoolPath = strFileDirectory + "\\CONNPOOL.INI".Trim(Path.DirectorySeparatorChar);
+                string aPossibleSOOConnpoolPath = strFileDirectory + "CONNPOOL.INI";
 
                 if (File.Exists(aPossibleSOOConnpoolPath))
                 {

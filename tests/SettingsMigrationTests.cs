@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -34,6 +35,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
                     FSettings[name] = current.GetValue(name);
             // This version's data folders, for the copies, are the test's own.
             Directory.CreateDirectory(Path.Combine(FFolder, "new"));
+            TConnectionManager.SetParameterValue(TParaBase.ParameterKey.ApplicationDataPath, Path.Combine(FFolder, "new") + Path.DirectorySeparatorChar);
             TConnectionManager.SetParameterValue(TParaBase.ParameterKey.SQLabDataPath, Path.Combine(FFolder, "new", "SQLab") + Path.DirectorySeparatorChar);
             TConnectionManager.SetParameterValue(TParaBase.ParameterKey.ScanDataPath, Path.Combine(FFolder, "new", "Scanner") + Path.DirectorySeparatorChar);
             TParaComm.InitializeTParam();
@@ -147,6 +149,10 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 { "ShowWelcomeWindow", "F" },
                 { "AskMigrate", "T" }
             });
+            // Its connection profiles, in the data folder its settings name.
+            using (RegistryKey common = TParaBase.FRegHKCUQuestSQLOptimizer.CreateSubKey(@"9.2.3\Preferences\Common"))
+                common.SetValue("Application data directory", Path.Combine(FFolder, "old"));
+            File.WriteAllText(Path.Combine(FFolder, "old", "CONNPOOL.INI"), "[ConnectionProfile_scott@ORCL(cmNormal.TNS)]\nLoginName=scott\nHost=ORCL\n");
             string listed;
             using (frmMigrationVersionSelector form = Selector(out listed))
             {
@@ -156,9 +162,14 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Field<CheckBox>(form, "chkSQLab").Checked = true;
                 Field<CheckBox>(form, "chkScanner").Checked = true;
                 Click(form, "btnConfirmMigrate");
+                // As the program follows a migration of the settings.
+                TParaComm.Instance.ImportConnectionProfile(form.SelectedProduct);
             }
             TParaComm.InitializeTParam();
 
+            DataTable profiles = null;
+            TConnectionManager.RetrieveConnectionProfile(ref profiles);
+            Assert.Equal(new[] { "ConnectionProfile_scott@ORCL(cmNormal.TNS)" }, profiles.Rows.Cast<DataRow>().Select(r => r["ProfileString"].ToString()));
             Assert.Equal(14d, TParaComm.Instance.SQLTextFontSize);
             Assert.Equal(4321m, TParaComm.Instance.FullTableScanWarningThreshold.Value);
             // Shown again after an upgrade to another major.minor line.
