@@ -44,7 +44,7 @@ namespace Quest.Tuning.Oracle.Main
             // Settings migration from an older install (issue 15).
             Item(file, "&Migrate Settings...", () =>
             {
-                if (!MigrateSettings(this))
+                if (!MigrateSettings(this, false))
                     System.Windows.Forms.MessageBox.Show(this, "No older install of " + TCommon.QUESTSQLOPTIMIZER + " is registered.", Text);
             });
             Item(file, "Connection &Picker...", () =>
@@ -158,22 +158,37 @@ namespace Quest.Tuning.Oracle.Main
         /// The migration selector over the older installs ReadOldProductRegistry finds (the current
         /// and unknown versions left out); false when there is none. Closed with OK, the settings
         /// no longer ask for a migration, and migrated settings bring the install's connection
-        /// profiles when this version has none; the settings are read anew either way.
+        /// profiles when this version has none. At start, an install this version was upgraded
+        /// over in place is migrated without asking. The settings are read anew either way.
         /// </summary>
-        public static bool MigrateSettings(IWin32Window aOwner)
+        public static bool MigrateSettings(IWin32Window aOwner, bool aAtStart)
         {
             ProductVersionsInfo installs = new ProductVersionsInfo();
-            if (installs.ReadOldProductRegistry(true, true) == 0)
-                return false;
-            using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+            int older = installs.ReadOldProductRegistry(true, true);
+            string upgradedFrom = installs.CurrentProductInfo.strUpgradedFromVersion;
+            if (aAtStart && !string.IsNullOrEmpty(upgradedFrom))
             {
-                dialog.AddProductToList(installs.ProductVersionInfo);
-                if (dialog.ShowDialog(aOwner) == DialogResult.OK)
+                using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
                 {
-                    TParaComm.Instance.AskMigrate = false;
-                    // The settings take the connection profiles with them.
-                    if (dialog.IsMigrationNeeded && dialog.IsMigrateSettingsNeeded)
-                        TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                    dialog.AutoMigrateFromUpgratedVeresion(upgradedFrom, installs.CurrentProductInfo.peEdition);
+                    TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                }
+                TParaComm.Instance.AskMigrate = false;
+            }
+            else if (older == 0)
+                return false;
+            else
+            {
+                using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+                {
+                    dialog.AddProductToList(installs.ProductVersionInfo);
+                    if (dialog.ShowDialog(aOwner) == DialogResult.OK)
+                    {
+                        TParaComm.Instance.AskMigrate = false;
+                        // The settings take the connection profiles with them.
+                        if (dialog.IsMigrationNeeded && dialog.IsMigrateSettingsNeeded)
+                            TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                    }
                 }
             }
             TParaComm.InitializeTParam();

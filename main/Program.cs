@@ -21,9 +21,10 @@ namespace Quest.Tuning.Oracle.Main
             Quest.Tuning.Oracle.Common.TParaComm.Instance.DefaultClassification();
             // The help topic table the screens' F1 wiring reads.
             THelpFile.init();
-            // An older install's settings, offered once until a migration is done or declined.
+            // An older install's settings, offered until a migration is done or declined (taken
+            // without asking from the install this version was upgraded over).
             if (Quest.Tuning.Oracle.Common.TParaComm.Instance.AskMigrate)
-                MainForm.MigrateSettings(null);
+                MainForm.MigrateSettings(null, true);
             MainForm form = new MainForm();
             // Integration requests: the command-line processor parses with TQPIProcessor, which
             // hands each request to the program's handler.

@@ -70,9 +70,10 @@ namespace Quest.Tuning.Oracle.Common.Tests
         /// <summary>
         /// Registers an older install of version aVersion with its settings (aSettings, under
         /// aSettingsKey of the product's HKCU key) and two data files, one in its optimizer
-        /// folder, one in its scanner folder.
+        /// folder, one in its scanner folder. Upgraded in place, the product key is this version's,
+        /// naming aVersion as the one it was upgraded from.
         /// </summary>
-        void OlderInstall(string aVersion, string aSettingsKey, Dictionary<string, string> aSettings)
+        void OlderInstall(string aVersion, string aSettingsKey, Dictionary<string, string> aSettings, bool aUpgradedInPlace = false)
         {
             FMadeQuestKey = Registry.LocalMachine.OpenSubKey(TParaBase.cQuestSoftware) == null;
             using (RegistryKey quest = Registry.LocalMachine.CreateSubKey(TParaBase.cQuestSoftware))
@@ -80,7 +81,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 FMadeProductKey = quest.OpenSubKey(TParaComm.SQLOPTIMIZER) == null;
                 using (RegistryKey install = quest.CreateSubKey(TParaComm.SQLOPTIMIZER + @"\" + cTestInstall))
                 {
-                    install.SetValue("Product Version", aVersion);
+                    install.SetValue("Product Version", aUpgradedInPlace ? TCommon.GetTinyProductVersion() : aVersion);
+                    if (aUpgradedInPlace)
+                        install.SetValue("Last Upgraded Version", aVersion);
                     install.SetValue("Product", TParaComm.SQLOPTIMIZER);
                     install.SetValue("Application Path", FFolder);
                     install.SetValue("Build Number", "1");
@@ -202,6 +205,34 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(fontSize, TParaComm.Instance.SQLTextFontSize);
             Assert.Equal(new[] { Path.Combine("Session1", "session.xml") }, Copied(TParaComm.Instance.SQLabDataDirectory));
             Assert.Empty(Copied(TParaComm.Instance.ScanDataDirectory));
+        }
+
+        [Fact]
+        public void AnInstallUpgradedInPlaceIsMigratedWithoutAsking()
+        {
+            OlderInstall("9.3.3", @"9.3.3\Preferences", new Dictionary<string, string> { { "FullTableScanWarningThreshold", "2345" } }, true);
+            // Its data folder, as its settings name it; the scanner's files were kept elsewhere.
+            string elsewhere = Path.Combine(FFolder, "elsewhere") + Path.DirectorySeparatorChar;
+            Directory.Move(Path.Combine(FFolder, "old", "Scanner"), elsewhere);
+            using (RegistryKey old = TParaBase.FRegHKCUQuestSQLOptimizer.CreateSubKey("9.3.3"))
+            {
+                old.CreateSubKey("Common").SetValue("Application data directory", Path.Combine(FFolder, "old"));
+                old.CreateSubKey("Preferences").SetValue("ScanDataPath", elsewhere);
+            }
+
+            // As the program starts after the upgrade.
+            ProductVersionsInfo installs = new ProductVersionsInfo();
+            installs.ReadOldProductRegistry(true, true);
+            Assert.Equal("9.3.3", installs.CurrentProductInfo.strUpgradedFromVersion);
+            using (frmMigrationVersionSelector form = new frmMigrationVersionSelector())
+                form.AutoMigrateFromUpgratedVeresion(installs.CurrentProductInfo.strUpgradedFromVersion, installs.CurrentProductInfo.peEdition);
+            TParaComm.InitializeTParam();
+
+            Assert.Equal(2345m, TParaComm.Instance.FullTableScanWarningThreshold.Value);
+            // Moved out of the old data folder; the folder kept elsewhere is used where it is.
+            Assert.Equal(new[] { Path.Combine("Session1", "session.xml") }, Copied(TParaComm.Instance.SQLabDataDirectory));
+            Assert.False(Directory.Exists(Path.Combine(FFolder, "old", "SQLab")));
+            Assert.Equal(elsewhere, TParaComm.Instance.ScanDataDirectory);
         }
     }
 }
