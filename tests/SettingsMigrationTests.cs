@@ -150,6 +150,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 { "FontSize_SQLText", "14" },
                 { "FullTableScanWarningThreshold", "4321" },
                 { "ShowWelcomeWindow", "F" },
+                { "SelectedOptimizationModule", "Batch Optimize" },
                 { "AskMigrate", "T" }
             });
             // Its connection profiles, in the data folder its settings name.
@@ -175,6 +176,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(new[] { "ConnectionProfile_scott@ORCL(cmNormal.TNS)" }, profiles.Rows.Cast<DataRow>().Select(r => r["ProfileString"].ToString()));
             Assert.Equal(14d, TParaComm.Instance.SQLTextFontSize);
             Assert.Equal(4321m, TParaComm.Instance.FullTableScanWarningThreshold.Value);
+            // The module the older releases named by its caption.
+            Assert.Equal("PM_BatchOptimizer", TParaComm.Instance.SelectedOptimizationModule);
             // Shown again after an upgrade to another major.minor line.
             Assert.True(TParaComm.Instance.ShowWelcomeWindow);
             Assert.False(TParaComm.Instance.AskMigrate);
