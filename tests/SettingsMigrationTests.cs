@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.Win32;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -23,7 +24,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
     {
         const string cTestInstall = "i15 migration test";
         readonly string FFolder = Path.Combine(Path.GetTempPath(), "i15-migration-" + Guid.NewGuid().ToString("N"));
-        readonly Dictionary<string, object> FSettings = new Dictionary<string, object>();
+        readonly Dictionary<string, Dictionary<string, object>> FSettings = new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase);
         bool FMadeQuestKey;
         bool FMadeProductKey;
         string FOldVersion;
@@ -31,8 +32,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         public SettingsMigrationTests()
         {
             using (RegistryKey current = TParaBase.regHKCUParameter)
-                foreach (string name in current.GetValueNames())
-                    FSettings[name] = current.GetValue(name);
+                Snapshot(current, "");
             // This version's data folders, for the copies, are the test's own.
             Directory.CreateDirectory(Path.Combine(FFolder, "new"));
             TConnectionManager.SetParameterValue(TParaBase.ParameterKey.ApplicationDataPath, Path.Combine(FFolder, "new") + Path.DirectorySeparatorChar);
@@ -44,13 +44,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         public void Dispose()
         {
             using (RegistryKey current = TParaBase.regHKCUParameter)
-            {
-                foreach (string name in current.GetValueNames())
-                    if (!FSettings.ContainsKey(name))
-                        current.DeleteValue(name);
-                foreach (KeyValuePair<string, object> value in FSettings)
-                    current.SetValue(value.Key, value.Value);
-            }
+                Restore(current, "");
             TParaComm.InitializeTParam();
             if (FOldVersion != null)
                 TParaBase.FRegHKCUQuestSQLOptimizer.DeleteSubKeyTree(FOldVersion, false);
@@ -65,6 +59,38 @@ namespace Quest.Tuning.Oracle.Common.Tests
             }
             if (Directory.Exists(FFolder))
                 Directory.Delete(FFolder, true);
+        }
+
+        /// <summary>
+        /// The values of this version's settings, key by key.
+        /// </summary>
+        void Snapshot(RegistryKey aKey, string aPath)
+        {
+            FSettings[aPath] = aKey.GetValueNames().ToDictionary(n => n, n => aKey.GetValue(n));
+            foreach (string name in aKey.GetSubKeyNames())
+                using (RegistryKey sub = aKey.OpenSubKey(name))
+                    Snapshot(sub, aPath + @"\" + name);
+        }
+
+        /// <summary>
+        /// Puts the settings back as Snapshot found them; keys it did not find are removed.
+        /// </summary>
+        void Restore(RegistryKey aKey, string aPath)
+        {
+            Dictionary<string, object> values = FSettings[aPath];
+            foreach (string name in aKey.GetValueNames())
+                if (!values.ContainsKey(name))
+                    aKey.DeleteValue(name);
+            foreach (KeyValuePair<string, object> value in values)
+                aKey.SetValue(value.Key, value.Value);
+            foreach (string name in aKey.GetSubKeyNames())
+            {
+                if (!FSettings.ContainsKey(aPath + @"\" + name))
+                    aKey.DeleteSubKeyTree(name);
+                else
+                    using (RegistryKey sub = aKey.OpenSubKey(name, true))
+                        Restore(sub, aPath + @"\" + name);
+            }
         }
 
         /// <summary>
@@ -153,6 +179,14 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 { "SelectedOptimizationModule", "Batch Optimize" },
                 { "AskMigrate", "T" }
             });
+            // Its classification rules: the first of the default ones alone.
+            XmlDocument rules = new XmlDocument();
+            rules.LoadXml(Quest.Tuning.Oracle.Common.SQLClassification.TSCRulesManager.DefaultRules);
+            XmlElement rule = (XmlElement)rules.DocumentElement.FirstChild;
+            string ruleID = rule.GetAttribute("RuleID");
+            string ruleXml = rule.OuterXml;
+            using (RegistryKey classification = TParaBase.FRegHKCUQuestSQLOptimizer.CreateSubKey(@"9.2.3\Preferences\Common\SQL Classification"))
+                classification.SetValue(ruleID, ruleXml);
             // Its connection profiles, in the data folder its settings name.
             using (RegistryKey common = TParaBase.FRegHKCUQuestSQLOptimizer.CreateSubKey(@"9.2.3\Preferences\Common"))
                 common.SetValue("Application data directory", Path.Combine(FFolder, "old"));
@@ -171,6 +205,10 @@ namespace Quest.Tuning.Oracle.Common.Tests
             }
             TParaComm.InitializeTParam();
 
+            TParaComm.Instance.DefaultClassification();
+            XmlDocument migratedRules = new XmlDocument();
+            migratedRules.LoadXml(TParaComm.Instance.SQLClassificationXml);
+            Assert.Equal(new[] { ruleXml }, migratedRules.DocumentElement.ChildNodes.Cast<XmlNode>().Select(n => n.OuterXml));
             DataTable profiles = null;
             TConnectionManager.RetrieveConnectionProfile(ref profiles);
             Assert.Equal(new[] { "ConnectionProfile_scott@ORCL(cmNormal.TNS)" }, profiles.Rows.Cast<DataRow>().Select(r => r["ProfileString"].ToString()));
