@@ -211,6 +211,8 @@ namespace Quest.Tuning.Oracle.Common
                 frm.lblToPath.Text = targetFilePath.ToString () + targetFileName;
                 System.Windows.Forms.Application.DoEvents ();
                 FileInfo fileInfo = new FileInfo ( sourceFile ); 
+                // The target folder of a new version may not be made yet.
+                Directory.CreateDirectory ( targetFilePath );
                 FileInfo newFile = fileInfo.CopyTo ( Path.Combine ( targetFilePath.ToString (), targetFileName ), true );
                 newFile.CreationTime = fileInfo.CreationTime;
                 newFile.LastWriteTime = fileInfo.LastWriteTime;

@@ -286,8 +286,8 @@ namespace Quest.Tuning.Oracle.Common
 
                     // Target folder: no version subfolder up to QSOO741, and a version subfolder
                     // up to QSOO8161. Later versions use the folder recorded under
-                    // Common\"Application data directory", given a trailing slash, and fall back
-                    // to the version subfolder when that value is absent or empty.
+                    // Preferences\Common\"Application data directory", given a trailing slash,
+                    // and fall back to the version subfolder when that value is absent or empty.
                     if (oldVersionEnum <= TMigrationSupportedVersion.QSOO741)
                     {
                         appPath = TCommon.GetTargetApplicationData("", appType);
@@ -298,7 +298,7 @@ namespace Quest.Tuning.Oracle.Common
                     }
                     else
                     {
-                        RegistryKey rgCommon = oldRegHKCU.OpenSubKey("Common");
+                        RegistryKey rgCommon = oldRegHKCU.OpenSubKey(TParaBase.cPreferences + @"\" + TParaComm.COMMON);
 
                         if (rgCommon != null && !string.IsNullOrEmpty(Convert.ToString(rgCommon.GetValue("Application data directory"))))
                         {

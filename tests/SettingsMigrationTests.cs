@@ -187,9 +187,11 @@ namespace Quest.Tuning.Oracle.Common.Tests
             string ruleXml = rule.OuterXml;
             using (RegistryKey classification = TParaBase.FRegHKCUQuestSQLOptimizer.CreateSubKey(@"9.2.3\Preferences\Common\SQL Classification"))
                 classification.SetValue(ruleID, ruleXml);
-            // Its connection profiles, in the data folder its settings name.
+            // Its connection profiles and a grid's layout, in the data folder its settings name.
             using (RegistryKey common = TParaBase.FRegHKCUQuestSQLOptimizer.CreateSubKey(@"9.2.3\Preferences\Common"))
                 common.SetValue("Application data directory", Path.Combine(FFolder, "old"));
+            Directory.CreateDirectory(Path.Combine(FFolder, "old", "Layouts"));
+            File.WriteAllText(Path.Combine(FFolder, "old", "Layouts", "ConnectionManagerGrid.xml"), "<XtraSerializer/>");
             File.WriteAllText(Path.Combine(FFolder, "old", "CONNPOOL.INI"), "[ConnectionProfile_scott@ORCL(cmNormal.TNS)]\nLoginName=scott\nHost=ORCL\n");
             string listed;
             using (frmMigrationVersionSelector form = Selector(out listed))
@@ -221,6 +223,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.False(TParaComm.Instance.AskMigrate);
             Assert.Equal(new[] { Path.Combine("Session1", "session.xml") }, Copied(TParaComm.Instance.SQLabDataDirectory));
             Assert.Equal(new[] { Path.Combine("Scan7", "scan.xml") }, Copied(TParaComm.Instance.ScanDataDirectory));
+            Assert.Equal(new[] { "ConnectionManagerGrid.xml" }, Copied(SaveLoadLayout.GetLayoutDirectory()));
             // This version's own folders stay its own.
             Assert.StartsWith(Path.Combine(FFolder, "new"), TParaComm.Instance.SQLabDataDirectory);
         }
@@ -257,7 +260,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Directory.Move(Path.Combine(FFolder, "old", "Scanner"), elsewhere);
             using (RegistryKey old = TParaBase.FRegHKCUQuestSQLOptimizer.CreateSubKey("9.3.3"))
             {
-                old.CreateSubKey("Common").SetValue("Application data directory", Path.Combine(FFolder, "old"));
+                old.CreateSubKey(@"Preferences\Common").SetValue("Application data directory", Path.Combine(FFolder, "old"));
                 old.CreateSubKey("Preferences").SetValue("ScanDataPath", elsewhere);
             }
 
