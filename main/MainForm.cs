@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -41,6 +42,12 @@ namespace Quest.Tuning.Oracle.Main
                 }
             });
             Item(file, "Choose Container, &Schema and Connection...", ChooseContainerSchema);
+            // Settings migration from an older install (issue 15).
+            Item(file, "&Migrate Settings...", () =>
+            {
+                if (!MigrateSettings(this, false))
+                    System.Windows.Forms.MessageBox.Show(this, "No older install of " + TCommon.QUESTSQLOPTIMIZER + " is registered.", Text);
+            });
             Item(file, "Connection &Picker...", () =>
             {
                 using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 96), StartPosition = FormStartPosition.CenterParent })
@@ -277,6 +284,47 @@ namespace Quest.Tuning.Oracle.Main
         }
 
         #endregion
+
+        /// <summary>
+        /// The migration selector over the older installs ReadOldProductRegistry finds (the current
+        /// and unknown versions left out); false when there is none. Closed with OK, the settings
+        /// no longer ask for a migration, and migrated settings bring the install's connection
+        /// profiles when this version has none. At start, an install this version was upgraded
+        /// over in place is migrated without asking. The settings are read anew either way.
+        /// </summary>
+        public static bool MigrateSettings(IWin32Window aOwner, bool aAtStart)
+        {
+            ProductVersionsInfo installs = new ProductVersionsInfo();
+            int older = installs.ReadOldProductRegistry(true, true);
+            string upgradedFrom = installs.CurrentProductInfo.strUpgradedFromVersion;
+            if (aAtStart && !string.IsNullOrEmpty(upgradedFrom))
+            {
+                using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+                {
+                    dialog.AutoMigrateFromUpgratedVeresion(upgradedFrom, installs.CurrentProductInfo.peEdition);
+                    TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                }
+                TParaComm.Instance.AskMigrate = false;
+            }
+            else if (older == 0)
+                return false;
+            else
+            {
+                using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+                {
+                    dialog.AddProductToList(installs.ProductVersionInfo);
+                    if (dialog.ShowDialog(aOwner) == DialogResult.OK)
+                    {
+                        TParaComm.Instance.AskMigrate = false;
+                        // The settings take the connection profiles with them.
+                        if (dialog.IsMigrationNeeded && dialog.IsMigrateSettingsNeeded)
+                            TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                    }
+                }
+            }
+            TParaComm.InitializeTParam();
+            return true;
+        }
 
         private ToolStripMenuItem Menu(string aText)
         {
