@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -41,6 +42,12 @@ namespace Quest.Tuning.Oracle.Main
                 }
             });
             Item(file, "Choose Container, &Schema and Connection...", ChooseContainerSchema);
+            // Settings migration from an older install (issue 15).
+            Item(file, "&Migrate Settings...", () =>
+            {
+                if (!MigrateSettings(this, false))
+                    System.Windows.Forms.MessageBox.Show(this, "No older install of " + TCommon.QUESTSQLOPTIMIZER + " is registered.", Text);
+            });
             Item(file, "Connection &Picker...", () =>
             {
                 using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 96), StartPosition = FormStartPosition.CenterParent })
@@ -96,6 +103,10 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            // Bind-value sets grid (J12): the sets of a statement the user types, kept per statement.
+            ToolStripMenuItem tuning = Menu("&Tuning");
+            Item(tuning, "&Bind Value Sets...", ShowBindValueSets);
+
             // Integration requests: what each request brought, and where it went.
             FRequests.Dock = DockStyle.Fill;
             FRequests.Multiline = true;
@@ -111,6 +122,139 @@ namespace Quest.Tuning.Oracle.Main
 
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
+        }
+
+        /// <summary>Shows aInput in a small dialog with an OK button; true when OK was chosen.</summary>
+        private static bool Ask(IWin32Window aOwner, string aTitle, Control aInput)
+        {
+            using (Form ask = new Form { Text = aTitle, ClientSize = new Size(520, 140), StartPosition = FormStartPosition.CenterParent })
+            {
+                Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                ask.Controls.Add(aInput);
+                ask.Controls.Add(ok);
+                ask.AcceptButton = ok;
+                return ask.ShowDialog(aOwner) == DialogResult.OK;
+            }
+        }
+
+        private readonly Dictionary<string, CTRBindVarSets> FBindVarSets = new Dictionary<string, CTRBindVarSets>();
+
+        /// <summary>
+        /// Asks for a statement, then edits the bind value sets of its bind variables (:name) in
+        /// the bind set grid; the grid's own menu imports and exports them. On OK the sets are kept
+        /// for the statement and listed; Cancel drops the changes.
+        /// </summary>
+        private void ShowBindValueSets()
+        {
+            string sql = "SELECT ename FROM emp WHERE deptno = :deptno AND hiredate > :hired";
+            TextBox statement = new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = sql };
+            if (!Ask(this, "Statement", statement))
+                return;
+            sql = statement.Text.Trim();
+            CTRBindVarSets kept;
+            if (!FBindVarSets.TryGetValue(sql, out kept))
+            {
+                kept = new CTRBindVarSets { BindVars = new List<CTRBindVar>(), BindSets = new System.ComponentModel.BindingList<CTRBindSet>() };
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql, @"'[^']*'|(?<!:):([A-Za-z][A-Za-z0-9_$#]*)"))
+                    if (m.Groups[1].Success && kept.BindVars.Find(v => string.Equals(v.Name, ":" + m.Groups[1].Value, StringComparison.OrdinalIgnoreCase)) == null)
+                        kept.BindVars.Add(new CTRBindVar { ID = kept.BindVars.Count + 1, Name = ":" + m.Groups[1].Value, DataType = "", RefCount = 1 });
+            }
+            if (kept.BindVars.Count == 0)
+            {
+                System.Windows.Forms.MessageBox.Show(this, "The statement has no bind variables.", Text);
+                return;
+            }
+            CTRBindVarSets sets = kept.DataClone();
+            using (Form host = new Form { Text = "Bind Value Sets", ClientSize = new Size(760, 360), StartPosition = FormStartPosition.CenterParent })
+            {
+                ucBindSetGrid grid = new ucBindSetGrid { Dock = DockStyle.Fill };
+                FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+                Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                Button ok = new Button { Text = "OK" };
+                Label state = new Label { AutoSize = true, Padding = new Padding(0, 8, 0, 0) };
+                buttons.Controls.AddRange(new Control[] { cancel, ok, state });
+                host.Controls.Add(grid);
+                host.Controls.Add(buttons);
+                host.CancelButton = cancel;
+                DevExpress.XtraBars.BarButtonItem add = new DevExpress.XtraBars.BarButtonItem { Caption = "Add Set" };
+                DevExpress.XtraBars.BarButtonItem delete = new DevExpress.XtraBars.BarButtonItem { Caption = "Delete Sets..." };
+                DevExpress.XtraBars.BarButtonItem import = new DevExpress.XtraBars.BarButtonItem { Caption = "Import..." };
+                DevExpress.XtraBars.BarButtonItem export = new DevExpress.XtraBars.BarButtonItem { Caption = "Export..." };
+                DevExpress.XtraBars.BarButtonItem fill = new DevExpress.XtraBars.BarButtonItem { Caption = "Fill from List..." };
+                DevExpress.XtraBars.BarButtonItem browse = new DevExpress.XtraBars.BarButtonItem { Caption = "Set Date in Selected Sets..." };
+                fill.ItemClick += (s, e) =>
+                {
+                    // One ":name=value" a line; a name again starts the next set.
+                    TextBox list = new TextBox { Multiline = true, AcceptsReturn = true, Dock = DockStyle.Fill };
+                    if (!Ask(host, "Fill from List (" + sets.BindVars[0].Name + "=value, a line each)", list))
+                        return;
+                    List<TBindVar> values = new List<TBindVar>();
+                    foreach (string line in list.Lines)
+                        if (line.Contains("="))
+                            values.Add(new TBindVar("", "", line.Substring(0, line.IndexOf('=')).Trim(), false, "", line.Substring(line.IndexOf('=') + 1)));
+                    grid.AutoFill(values, false);
+                };
+                browse.ItemClick += (s, e) =>
+                {
+                    DateTimePicker date = new DateTimePicker { Dock = DockStyle.Top };
+                    if (grid.IsAnySelectedBindSet && Ask(host, "Date", date))
+                        grid.BrowseData("DATE", date.Value);
+                };
+                add.ItemClick += (s, e) => grid.FocusInputRow();
+                delete.ItemClick += (s, e) => { if (grid.IsAnySelectedBindSet) grid.DeleteBindSet(); };
+                import.ItemClick += (s, e) =>
+                {
+                    using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Bind values (*.csv)|*.csv|All files (*.*)|*.*" })
+                    {
+                        if (dialog.ShowDialog(host) != DialogResult.OK)
+                            return;
+                        string error = null;
+                        if (!grid.ImportBindVarSetsFromFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",", true, ref error, false))
+                            grid.ImportBindVarSetsFromFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",", false, ref error, false);
+                        if (!string.IsNullOrEmpty(error))
+                            ShowMessage.Warning(error, MessageBoxButtons.OK);
+                        state.Text = sets.BindSets.Count + " set(s)" + (grid.IsValid() ? "" : ", some invalid");
+                    }
+                };
+                export.ItemClick += (s, e) =>
+                {
+                    using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Bind values (*.csv)|*.csv", DefaultExt = "csv" })
+                        if (dialog.ShowDialog(host) == DialogResult.OK)
+                            grid.ExportBindVarSetsToFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",");
+                };
+                grid.AddPopupMenuItem(add, true);
+                grid.AddPopupMenuItem(delete, false);
+                grid.AddPopupMenuItem(import, true);
+                grid.AddPopupMenuItem(export, false);
+                grid.AddPopupMenuItem(fill, true);
+                grid.AddPopupMenuItem(browse, false);
+                // The menu opens on a set; an empty grid imports or fills through these buttons.
+                foreach (DevExpress.XtraBars.BarButtonItem item in new[] { fill, import })
+                {
+                    Button button = new Button { Text = item.Caption, AutoSize = true };
+                    button.Click += (s, e) => item.PerformClick();
+                    buttons.Controls.Add(button);
+                }
+                grid.AttachCommonMenuItemInPopup();
+                grid.SetFlags(true, true, false);
+                grid.LoadBindSets(sql, sets, () => state.Text = sets.BindSets.Count + " set(s)" + (grid.IsValid() ? "" : ", some invalid"), null);
+                ok.Click += (s, e) =>
+                {
+                    if (!grid.IsValid())
+                    {
+                        grid.ShowInvalidExplanationPopup();
+                        return;
+                    }
+                    host.DialogResult = DialogResult.OK;
+                };
+                if (host.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            FBindVarSets[sql] = sets;
+            List<string> lines = new List<string>();
+            foreach (CTRBindSet set in sets.BindSets)
+                lines.Add(set.Name + ": " + string.Join(", ", set.Values.ConvertAll(v => v ?? "NULL")));
+            System.Windows.Forms.MessageBox.Show(this, "Sets kept for the statement:\n" + string.Join("\n", lines), Text);
         }
 
         private readonly TextBox FRequests = new TextBox();
@@ -321,6 +465,47 @@ namespace Quest.Tuning.Oracle.Main
         }
 
         #endregion
+
+        /// <summary>
+        /// The migration selector over the older installs ReadOldProductRegistry finds (the current
+        /// and unknown versions left out); false when there is none. Closed with OK, the settings
+        /// no longer ask for a migration, and migrated settings bring the install's connection
+        /// profiles when this version has none. At start, an install this version was upgraded
+        /// over in place is migrated without asking. The settings are read anew either way.
+        /// </summary>
+        public static bool MigrateSettings(IWin32Window aOwner, bool aAtStart)
+        {
+            ProductVersionsInfo installs = new ProductVersionsInfo();
+            int older = installs.ReadOldProductRegistry(true, true);
+            string upgradedFrom = installs.CurrentProductInfo.strUpgradedFromVersion;
+            if (aAtStart && !string.IsNullOrEmpty(upgradedFrom))
+            {
+                using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+                {
+                    dialog.AutoMigrateFromUpgratedVeresion(upgradedFrom, installs.CurrentProductInfo.peEdition);
+                    TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                }
+                TParaComm.Instance.AskMigrate = false;
+            }
+            else if (older == 0)
+                return false;
+            else
+            {
+                using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+                {
+                    dialog.AddProductToList(installs.ProductVersionInfo);
+                    if (dialog.ShowDialog(aOwner) == DialogResult.OK)
+                    {
+                        TParaComm.Instance.AskMigrate = false;
+                        // The settings take the connection profiles with them.
+                        if (dialog.IsMigrationNeeded && dialog.IsMigrateSettingsNeeded)
+                            TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                    }
+                }
+            }
+            TParaComm.InitializeTParam();
+            return true;
+        }
 
         private ToolStripMenuItem Menu(string aText)
         {

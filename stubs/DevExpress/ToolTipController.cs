@@ -1,15 +1,20 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
 // ToolTipController of DevExpress.Utils: shows, while the mouse rests on a control that names it,
 // the lines of that control's SuperTip (title and items) in a System.Windows.Forms.ToolTip, for
-// AutoPopDelay milliseconds. ImageList and ImageIndex are kept and not drawn.
+// AutoPopDelay milliseconds. ImageList and ImageIndex are kept and not drawn. ShowHint shows a
+// hint (a title over its text) at a screen point, in the active form, until HideHint or another
+// hint replaces it.
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
     public enum ToolTipType { Default, Standard, SuperTip }
+
+    public enum ToolTipStyle { Default, WindowsXP, Windows7 }
 
     public class ToolTipController : Component
     {
@@ -60,6 +65,39 @@ namespace DevExpress.Utils
                 text.Append(new string(' ', Math.Max(0, item.LeftIndent) / 3)).Append(item.Text);
             }
             return text.ToString();
+        }
+
+        public ToolTipStyle ToolTipStyle { get; set; }
+
+        private IWin32Window FShownOn;
+
+        /// <summary>The title and text of the hint on screen; null while none is shown.</summary>
+        public string ActiveTitle { get; private set; }
+        public string ActiveText { get; private set; }
+
+        /// <summary>Shows text under the title at the screen point; "&amp;&amp;" shows one ampersand.</summary>
+        public void ShowHint(string toolTip, string title, Point screenPoint)
+        {
+            ActiveText = toolTip ?? "";
+            ActiveTitle = title ?? "";
+            Form form = Form.ActiveForm;
+            if (form == null || !form.Visible)
+                return;
+            FToolTip.ToolTipTitle = ActiveTitle.Replace("&&", "&");
+            FShownOn = form;
+            // A super tip's <br> breaks the line.
+            FToolTip.Show(ActiveText.Replace("&&", "&").Replace("<br>", "\n"), form, form.PointToClient(new Point(screenPoint.X, screenPoint.Y + 20)));
+        }
+
+        public void ShowHint(string toolTip, Point screenPoint) => ShowHint(toolTip, "", screenPoint);
+
+        public void HideHint()
+        {
+            ActiveText = null;
+            ActiveTitle = null;
+            if (FShownOn != null) FToolTip.Hide(FShownOn);
+            FShownOn = null;
+            FToolTip.ToolTipTitle = "";
         }
 
         protected override void Dispose(bool disposing)

@@ -24,6 +24,7 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
     }
 
     /// <summary>Flags telling which appearance values are in use (kept, not drawn).</summary>
@@ -254,6 +255,15 @@ namespace DevExpress.Utils.Drawing
             Graphics.DrawString(text, font, brush, bounds, format);
 
         public void Dispose() { }
+
+        /// <summary>A brush of the colour, kept for the cache's life.</summary>
+        public SolidBrush GetSolidBrush(Color color)
+        {
+            if (!brushes.TryGetValue(color, out SolidBrush brush)) brushes[color] = brush = new SolidBrush(color);
+            return brush;
+        }
+
+        private readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
     }
 }
 
