@@ -84,8 +84,101 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            // Issue 12: the run statements window and the SQL information pane.
+            ToolStripMenuItem sql = Menu("&SQL");
+            Item(sql, "&Run Statements...", RunStatements);
+            Item(sql, "SQL &Information...", ShowSQLInformation);
+
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
+        }
+
+        /// <summary>
+        /// Asks for a connection profile, a mode and statements (each ended by a semicolon at the
+        /// end of a line) and opens the run statements window with them. Statements with bind
+        /// variables (:NAME) open it through the bind-variables constructor, their values asked
+        /// by the shortest prompt, which also answers OnPromptBindVar before each further run.
+        /// </summary>
+        private void RunStatements()
+        {
+            using (Form host = new Form { Text = "Run Statements", ClientSize = new Size(560, 320), StartPosition = FormStartPosition.CenterParent })
+            {
+                ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
+                ComboBox mode = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+                mode.Items.AddRange(new object[] { frmRetrieveResult.TUIMode.ResultSet, frmRetrieveResult.TUIMode.AnalyzeTable, frmRetrieveResult.TUIMode.ReorganizeIndex });
+                mode.SelectedIndex = 0;
+                TextBox statements = new TextBox { Name = "txtStatements", Dock = DockStyle.Fill, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Both, Font = new Font(FontFamily.GenericMonospace, 9f) };
+                host.Controls.Add(statements);
+                host.Controls.Add(mode);
+                host.Controls.Add(picker);
+                host.Controls.Add(OkCancel(host));
+                if (host.ShowDialog(this) != DialogResult.OK || string.IsNullOrEmpty(picker.CurrentProfileString))
+                    return;
+                List<string> sqls = new List<string>();
+                foreach (string part in System.Text.RegularExpressions.Regex.Split(statements.Text, @";[ \t]*(?:\r?\n|$)"))
+                    if (part.Trim().Length > 0)
+                        sqls.Add(part.Trim());
+                if (sqls.Count == 0)
+                    return;
+                List<TBindVar> bindVars = new List<TBindVar>();
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(string.Join("\n", sqls), @"(?<![:\w]):([A-Za-z_]\w*)"))
+                    if (!bindVars.Exists(b => b.Name == m.Groups[1].Value.ToUpperInvariant()))
+                        bindVars.Add(new TBindVar { Name = m.Groups[1].Value.ToUpperInvariant(), ClientID = ":" + m.Groups[1].Value.ToUpperInvariant(), DataType = "VARCHAR2", Value = "" });
+                List<string> prompted = sqls;
+                if (bindVars.Count > 0 && PromptBindVar(ref prompted, ref bindVars, this, string.Join(";\n", sqls)) != DialogResult.OK)
+                    return;
+                TDBAccessHelper helper = new TDBAccessHelper(picker.CurrentProfileString);
+                List<string> displayed = sqls.ConvertAll(q => q + ";\r\n");
+                frmRetrieveResult window = bindVars.Count > 0
+                    ? new frmRetrieveResult("Run Statements", sqls, helper, bindVars, this, string.Join(";\n", sqls))
+                    : new frmRetrieveResult("Run Statements", sqls, displayed, helper);
+                window.OnPromptBindVar += PromptBindVar;
+                window.CurrentUIMode = (frmRetrieveResult.TUIMode)mode.SelectedItem;
+                window.FormClosed += (s, e) => helper.Dispose();
+                window.Show(this);
+            }
+        }
+
+        /// <summary>
+        /// The shortest bind-value prompt: one box per variable, filled with its last value.
+        /// </summary>
+        private DialogResult PromptBindVar(ref List<string> aListString, ref List<TBindVar> aListBindVar, object aObject, string aOriginalSQL)
+        {
+            using (Form host = new Form { Text = "Bind Variables", StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(360, 40 + 28 * aListBindVar.Count) })
+            {
+                TableLayoutPanel grid = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
+                List<TextBox> boxes = new List<TextBox>();
+                foreach (TBindVar bindVar in aListBindVar)
+                {
+                    TextBox box = new TextBox { Name = "txt" + bindVar.Name, Text = bindVar.Value, Width = 220 };
+                    grid.Controls.Add(new Label { Text = bindVar.ClientID, AutoSize = true });
+                    grid.Controls.Add(box);
+                    boxes.Add(box);
+                }
+                host.Controls.Add(grid);
+                host.Controls.Add(OkCancel(host));
+                DialogResult result = host.ShowDialog(this);
+                if (result == DialogResult.OK)
+                    for (int i = 0; i < boxes.Count; i++)
+                        aListBindVar[i].Value = boxes[i].Text;
+                return result;
+            }
+        }
+
+        private static FlowLayoutPanel OkCancel(Form aHost)
+        {
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            buttons.Controls.Add(cancel);
+            buttons.Controls.Add(ok);
+            aHost.AcceptButton = ok;
+            aHost.CancelButton = cancel;
+            return buttons;
+        }
+
+        private void ShowSQLInformation()
+        {
         }
 
         /// <summary>

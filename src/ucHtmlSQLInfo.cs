@@ -168,7 +168,7 @@ namespace Quest.Tuning.Oracle.Common
 
         private void InitializeComponent()
         {
-            components = new Container();
+            components = new System.ComponentModel.Container();
             this.AutoScaleMode = AutoScaleMode.Font;
         }
 

@@ -137,13 +137,59 @@ namespace Devart.Data.Oracle
             if (m.Success)
             {
                 kind = StatementKind.Session;
-                string schema = m.Groups[1].Success ? "\"" + m.Groups[1].Value + "\"" : m.Groups[2].Value.ToLowerInvariant();
+                // Oracle keeps unquoted names in upper case, PostgreSQL in lower case: a quoted
+                // name all in upper case ("SCOTT", as USER gives it) is the lower-case schema.
+                string quoted = m.Groups[1].Value;
+                string schema = !m.Groups[1].Success ? m.Groups[2].Value.ToLowerInvariant()
+                    : quoted == quoted.ToUpperInvariant() ? "\"" + quoted.ToLowerInvariant() + "\"" : "\"" + quoted + "\"";
                 return "SET search_path TO " + schema + ", sys, public";
             }
             kind = Ddl.IsMatch(LeadingComments.Replace(s, "", 1)) ? StatementKind.Ddl : StatementKind.Normal;
             if (kind == StatementKind.Normal)
-                s = DistinctOrderBy(SessionUser(RowNum(s)));
+                s = SubqueryAlias(DistinctOrderBy(SessionUser(RowNum(s))));
             return Binds(s);
+        }
+
+        private static readonly Regex FromParen = new Regex(@"\bFROM\s*\(", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        private static readonly Regex AfterSubquery = new Regex(
+            @"^\s*(?:$|\)|,|;|(?:WHERE|GROUP|ORDER|HAVING|UNION|MINUS|INTERSECT|CONNECT|START|FETCH|FOR)\b)",
+            RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        /// <summary>
+        /// Oracle takes a subquery in FROM without an alias ("SELECT count(*) FROM (...)");
+        /// PostgreSQL wants one, so each such subquery gets one.
+        /// </summary>
+        private static string SubqueryAlias(string s)
+        {
+            int n = 0;
+            for (Match m = FromParen.Match(s); m.Success; m = FromParen.Match(s, m.Index + m.Length))
+            {
+                int close = MatchingParen(s, m.Index + m.Length - 1);
+                if (close < 0) break;
+                if (!AfterSubquery.IsMatch(s.Substring(close + 1))) continue;
+                s = s.Substring(0, close + 1) + " subquery_" + (++n) + s.Substring(close + 1);
+            }
+            return s;
+        }
+
+        /// <summary>The index of the parenthesis closing the one at open (quotes skipped), or -1.</summary>
+        private static int MatchingParen(string s, int open)
+        {
+            int depth = 0;
+            for (int i = open; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '\'' || c == '"')
+                {
+                    int end = s.IndexOf(c, i + 1);
+                    if (end < 0) return -1;
+                    i = end;
+                }
+                else if (c == '(') depth++;
+                else if (c == ')' && --depth == 0) return i;
+            }
+            return -1;
         }
 
         private static readonly Regex RowNumLimit = new Regex(

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ActiproSoftware.SyntaxEditor;
 
 namespace Quest.Tuning.Common
 {
@@ -33,14 +34,10 @@ namespace Quest.Tuning.Common
 
         public SQLTextEditorCtrl()
         {
-            FEditor = new TextBox();
-            FEditor.Multiline = true;
-            FEditor.AcceptsReturn = true;
-            FEditor.AcceptsTab = true;
-            FEditor.ScrollBars = ScrollBars.Both;
-            FEditor.WordWrap = false;
+            syeSQLText = new SyntaxEditor();
+            FEditor = syeSQLText;
             FEditor.Dock = DockStyle.Fill;
-            FEditor.Font = new Font(FontFamily.GenericMonospace, 9f);
+            FEditor.ModifiedChanged += delegate { Modified = FEditor.Modified; };
             Controls.Add(FEditor);
         }
 
@@ -62,6 +59,62 @@ namespace Quest.Tuning.Common
         public string SelectedText
         {
             get { return FEditor.SelectedText; }
+        }
+
+        /// <summary>
+        /// The editor the SQL text is in.
+        /// </summary>
+        public SyntaxEditor syeSQLText;
+
+        private bool FModified;
+
+        /// <summary>
+        /// True after the user changed the text; set false once the text is taken.
+        /// </summary>
+        public bool Modified
+        {
+            get { return FModified; }
+            set
+            {
+                FModified = value;
+                FEditor.Modified = value;
+            }
+        }
+
+        public bool ReadOnly
+        {
+            get { return syeSQLText.Document.ReadOnly; }
+            set { syeSQLText.Document.ReadOnly = value; }
+        }
+
+        // The editor here has no tool bar and no optimize or repository commands; the settings
+        // are kept for the callers.
+        public bool ShowToolBar { get; set; }
+        public bool ShowOpenInSQLInspectorMenuItem { get; set; }
+        public bool ShowOptimizeBatchMenuItem { get; set; }
+        public bool ShowOptimizeGroupMenuItem { get; set; }
+        public bool ShowOptimizeInQueueBtn { get; set; }
+        public bool ShowOptimizeInSQLabBtn { get; set; }
+        public bool ShowSavetoRepositoryBtn { get; set; }
+
+        /// <summary>
+        /// Gives the editor the common text menu: Copy and Select All, and, unless aReadOnly,
+        /// Cut, Paste and Delete.
+        /// </summary>
+        public void AttachCommonPopup(bool aReadOnly)
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            if (!aReadOnly)
+                menu.Items.Add("Cut", null, delegate { FEditor.Cut(); });
+            menu.Items.Add("Copy", null, delegate { FEditor.Copy(); });
+            if (!aReadOnly)
+            {
+                menu.Items.Add("Paste", null, delegate { FEditor.Paste(); });
+                menu.Items.Add("Delete", null, delegate { FEditor.SelectedText = string.Empty; });
+            }
+            menu.Items.Add(new ToolStripSeparator());
+            menu.Items.Add("Select All", null, delegate { FEditor.SelectAll(); });
+            FEditor.ContextMenuStrip = menu;
         }
     }
 }

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Common.Tests
+{
+    /// <summary>
+    /// The run statements window on a table of scott's, made for these tests in the PostgreSQL
+    /// stand-in reached through a test Oracle home.
+    /// </summary>
+    public class RunStatementsTests : IDisposable
+    {
+        const string cTable = "i12_run_rows";
+        const int cRows = 130;
+        readonly string FHome = Path.Combine(Path.GetTempPath(), "orahome" + Guid.NewGuid().ToString("N"));
+        readonly string FOldHome = Environment.GetEnvironmentVariable("ORACLE_HOME");
+        ConnectionProfile FProfile;
+
+        public RunStatementsTests()
+        {
+            string admin = Path.Combine(FHome, "network", "admin");
+            Directory.CreateDirectory(admin);
+            File.WriteAllText(Path.Combine(admin, "tnsnames.ora"),
+                "ORCL = (DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=localhost)(PORT=5432))(CONNECT_DATA=(SERVICE_NAME=orcl)))\n");
+            Environment.SetEnvironmentVariable("ORACLE_HOME", FHome);
+            FProfile = new ConnectionProfile { LoginName = "scott", Pin = "tiger", SavePin = true, Host = "ORCL" };
+            DataTable table = null;
+            Assert.Equal(TConnectionManager.DONE, TConnectionManager.NewConnection(ref FProfile, ref table));
+            Ddl("DROP TABLE IF EXISTS " + cTable);
+            Ddl(string.Format("CREATE TABLE {0} AS SELECT g AS id, 'row ' || g AS name FROM generate_series(1, {1}) g", cTable, cRows));
+        }
+
+        public void Dispose()
+        {
+            Ddl("DROP TABLE IF EXISTS " + cTable);
+            TConnectionManager.RemoveConnection(FProfile);
+            Environment.SetEnvironmentVariable("ORACLE_HOME", FOldHome);
+            Directory.Delete(FHome, true);
+        }
+
+        void Ddl(string aSQL)
+        {
+            using (TDBAccessHelper helper = new TDBAccessHelper(FProfile.ProfileString))
+            {
+                bool succeeded;
+                helper.ExecuteNonQuery(aSQL, false, out succeeded, true, true);
+            }
+        }
+
+        static T Get<T>(object aOwner, string aField)
+        {
+            return (T)aOwner.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aOwner);
+        }
+
+        frmRetrieveResult Open(TDBAccessHelper aHelper, params string[] aSQLs)
+        {
+            List<string> sqls = new List<string>(aSQLs);
+            frmRetrieveResult form = new frmRetrieveResult("Run", sqls, sqls.ConvertAll(s => s + ";\r\n"), aHelper);
+            form.CurrentUIMode = frmRetrieveResult.TUIMode.ResultSet;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// Clicks Execute. A message box the run opens is closed at once (no test waits on one);
+        /// the texts of those shown are returned.
+        /// </summary>
+        static List<string> Execute(frmRetrieveResult aForm)
+        {
+            List<string> boxes = new List<string>();
+            using (Timer closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        if (open == aForm || !open.Modal)
+                            continue;
+                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        boxes.Add(text == null ? open.Text : (string)text.GetValue(open));
+                        open.Close();
+                    }
+                };
+                closer.Start();
+                Get<Button>(aForm, "btnExecute").PerformClick();
+                Application.DoEvents();
+            }
+            return boxes;
+        }
+
+        [Fact]
+        public void AQueryOverSeveralPagesShowsEveryRowAsTheGridScrolls()
+        {
+            using (TDBAccessHelper helper = new TDBAccessHelper(FProfile.ProfileString))
+            using (frmRetrieveResult form = Open(helper, "SELECT id, name FROM " + cTable + " ORDER BY id"))
+            {
+                Execute(form);
+                DevExpressGridView view = Get<DevExpressGridView>(form, "grdViewBrowseData");
+                int firstPage = view.RowCount;
+                Assert.InRange(firstPage, 1, cRows - 1);
+                // The user drags the grid's scroll bar to its end, page after page.
+                ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("VerticalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(Get<DevExpressGridControl>(form, "grdBrowseData"));
+                for (int i = 0; i < 10 && view.RowCount < cRows; i++)
+                {
+                    bar.Value = bar.Maximum - bar.LargeChange + 1;
+                    Application.DoEvents();
+                }
+                Assert.Equal(cRows, view.RowCount);
+                Assert.Equal("row " + cRows, view.GetRowCellValue(cRows - 1, view.Columns[1]));
+                Assert.Contains(rsOracleCommon.RowsSelected, Get<MemoEdit>(form, "medtOutputMessage").Text);
+            }
+        }
+
+        [Fact]
+        public void AnUpdateLogsItsRowCountAndAFailingStatementShowsTheDatabaseError()
+        {
+            using (TDBAccessHelper helper = new TDBAccessHelper(FProfile.ProfileString))
+            {
+                using (frmRetrieveResult form = Open(helper, "UPDATE " + cTable + " SET name = 'changed' WHERE id <= 7"))
+                {
+                    Assert.Empty(Execute(form));
+                    string log = Get<MemoEdit>(form, "medtOutputMessage").Text;
+                    Assert.Contains(string.Format(rsOracleCommon._0Processed, 7), log);
+                    Assert.Contains(rsOracleCommon.RollBack, log);
+                }
+                using (frmRetrieveResult form = Open(helper, "UPDATE " + cTable + " SET WHERE id = 1"))
+                {
+                    List<string> boxes = Execute(form);
+                    Assert.Contains(boxes, b => b.Contains("ORA-"));
+                    Assert.Contains(string.Format(rsOracleCommon._0Processed, 0), Get<MemoEdit>(form, "medtOutputMessage").Text);
+                }
+            }
+        }
+    }
+}
