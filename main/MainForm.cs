@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Text;
+using System.Xml;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common.SQLClassification;
 using System.Windows.Forms;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Common.Business;
@@ -104,6 +108,7 @@ namespace Quest.Tuning.Oracle.Main
             using (Form host = new Form { Text = "Run Statements", ClientSize = new Size(560, 320), StartPosition = FormStartPosition.CenterParent })
             {
                 ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
+                picker.OnSelectedGroupChanged += () => host.Text = "Run Statements on " + picker.CurrentProfileCaption;
                 ComboBox mode = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
                 mode.Items.AddRange(new object[] { frmRetrieveResult.TUIMode.ResultSet, frmRetrieveResult.TUIMode.AnalyzeTable, frmRetrieveResult.TUIMode.ReorganizeIndex });
                 mode.SelectedIndex = 0;
@@ -177,8 +182,174 @@ namespace Quest.Tuning.Oracle.Main
             return buttons;
         }
 
+        /// <summary>
+        /// Asks for a connection profile and a statement, classifies the statement by the
+        /// classification rules of the settings store on its execution plan (EXPLAIN PLAN and
+        /// PLAN_TABLE on the profile's session), notes its bind variables as external-parameter
+        /// conversions, builds its TSQL and shows it in the SQL information pane.
+        /// </summary>
         private void ShowSQLInformation()
         {
+            string profile, sql;
+            using (Form host = new Form { Text = "SQL Information", ClientSize = new Size(560, 260), StartPosition = FormStartPosition.CenterParent })
+            {
+                ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
+                picker.OnSelectedGroupChanged += () => host.Text = "SQL Information on " + picker.CurrentProfileCaption;
+                TextBox statement = new TextBox { Name = "txtStatement", Dock = DockStyle.Fill, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Both, Font = new Font(FontFamily.GenericMonospace, 9f) };
+                host.Controls.Add(statement);
+                host.Controls.Add(picker);
+                host.Controls.Add(OkCancel(host));
+                if (host.ShowDialog(this) != DialogResult.OK || string.IsNullOrEmpty(picker.CurrentProfileString) || statement.Text.Trim().Length == 0)
+                    return;
+                profile = picker.CurrentProfileString;
+                sql = statement.Text.Trim().TrimEnd(';');
+            }
+            StringBuilder xml = new StringBuilder();
+            using (XmlWriter w = XmlWriter.Create(xml, TXMLOperator.InterWriteSettings))
+            {
+                w.WriteStartElement("SQL");
+                w.WriteAttributeString("ID", "1");
+                w.WriteAttributeString("SQLName", "SQL 1");
+                w.WriteStartElement("OriginalSQL");
+                TXMLOperator.WriteNode(w, "SQLText", sql, true);
+                w.WriteEndElement();
+                WriteClassification(w, profile, sql);
+                List<string> names = new List<string>();
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql, @"(?<![:\w]):([A-Za-z_]\w*)"))
+                    if (!names.Contains(m.Value.ToUpperInvariant()))
+                        names.Add(m.Value.ToUpperInvariant());
+                if (names.Count > 0)
+                {
+                    w.WriteStartElement("Conversion");
+                    w.WriteAttributeString("Type", "Pa");
+                    w.WriteStartElement("Desc");
+                    w.WriteAttributeString("desc_code", "labExtParamConvDesc");
+                    foreach (string name in names)
+                        TXMLOperator.WriteNode(w, "DescPara", name, true);
+                    w.WriteEndElement();
+                    w.WriteStartElement("ParamNames");
+                    foreach (string name in names)
+                        TXMLOperator.WriteNode(w, "PaName", name, true);
+                    w.WriteEndElement();
+                    w.WriteEndElement();
+                }
+                w.WriteEndElement();
+            }
+            TSQL info = new TSQL(xml.ToString());
+            Form pane = new Form { Text = "SQL Information", ClientSize = new Size(640, 420), StartPosition = FormStartPosition.CenterParent };
+            ucHtmlSQLInfo html = new ucHtmlSQLInfo { Dock = DockStyle.Fill };
+            pane.Controls.Add(html);
+            pane.Shown += (s, e) =>
+            {
+                html.UpdateAndGenerateHtml("SQLInfo", info.SQLInfoToXMLs("SQLInfo"));
+                pane.Text = "SQL Information: " + TClassificationType_ToString.Text(info.Classification.ClassificationType) + " - " + html.HtmlFileOf("SQLInfo" + ucHtmlSQLInfo.HtmlPageID.Classification);
+            };
+            pane.Show(this);
+        }
+
+        /// <summary>
+        /// Writes the statement's SQLClassification element: Problematic when an enabled rule of
+        /// that class matches its plan, else Complex when one of that class does, else Simple, with
+        /// the matching rules; Invalid, with the database's message, when it has no plan.
+        /// </summary>
+        private static void WriteClassification(XmlWriter w, string aProfile, string aSQL)
+        {
+            TSCRulesManager rules = new TSCRulesManager();
+            rules.LoadFromXml(TParaComm.Instance.SQLClassificationXml);
+            List<TSCRule> matched = new List<TSCRule>();
+            string error = null;
+            string schema;
+            Devart.Data.Oracle.OracleConnection connection;
+            if (TConnectionManager.RequestOracleSession(aProfile, out schema, out connection) != 0 || connection == null)
+                error = "No session of " + aProfile;
+            else
+            {
+                try
+                {
+                    DataTable plan = new DataTable();
+                    using (Devart.Data.Oracle.OracleCommand cmd = new Devart.Data.Oracle.OracleCommand("EXPLAIN PLAN SET STATEMENT_ID = 'SQLINFO' FOR " + aSQL, connection))
+                        cmd.ExecuteNonQuery();
+                    using (Devart.Data.Oracle.OracleCommand cmd = new Devart.Data.Oracle.OracleCommand("SELECT ID, PARENT_ID, OPERATION, OPTIONS, OBJECT_OWNER, OBJECT_NAME, CARDINALITY, BYTES FROM PLAN_TABLE WHERE STATEMENT_ID = :ID ORDER BY ID", connection))
+                    {
+                        cmd.Parameters.Add(new Devart.Data.Oracle.OracleParameter("ID", "SQLINFO"));
+                        using (Devart.Data.Oracle.OracleDataReader reader = cmd.ExecuteReader())
+                            plan.Load(reader);
+                    }
+                    foreach (TSCRule rule in rules.Rules)
+                        if (rule.Enabled && rule.IsValid && RuleMatches(rule, plan))
+                            matched.Add(rule);
+                }
+                catch (Exception ex)
+                {
+                    error = ex.Message;
+                }
+                finally
+                {
+                    connection.Close();
+                }
+            }
+            TClassificationType type = error != null ? TClassificationType.Invalid
+                : matched.Exists(r => r.ClassificationType == TClassificationType.Problematic) ? TClassificationType.Problematic
+                : matched.Count > 0 ? TClassificationType.Complex : TClassificationType.Simple;
+            matched.RemoveAll(r => r.ClassificationType != type);
+            w.WriteStartElement("SQLClassification");
+            w.WriteAttributeString("type", type.ToString());
+            w.WriteStartElement("SQLClassificationRules");
+            if (error != null)
+                TXMLOperator.WriteNode(w, "ErrMessage", error, true);
+            foreach (TSCRule rule in matched)
+                w.WriteRaw(rule.ToXml());
+            w.WriteEndElement();
+            w.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Whether the plan (PLAN_TABLE rows) meets the rule, by the rule's kind: R001 objects
+        /// referenced, R002 steps of an operation, R003/R005 a step's bytes/cardinality, R004/R006
+        /// a step's or its child steps', R007/R008 those of a step a NESTED LOOPS iterates.
+        /// </summary>
+        private static bool RuleMatches(TSCRule aRule, DataTable aPlan)
+        {
+            List<DataRow> steps = new List<DataRow>();
+            foreach (DataRow row in aPlan.Rows)
+                if (!(aRule.ExcludingDUAL && Convert.ToString(row["OBJECT_NAME"]) == "DUAL"))
+                    steps.Add(row);
+            Func<DataRow, string> operation = r => (Convert.ToString(r["OPERATION"]) + " " + Convert.ToString(r["OPTIONS"])).Trim();
+            Func<DataRow, string, decimal> number = (r, c) => r[c] == DBNull.Value ? 0 : Convert.ToDecimal(r[c]);
+            Func<HtmlLinkActions, decimal> value = a => Convert.ToDecimal(aRule.GetValue(a));
+            Func<DataRow, List<DataRow>> children = r => steps.FindAll(c => c["PARENT_ID"] != DBNull.Value && Convert.ToInt32(c["PARENT_ID"]) == Convert.ToInt32(r["ID"]));
+            Func<DataRow, List<DataRow>> withDescendants = null;
+            withDescendants = r => { List<DataRow> all = new List<DataRow> { r }; foreach (DataRow c in children(r)) all.AddRange(withDescendants(c)); return all; };
+            List<DataRow> ofOperation = steps.FindAll(r => operation(r) == Convert.ToString(aRule.GetValue(HtmlLinkActions.SelectOperation)));
+            List<DataRow> iterated = new List<DataRow>();
+            foreach (DataRow loop in steps.FindAll(r => operation(r) == "NESTED LOOPS"))
+                if (children(loop).Count > 1)
+                    iterated.Add(children(loop)[1]);
+            const decimal MB = 1024 * 1024;
+            switch (aRule.Type)
+            {
+                case TSCRuleTypes.R001:
+                    List<string> objects = new List<string>();
+                    foreach (DataRow r in steps)
+                        if (r["OBJECT_NAME"] != DBNull.Value && !objects.Contains(r["OBJECT_OWNER"] + "." + r["OBJECT_NAME"]))
+                            objects.Add(r["OBJECT_OWNER"] + "." + r["OBJECT_NAME"]);
+                    return objects.Count >= value(HtmlLinkActions.SelectObjCount);
+                case TSCRuleTypes.R002:
+                    return ofOperation.Count >= value(HtmlLinkActions.SelectOperCount);
+                case TSCRuleTypes.R003:
+                    return ofOperation.Exists(r => number(r, "BYTES") >= value(HtmlLinkActions.SelectObjectSize) * MB);
+                case TSCRuleTypes.R004:
+                    return ofOperation.Exists(r => withDescendants(r).Exists(c => number(c, "BYTES") >= value(HtmlLinkActions.SelectObjectSize) * MB));
+                case TSCRuleTypes.R005:
+                    return ofOperation.Exists(r => number(r, "CARDINALITY") >= value(HtmlLinkActions.SelectCardinalitySize));
+                case TSCRuleTypes.R006:
+                    return ofOperation.Exists(r => withDescendants(r).Exists(c => number(c, "CARDINALITY") >= value(HtmlLinkActions.SelectCardinalitySize)));
+                case TSCRuleTypes.R007:
+                    return iterated.Exists(r => number(r, "BYTES") >= value(HtmlLinkActions.SelectObjectSize) * MB);
+                case TSCRuleTypes.R008:
+                    return iterated.Exists(r => number(r, "CARDINALITY") >= value(HtmlLinkActions.NestedLoopCardinalitySize));
+            }
+            return false;
         }
 
         /// <summary>

@@ -128,6 +128,10 @@ namespace Devart.Data.Oracle
             @"^(?!ALTER\s+(?:SESSION|SYSTEM)\b)(?:CREATE|ALTER|DROP|TRUNCATE|GRANT|REVOKE|RENAME|COMMENT|ANALYZE|AUDIT|NOAUDIT|PURGE|FLASHBACK)\b",
             RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 
+        private static readonly Regex ExplainPlan = new Regex(
+            @"^\s*EXPLAIN\s+PLAN\s+(?:SET\s+STATEMENT_ID\s*=\s*'((?:[^']|'')*)'\s+)?(?:INTO\s+\S+\s+)?FOR\s+(.*)$",
+            RegexOptions.IgnoreCase | RegexOptions.CultureInvariant | RegexOptions.Singleline);
+
         private static readonly Regex LeadingComments = new Regex(@"^(?:\s+|--[^\n]*(?:\n|$)|/\*.*?\*/)*", RegexOptions.Singleline);
 
         internal static string Translate(string sql, out StatementKind kind)
@@ -143,6 +147,23 @@ namespace Devart.Data.Oracle
                 string schema = !m.Groups[1].Success ? m.Groups[2].Value.ToLowerInvariant()
                     : quoted == quoted.ToUpperInvariant() ? "\"" + quoted.ToLowerInvariant() + "\"" : "\"" + quoted + "\"";
                 return "SET search_path TO " + schema + ", sys, public";
+            }
+            m = ExplainPlan.Match(s);
+            if (m.Success)
+            {
+                // EXPLAIN PLAN goes to the server stand-in's sys.explain_plan, which fills the
+                // session's PLAN_TABLE (stubs/oracle/explain_plan.sql).
+                kind = StatementKind.Normal;
+                // Its bind variables are planned unknown: numbered $1, $2, ... for the server.
+                var numbers = new List<string>();
+                string statement = Regex.Replace(Translate(m.Groups[2].Value, out StatementKind inner), @"(?<![\w@])@([A-Za-z_]\w*)", b =>
+                {
+                    string name = b.Groups[1].Value.ToUpperInvariant();
+                    if (!numbers.Contains(name)) numbers.Add(name);
+                    return "$" + (numbers.IndexOf(name) + 1);
+                });
+                return "SELECT sys.explain_plan(" + (m.Groups[1].Success ? "'" + m.Groups[1].Value + "'" : "NULL")
+                    + ", '" + statement.Replace("'", "''") + "')";
             }
             kind = Ddl.IsMatch(LeadingComments.Replace(s, "", 1)) ? StatementKind.Ddl : StatementKind.Normal;
             if (kind == StatementKind.Normal)
