@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Xml;
-using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common.SQLClassification;
 using System.Windows.Forms;
 using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -44,13 +45,29 @@ namespace Quest.Tuning.Oracle.Main
                 }
             });
             Item(file, "Choose Container, &Schema and Connection...", ChooseContainerSchema);
+            // Settings migration from an older install (issue 15).
+            Item(file, "&Migrate Settings...", () =>
+            {
+                if (!MigrateSettings(this, false))
+                    System.Windows.Forms.MessageBox.Show(this, "No older install of " + TCommon.QUESTSQLOPTIMIZER + " is registered.", Text);
+            });
             Item(file, "Connection &Picker...", () =>
             {
-                using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 60), StartPosition = FormStartPosition.CenterParent })
+                using (Form host = new Form { Text = "Connection", ClientSize = new Size(420, 96), StartPosition = FormStartPosition.CenterParent })
                 {
                     ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
+                    picker.OnSelectedGroupChanged += () => host.Text = "Connection: " + picker.CurrentProfileCaption;
+                    FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+                    Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                    Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                    buttons.Controls.Add(cancel);
+                    buttons.Controls.Add(ok);
                     host.Controls.Add(picker);
-                    host.ShowDialog(this);
+                    host.Controls.Add(buttons);
+                    host.AcceptButton = ok;
+                    host.CancelButton = cancel;
+                    if (host.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(picker.CurrentProfileString))
+                        System.Windows.Forms.MessageBox.Show(this, "Chosen: " + picker.CurrentProfileCaption, Text);
                 }
             });
             file.DropDownItems.Add(new ToolStripSeparator());
@@ -70,6 +87,7 @@ namespace Quest.Tuning.Oracle.Main
             Item(preferences, "Data &Directories", () => ShowPage(new ucPrefCommDataDir(null, null)));
             Item(preferences, "Oracle &Licensing", () => ShowPage(new ucPrefOracleLicense()));
             Item(preferences, "SQL &Classification", () => ShowPage(new Quest.Tuning.Oracle.Common.SQLClassification.ucPrefCommonSC()));
+            Item(preferences, "T&race Setup", () => ShowPage(new ucTraceSetup()));
             preferences.DropDownItems.Add(new ToolStripSeparator());
             Item(preferences, "Lan&guage...", () =>
             {
@@ -88,6 +106,20 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            // Bind-value sets grid (J12): the sets of a statement the user types, kept per statement.
+            ToolStripMenuItem tuning = Menu("&Tuning");
+            Item(tuning, "&Bind Value Sets...", ShowBindValueSets);
+
+            // Integration requests: what each request brought, and where it went.
+            FRequests.Dock = DockStyle.Fill;
+            FRequests.Multiline = true;
+            FRequests.ReadOnly = true;
+            FRequests.ScrollBars = ScrollBars.Both;
+            FRequests.WordWrap = false;
+            Controls.Add(FRequests);
+
+            Item(Menu("&Baselines"), "SQL Plan &Baselines...", ShowPlanBaselines);
+
             // Issue 12: the run statements window and the SQL information pane.
             ToolStripMenuItem sql = Menu("&SQL");
             Item(sql, "&Run Statements...", RunStatements);
@@ -95,6 +127,150 @@ namespace Quest.Tuning.Oracle.Main
 
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
+        }
+
+        /// <summary>Shows aInput in a small dialog with an OK button; true when OK was chosen.</summary>
+        private static bool Ask(IWin32Window aOwner, string aTitle, Control aInput)
+        {
+            using (Form ask = new Form { Text = aTitle, ClientSize = new Size(520, 140), StartPosition = FormStartPosition.CenterParent })
+            {
+                Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                ask.Controls.Add(aInput);
+                ask.Controls.Add(ok);
+                ask.AcceptButton = ok;
+                return ask.ShowDialog(aOwner) == DialogResult.OK;
+            }
+        }
+
+        private readonly Dictionary<string, CTRBindVarSets> FBindVarSets = new Dictionary<string, CTRBindVarSets>();
+
+        /// <summary>
+        /// Asks for a statement, then edits the bind value sets of its bind variables (:name) in
+        /// the bind set grid; the grid's own menu imports and exports them. On OK the sets are kept
+        /// for the statement and listed; Cancel drops the changes.
+        /// </summary>
+        private void ShowBindValueSets()
+        {
+            string sql = "SELECT ename FROM emp WHERE deptno = :deptno AND hiredate > :hired";
+            TextBox statement = new TextBox { Multiline = true, Dock = DockStyle.Fill, Text = sql };
+            if (!Ask(this, "Statement", statement))
+                return;
+            sql = statement.Text.Trim();
+            CTRBindVarSets kept;
+            if (!FBindVarSets.TryGetValue(sql, out kept))
+            {
+                kept = new CTRBindVarSets { BindVars = new List<CTRBindVar>(), BindSets = new System.ComponentModel.BindingList<CTRBindSet>() };
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql, @"'[^']*'|(?<!:):([A-Za-z][A-Za-z0-9_$#]*)"))
+                    if (m.Groups[1].Success && kept.BindVars.Find(v => string.Equals(v.Name, ":" + m.Groups[1].Value, StringComparison.OrdinalIgnoreCase)) == null)
+                        kept.BindVars.Add(new CTRBindVar { ID = kept.BindVars.Count + 1, Name = ":" + m.Groups[1].Value, DataType = "", RefCount = 1 });
+            }
+            if (kept.BindVars.Count == 0)
+            {
+                System.Windows.Forms.MessageBox.Show(this, "The statement has no bind variables.", Text);
+                return;
+            }
+            CTRBindVarSets sets = kept.DataClone();
+            using (Form host = new Form { Text = "Bind Value Sets", ClientSize = new Size(760, 360), StartPosition = FormStartPosition.CenterParent })
+            {
+                ucBindSetGrid grid = new ucBindSetGrid { Dock = DockStyle.Fill };
+                FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+                Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                Button ok = new Button { Text = "OK" };
+                Label state = new Label { AutoSize = true, Padding = new Padding(0, 8, 0, 0) };
+                buttons.Controls.AddRange(new Control[] { cancel, ok, state });
+                host.Controls.Add(grid);
+                host.Controls.Add(buttons);
+                host.CancelButton = cancel;
+                DevExpress.XtraBars.BarButtonItem add = new DevExpress.XtraBars.BarButtonItem { Caption = "Add Set" };
+                DevExpress.XtraBars.BarButtonItem delete = new DevExpress.XtraBars.BarButtonItem { Caption = "Delete Sets..." };
+                DevExpress.XtraBars.BarButtonItem import = new DevExpress.XtraBars.BarButtonItem { Caption = "Import..." };
+                DevExpress.XtraBars.BarButtonItem export = new DevExpress.XtraBars.BarButtonItem { Caption = "Export..." };
+                DevExpress.XtraBars.BarButtonItem fill = new DevExpress.XtraBars.BarButtonItem { Caption = "Fill from List..." };
+                DevExpress.XtraBars.BarButtonItem browse = new DevExpress.XtraBars.BarButtonItem { Caption = "Set Date in Selected Sets..." };
+                fill.ItemClick += (s, e) =>
+                {
+                    // One ":name=value" a line; a name again starts the next set.
+                    TextBox list = new TextBox { Multiline = true, AcceptsReturn = true, Dock = DockStyle.Fill };
+                    if (!Ask(host, "Fill from List (" + sets.BindVars[0].Name + "=value, a line each)", list))
+                        return;
+                    List<TBindVar> values = new List<TBindVar>();
+                    foreach (string line in list.Lines)
+                        if (line.Contains("="))
+                            values.Add(new TBindVar("", "", line.Substring(0, line.IndexOf('=')).Trim(), false, "", line.Substring(line.IndexOf('=') + 1)));
+                    grid.AutoFill(values, false);
+                };
+                browse.ItemClick += (s, e) =>
+                {
+                    DateTimePicker date = new DateTimePicker { Dock = DockStyle.Top };
+                    if (grid.IsAnySelectedBindSet && Ask(host, "Date", date))
+                        grid.BrowseData("DATE", date.Value);
+                };
+                add.ItemClick += (s, e) => grid.FocusInputRow();
+                delete.ItemClick += (s, e) => { if (grid.IsAnySelectedBindSet) grid.DeleteBindSet(); };
+                import.ItemClick += (s, e) =>
+                {
+                    using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Bind values (*.csv)|*.csv|All files (*.*)|*.*" })
+                    {
+                        if (dialog.ShowDialog(host) != DialogResult.OK)
+                            return;
+                        string error = null;
+                        if (!grid.ImportBindVarSetsFromFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",", true, ref error, false))
+                            grid.ImportBindVarSetsFromFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",", false, ref error, false);
+                        if (!string.IsNullOrEmpty(error))
+                            ShowMessage.Warning(error, MessageBoxButtons.OK);
+                        state.Text = sets.BindSets.Count + " set(s)" + (grid.IsValid() ? "" : ", some invalid");
+                    }
+                };
+                export.ItemClick += (s, e) =>
+                {
+                    using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Bind values (*.csv)|*.csv", DefaultExt = "csv" })
+                        if (dialog.ShowDialog(host) == DialogResult.OK)
+                            grid.ExportBindVarSetsToFile(dialog.FileName, System.Text.Encoding.UTF8, "\"", ",");
+                };
+                grid.AddPopupMenuItem(add, true);
+                grid.AddPopupMenuItem(delete, false);
+                grid.AddPopupMenuItem(import, true);
+                grid.AddPopupMenuItem(export, false);
+                grid.AddPopupMenuItem(fill, true);
+                grid.AddPopupMenuItem(browse, false);
+                // The menu opens on a set; an empty grid imports or fills through these buttons.
+                foreach (DevExpress.XtraBars.BarButtonItem item in new[] { fill, import })
+                {
+                    Button button = new Button { Text = item.Caption, AutoSize = true };
+                    button.Click += (s, e) => item.PerformClick();
+                    buttons.Controls.Add(button);
+                }
+                grid.AttachCommonMenuItemInPopup();
+                grid.SetFlags(true, true, false);
+                grid.LoadBindSets(sql, sets, () => state.Text = sets.BindSets.Count + " set(s)" + (grid.IsValid() ? "" : ", some invalid"), null);
+                ok.Click += (s, e) =>
+                {
+                    if (!grid.IsValid())
+                    {
+                        grid.ShowInvalidExplanationPopup();
+                        return;
+                    }
+                    host.DialogResult = DialogResult.OK;
+                };
+                if (host.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            FBindVarSets[sql] = sets;
+            List<string> lines = new List<string>();
+            foreach (CTRBindSet set in sets.BindSets)
+                lines.Add(set.Name + ": " + string.Join(", ", set.Values.ConvertAll(v => v ?? "NULL")));
+            System.Windows.Forms.MessageBox.Show(this, "Sets kept for the statement:\n" + string.Join("\n", lines), Text);
+        }
+
+        private readonly TextBox FRequests = new TextBox();
+
+        /// <summary>
+        /// Adds the lines to the main window's request list.
+        /// </summary>
+        public void ShowRequestLines(IEnumerable<string> aLines)
+        {
+            foreach (string line in aLines)
+                FRequests.AppendText(line + Environment.NewLine);
         }
 
         /// <summary>
@@ -375,11 +551,179 @@ namespace Quest.Tuning.Oracle.Main
                             users.Add(user[0].ToString());
                 schemas[host] = users;
             }
-            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, "", "", "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.mlMainForm))
+            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, "", "", "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.OptimizeSQL))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, dialog.SelectedConProfile, dialog.SelectedSchema), Text);
             }
+        }
+
+        #region Plan baselines (J13)
+
+        /// <summary>
+        /// The baselines of a connection the user picks, in a grid page by page (More), filtered
+        /// by SQL handle or text; the chosen baseline's plan, statistics and details, and its
+        /// enable, fix, auto-purge and drop actions, after which the list is read again.
+        /// </summary>
+        private void ShowPlanBaselines()
+        {
+            string profile;
+            using (frmRequestConnection request = new frmRequestConnection())
+            {
+                request.ShowDialog(this);
+                if (request.ActionCanceled || string.IsNullOrEmpty(request.ConnectionProfile))
+                    return;
+                profile = request.ConnectionProfile;
+            }
+            BaselineSession session = new BaselineSession(profile);
+            using (Form host = new Form { Text = "SQL Plan Baselines - " + TConnectionManager.ReverseConnectionString(profile), ClientSize = new Size(1200, 720), StartPosition = FormStartPosition.CenterScreen })
+            {
+                DataGridView grid = new DataGridView { Name = "grdBaselines", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, DataSource = session.BaselineTable };
+                TextBox filter = new TextBox { Name = "edtFilter", Width = 240 };
+                TextBox plan = new TextBox { Name = "memPlan", Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Font = new Font(FontFamily.GenericMonospace, 8.25f) };
+                ucBaselineStatisticsTreeList statistics = new ucBaselineStatisticsTreeList(TBaselineStatType.StatisticsInformation) { Dock = DockStyle.Fill };
+                ucBaselineStatisticsTreeList details = new ucBaselineStatisticsTreeList(TBaselineStatType.BaselineInformation) { Dock = DockStyle.Fill };
+                statistics.Init();
+                details.Init();
+                Label config = new Label { Dock = DockStyle.Bottom, Height = 20 };
+                Func<DataRow> current = () => grid.CurrentRow == null ? null : (grid.CurrentRow.DataBoundItem as DataRowView)?.Row;
+                bool reading = false;
+                Action show = () =>
+                {
+                    if (reading)
+                        return;
+                    DataRow row = current();
+                    if (row == null)
+                    {
+                        plan.Clear();
+                        statistics.ClearStatistics();
+                        details.ClearStatistics();
+                        return;
+                    }
+                    statistics.UpdateStatistics(row);
+                    details.UpdateStatistics(row);
+                    plan.Lines = session.GetXPlan(row[BaselineSession.C_SQL_HANDLE].ToString(), row[BaselineSession.C_PLAN_NAME].ToString())
+                        .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+                };
+                grid.SelectionChanged += (s, e) => show();
+                Action<bool> read = (start) =>
+                {
+                    reading = true;
+                    try
+                    {
+                        if (session.FilterType == FilterType.FilterWithSQLHandle)
+                            session.FilterBaselinesWithSQLHandle(start, session.FilterString);
+                        else if (session.FilterType == FilterType.FitlerWithSQLText)
+                            session.FilterBaselinesWithSQLText(start, session.FilterString);
+                        else
+                            session.BrowseData(start);
+                    }
+                    catch (Exception ex)
+                    {
+                        ShowMessage.Error(ex.Message, rsOracleCommon.ErrorOccursDuringBrowsingDataFromDatabase, MessageBoxButtons.OK);
+                    }
+                    reading = false;
+                    show();
+                };
+                Action<Func<string, string, bool, bool>, string> act = (change, flag) =>
+                {
+                    DataRow row = current();
+                    if (row == null)
+                        return;
+                    bool value = flag == null || !(bool)row[flag];
+                    if (change(row[BaselineSession.C_SQL_HANDLE].ToString(), row[BaselineSession.C_PLAN_NAME].ToString(), value))
+                        read(true);
+                };
+                FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+                bar.Controls.Add(filter);
+                Action<string, Action> button = (text, click) =>
+                {
+                    Button b = new Button { Text = text, AutoSize = true };
+                    b.Click += (s, e) => click();
+                    bar.Controls.Add(b);
+                };
+                button("All", () => { session.FilterType = FilterType.NoFilter; read(true); });
+                button("By Handle", () => { session.FilterType = FilterType.FilterWithSQLHandle; session.FilterString = filter.Text; read(true); });
+                button("By Text", () => { session.FilterType = FilterType.FitlerWithSQLText; session.FilterString = filter.Text; read(true); });
+                button("More", () => read(false));
+                button("Enable/Disable", () => act((h, p, v) => session.DBAccessHelper.AlterPlanBaselineEnabled(h, p, v, false), BaselineSession.C_ENABLED));
+                button("Fix/Unfix", () => act((h, p, v) => session.DBAccessHelper.AlterPlanBaselineFixed(h, p, v, false), BaselineSession.C_FIXED));
+                button("Auto-purge", () => act((h, p, v) => session.DBAccessHelper.AlterPlanBaselineAutoPurge(h, p, v, false), BaselineSession.C_AUTOPURGE));
+                button("Drop", () => act((h, p, v) => session.DBAccessHelper.DeletePlanBaseline(h, p, false), null));
+                TableLayoutPanel below = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 1 };
+                below.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+                below.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
+                below.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
+                below.Controls.Add(plan, 0, 0);
+                below.Controls.Add(statistics, 1, 0);
+                below.Controls.Add(details, 2, 0);
+                SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
+                split.Panel1.Controls.Add(grid);
+                split.Panel2.Controls.Add(below);
+                host.Controls.Add(split);
+                host.Controls.Add(bar);
+                host.Controls.Add(config);
+                host.Shown += (s, e) =>
+                {
+                    split.SplitterDistance = split.Height / 2;
+                    session.FilterType = FilterType.NoFilter;
+                    read(true);
+                    try
+                    {
+                        config.Text = string.Format("Auto capture: {0}   Use baselines: {1}   Space budget: {2}%   Plan retention: {3} weeks   SYSAUX: {4} MB",
+                            session.AutoCaptureBaseline, session.UseBaseline, session.SpaceBudgetPercent, session.PlanRetentionWeeks, session.SYSAUXSize);
+                    }
+                    catch (Exception ex)
+                    {
+                        config.Text = ex.Message;
+                    }
+                };
+                host.ShowDialog(this);
+                session.DBAccessHelper.CloseDataReader();
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The migration selector over the older installs ReadOldProductRegistry finds (the current
+        /// and unknown versions left out); false when there is none. Closed with OK, the settings
+        /// no longer ask for a migration, and migrated settings bring the install's connection
+        /// profiles when this version has none. At start, an install this version was upgraded
+        /// over in place is migrated without asking. The settings are read anew either way.
+        /// </summary>
+        public static bool MigrateSettings(IWin32Window aOwner, bool aAtStart)
+        {
+            ProductVersionsInfo installs = new ProductVersionsInfo();
+            int older = installs.ReadOldProductRegistry(true, true);
+            string upgradedFrom = installs.CurrentProductInfo.strUpgradedFromVersion;
+            if (aAtStart && !string.IsNullOrEmpty(upgradedFrom))
+            {
+                using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+                {
+                    dialog.AutoMigrateFromUpgratedVeresion(upgradedFrom, installs.CurrentProductInfo.peEdition);
+                    TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                }
+                TParaComm.Instance.AskMigrate = false;
+            }
+            else if (older == 0)
+                return false;
+            else
+            {
+                using (frmMigrationVersionSelector dialog = new frmMigrationVersionSelector())
+                {
+                    dialog.AddProductToList(installs.ProductVersionInfo);
+                    if (dialog.ShowDialog(aOwner) == DialogResult.OK)
+                    {
+                        TParaComm.Instance.AskMigrate = false;
+                        // The settings take the connection profiles with them.
+                        if (dialog.IsMigrationNeeded && dialog.IsMigrateSettingsNeeded)
+                            TParaComm.Instance.ImportConnectionProfile(dialog.SelectedProduct);
+                    }
+                }
+            }
+            TParaComm.InitializeTParam();
+            return true;
         }
 
         private ToolStripMenuItem Menu(string aText)

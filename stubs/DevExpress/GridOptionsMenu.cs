@@ -1,6 +1,6 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
-// A grid view's OptionsMenu: which of its built-in menus the user may open (kept; this stand-in
-// has no built-in menus).
+// DevExpress.XtraGrid.Views.Grid.GridOptionsMenu: which of the grid's own menus are offered
+// (kept; this stand-in's grid has no built-in menu entries).
 using System.ComponentModel;
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -8,6 +8,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class GridOptionsMenu
     {
+        public bool EnableColumnMenu { get; set; } = true;
         public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
     }
 }
