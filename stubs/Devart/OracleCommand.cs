@@ -128,6 +128,10 @@ namespace Devart.Data.Oracle
             @"^(?!ALTER\s+(?:SESSION|SYSTEM)\b)(?:CREATE|ALTER|DROP|TRUNCATE|GRANT|REVOKE|RENAME|COMMENT|ANALYZE|AUDIT|NOAUDIT|PURGE|FLASHBACK)\b",
             RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 
+        private static readonly Regex ExplainPlan = new Regex(
+            @"^\s*EXPLAIN\s+PLAN\s+(?:SET\s+STATEMENT_ID\s*=\s*'((?:[^']|'')*)'\s+)?(?:INTO\s+\S+\s+)?FOR\s+(.*)$",
+            RegexOptions.IgnoreCase | RegexOptions.CultureInvariant | RegexOptions.Singleline);
+
         private static readonly Regex LeadingComments = new Regex(@"^(?:\s+|--[^\n]*(?:\n|$)|/\*.*?\*/)*", RegexOptions.Singleline);
 
         internal static string Translate(string sql, out StatementKind kind)
@@ -137,15 +141,78 @@ namespace Devart.Data.Oracle
             if (m.Success)
             {
                 kind = StatementKind.Session;
-                string schema = m.Groups[1].Success ? "\"" + m.Groups[1].Value + "\"" : m.Groups[2].Value.ToLowerInvariant();
+                // Oracle keeps unquoted names in upper case, PostgreSQL in lower case: a quoted
+                // name all in upper case ("SCOTT", as USER gives it) is the lower-case schema.
+                string quoted = m.Groups[1].Value;
+                string schema = !m.Groups[1].Success ? m.Groups[2].Value.ToLowerInvariant()
+                    : quoted == quoted.ToUpperInvariant() ? "\"" + quoted.ToLowerInvariant() + "\"" : "\"" + quoted + "\"";
                 return "SET search_path TO " + schema + ", sys, public";
+            }
+            m = ExplainPlan.Match(s);
+            if (m.Success)
+            {
+                // EXPLAIN PLAN goes to the server stand-in's sys.explain_plan, which fills the
+                // session's PLAN_TABLE (stubs/oracle/explain_plan.sql).
+                kind = StatementKind.Normal;
+                // Its bind variables are planned unknown: numbered $1, $2, ... for the server.
+                var numbers = new List<string>();
+                string statement = Regex.Replace(Translate(m.Groups[2].Value, out StatementKind inner), @"(?<![\w@])@([A-Za-z_]\w*)", b =>
+                {
+                    string name = b.Groups[1].Value.ToUpperInvariant();
+                    if (!numbers.Contains(name)) numbers.Add(name);
+                    return "$" + (numbers.IndexOf(name) + 1);
+                });
+                return "SELECT sys.explain_plan(" + (m.Groups[1].Success ? "'" + m.Groups[1].Value + "'" : "NULL")
+                    + ", '" + statement.Replace("'", "''") + "')";
             }
             kind = Ddl.IsMatch(LeadingComments.Replace(s, "", 1)) ? StatementKind.Ddl : StatementKind.Normal;
             if (PlsqlBlock.IsMatch(s))
                 return PlsqlToDo(s, out kind);
             if (kind == StatementKind.Normal)
-                s = TableCollection(DistinctOrderBy(SessionUser(RowNum(s))));
+                s = SubqueryAlias(TableCollection(DistinctOrderBy(SessionUser(RowNum(s)))));
             return Binds(s);
+        }
+
+        private static readonly Regex FromParen = new Regex(@"\bFROM\s*\(", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        private static readonly Regex AfterSubquery = new Regex(
+            @"^\s*(?:$|\)|,|;|(?:WHERE|GROUP|ORDER|HAVING|UNION|MINUS|INTERSECT|CONNECT|START|FETCH|FOR)\b)",
+            RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        /// <summary>
+        /// Oracle takes a subquery in FROM without an alias ("SELECT count(*) FROM (...)");
+        /// PostgreSQL wants one, so each such subquery gets one.
+        /// </summary>
+        private static string SubqueryAlias(string s)
+        {
+            int n = 0;
+            for (Match m = FromParen.Match(s); m.Success; m = FromParen.Match(s, m.Index + m.Length))
+            {
+                int close = MatchingParen(s, m.Index + m.Length - 1);
+                if (close < 0) break;
+                if (!AfterSubquery.IsMatch(s.Substring(close + 1))) continue;
+                s = s.Substring(0, close + 1) + " subquery_" + (++n) + s.Substring(close + 1);
+            }
+            return s;
+        }
+
+        /// <summary>The index of the parenthesis closing the one at open (quotes skipped), or -1.</summary>
+        private static int MatchingParen(string s, int open)
+        {
+            int depth = 0;
+            for (int i = open; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '\'' || c == '"')
+                {
+                    int end = s.IndexOf(c, i + 1);
+                    if (end < 0) return -1;
+                    i = end;
+                }
+                else if (c == '(') depth++;
+                else if (c == ')' && --depth == 0) return i;
+            }
+            return -1;
         }
 
         private static readonly Regex RowNumLimit = new Regex(
