@@ -172,6 +172,22 @@ namespace Quest.Tuning.Oracle.Main
                 return;
             }
             CTRBindVarSets sets = kept.DataClone();
+            if (!EditBindSets(sql, sets))
+                return;
+            FBindVarSets[sql] = sets;
+            List<string> lines = new List<string>();
+            foreach (CTRBindSet set in sets.BindSets)
+                lines.Add(set.Name + ": " + string.Join(", ", set.Values.ConvertAll(v => v ?? "NULL")));
+            System.Windows.Forms.MessageBox.Show(this, "Sets kept for the statement:\n" + string.Join("\n", lines), Text);
+        }
+
+        /// <summary>
+        /// Edits a statement's bind value sets in the bind set grid, in a host form whose grid menu
+        /// adds, deletes, imports, exports and fills sets; true when closed with OK and every set
+        /// is valid.
+        /// </summary>
+        private bool EditBindSets(string sql, CTRBindVarSets sets)
+        {
             using (Form host = new Form { Text = "Bind Value Sets", ClientSize = new Size(760, 360), StartPosition = FormStartPosition.CenterParent })
             {
                 ucBindSetGrid grid = new ucBindSetGrid { Dock = DockStyle.Fill };
@@ -254,14 +270,8 @@ namespace Quest.Tuning.Oracle.Main
                     }
                     host.DialogResult = DialogResult.OK;
                 };
-                if (host.ShowDialog(this) != DialogResult.OK)
-                    return;
+                return host.ShowDialog(this) == DialogResult.OK;
             }
-            FBindVarSets[sql] = sets;
-            List<string> lines = new List<string>();
-            foreach (CTRBindSet set in sets.BindSets)
-                lines.Add(set.Name + ": " + string.Join(", ", set.Values.ConvertAll(v => v ?? "NULL")));
-            System.Windows.Forms.MessageBox.Show(this, "Sets kept for the statement:\n" + string.Join("\n", lines), Text);
         }
 
         private readonly TextBox FRequests = new TextBox();
@@ -313,10 +323,14 @@ namespace Quest.Tuning.Oracle.Main
                 foreach (TSessionParameterChanges change in changes)
                     lines.Add(string.Format("{0}: {1} -> {2}", change.Name, change.ValueOriginal, change.ValueChanged));
                 System.Windows.Forms.MessageBox.Show(this, lines.Count == 0 ? "No parameter changed." : "Changed parameters:\n" + string.Join("\n", lines), host.Text);
+            }
+        }
+
+        /// <summary>
         /// Asks for a connection profile, a mode and statements (each ended by a semicolon at the
         /// end of a line) and opens the run statements window with them. Statements with bind
         /// variables (:NAME) open it through the bind-variables constructor, their values asked
-        /// by the shortest prompt, which also answers OnPromptBindVar before each further run.
+        /// in the bind set grid, which also answers OnPromptBindVar before each further run.
         /// </summary>
         private void RunStatements()
         {
@@ -360,29 +374,26 @@ namespace Quest.Tuning.Oracle.Main
         }
 
         /// <summary>
-        /// The shortest bind-value prompt: one box per variable, filled with its last value.
+        /// The bind values of a run, asked in the bind set grid: one set holding the variables'
+        /// last values and types; the first set on OK gives each variable its value and type.
         /// </summary>
         private DialogResult PromptBindVar(ref List<string> aListString, ref List<TBindVar> aListBindVar, object aObject, string aOriginalSQL)
         {
-            using (Form host = new Form { Text = "Bind Variables", StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(360, 40 + 28 * aListBindVar.Count) })
+            CTRBindVarSets sets = new CTRBindVarSets { BindVars = new List<CTRBindVar>(), BindSets = new System.ComponentModel.BindingList<CTRBindSet>() };
+            foreach (TBindVar bindVar in aListBindVar)
+                sets.BindVars.Add(new CTRBindVar { ID = sets.BindVars.Count + 1, Name = bindVar.ClientID, DataType = bindVar.DataType, RefCount = 1 });
+            CTRBindSet last = sets.NewBindSet();
+            for (int i = 0; i < aListBindVar.Count; i++)
+                last.Values[i] = aListBindVar[i].Value;
+            sets.BindSets.Add(last);
+            if (!EditBindSets(aOriginalSQL, sets) || sets.BindSets.Count == 0)
+                return DialogResult.Cancel;
+            for (int i = 0; i < aListBindVar.Count; i++)
             {
-                TableLayoutPanel grid = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
-                List<TextBox> boxes = new List<TextBox>();
-                foreach (TBindVar bindVar in aListBindVar)
-                {
-                    TextBox box = new TextBox { Name = "txt" + bindVar.Name, Text = bindVar.Value, Width = 220 };
-                    grid.Controls.Add(new Label { Text = bindVar.ClientID, AutoSize = true });
-                    grid.Controls.Add(box);
-                    boxes.Add(box);
-                }
-                host.Controls.Add(grid);
-                host.Controls.Add(OkCancel(host));
-                DialogResult result = host.ShowDialog(this);
-                if (result == DialogResult.OK)
-                    for (int i = 0; i < boxes.Count; i++)
-                        aListBindVar[i].Value = boxes[i].Text;
-                return result;
+                aListBindVar[i].Value = sets.BindSets[0].Values[i];
+                aListBindVar[i].DataType = sets.BindVars[i].DataType;
             }
+            return DialogResult.OK;
         }
 
         private static FlowLayoutPanel OkCancel(Form aHost)
