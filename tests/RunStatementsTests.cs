@@ -118,7 +118,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 }
                 Assert.Equal(cRows, view.RowCount);
                 Assert.Equal("row " + cRows, view.GetRowCellValue(cRows - 1, view.Columns[1]));
-                Assert.Contains(rsOracleCommon.RowsSelected, Get<MemoEdit>(form, "medtOutputMessage").Text);
+                Assert.Contains(string.Format(rsOracleCommon.RowsSelected, cRows), Get<MemoEdit>(form, "medtOutputMessage").Text);
             }
         }
 
