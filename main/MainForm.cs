@@ -84,6 +84,10 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
+            // Virtual index editor (J10).
+            ToolStripMenuItem indexes = Menu("&Indexes");
+            Item(indexes, "&Virtual Index Editor...", ShowVirtualIndexEditor);
+
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
         }
@@ -115,6 +119,152 @@ namespace Quest.Tuning.Oracle.Main
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, dialog.SelectedConProfile, dialog.SelectedSchema), Text);
+            }
+        }
+
+        /// <summary>
+        /// The virtual index editor for a profile the user picks: two scenarios of the profile,
+        /// each in an editor of its own, share one store of indexes (the host's part of each index
+        /// command); an index of one scenario is linked into the other through the editor's list
+        /// of existing indexes. When the form closes, the indexes it holds are listed.
+        /// </summary>
+        private void ShowVirtualIndexEditor()
+        {
+            string profile;
+            using (frmRequestConnection request = new frmRequestConnection())
+            {
+                request.ShowDialog(this);
+                if (request.ActionCanceled)
+                    return;
+                profile = request.ConnectionProfile;
+            }
+            string schema;
+            using (TDBAccessHelper helper = new TDBAccessHelper(profile))
+                schema = helper.CurrentSchema;
+            VirtualIndexStore store = new VirtualIndexStore(schema);
+            using (Form host = new Form { Text = "Virtual Indexes: " + profile, ClientSize = new Size(1000, 620), StartPosition = FormStartPosition.CenterScreen })
+            {
+                TabControl scenarios = new TabControl { Dock = DockStyle.Fill };
+                List<ucVirtualIndex> editors = new List<ucVirtualIndex>();
+                for (int id = 1; id <= 2; id++)
+                {
+                    int scenario = id;
+                    ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill, ScenarioID = scenario };
+                    editor.OnIndexCommand += e =>
+                    {
+                        List<TIndexObject> changed = store.Command(scenario, e);
+                        foreach (ucVirtualIndex other in editors)
+                            if (other != editor)
+                                other.ManageAvailableIndex(changed);
+                        return changed;
+                    };
+                    editor.SetConnection(profile);
+                    editor.CanConnect();
+                    editor.PopulateAllTables(schema);
+                    editors.Add(editor);
+                    TabPage page = new TabPage("Scenario " + scenario);
+                    page.Controls.Add(editor);
+                    scenarios.TabPages.Add(page);
+                }
+                host.Controls.Add(scenarios);
+                host.ShowDialog(this);
+                System.Windows.Forms.MessageBox.Show(this, store.Describe(), host.Text);
+            }
+        }
+
+        /// <summary>
+        /// The indexes of the scenarios: answers the editors' index commands as the product's
+        /// scenario store does, counting the scenarios that reference each index.
+        /// </summary>
+        public sealed class VirtualIndexStore
+        {
+            private readonly Dictionary<int, TIndexObject> FIndexes = new Dictionary<int, TIndexObject>();
+            private readonly string FSchema;
+            private int FNextID = 1;
+
+            public VirtualIndexStore(string aSchema)
+            {
+                FSchema = aSchema;
+            }
+
+            public List<TIndexObject> Command(int aScenario, IndexUIEventArgument e)
+            {
+                List<TIndexObject> changed = new List<TIndexObject>();
+                switch (e.Action)
+                {
+                    case TIdxAction.NewIndex:
+                        TIndexObject created = new TIndexObject { ID = FNextID++, Schema = FSchema, Type = TIndexType.NonUnique };
+                        created.Name = "VIDX_" + created.ID;
+                        changed.Add(Reference(created, aScenario, TLabSessionAndScenarioUIAction.Add));
+                        break;
+                    case TIdxAction.AddIndexReference:
+                        changed.Add(Reference(FIndexes[((TIndexReference)e.Data).ID], aScenario, TLabSessionAndScenarioUIAction.Add));
+                        break;
+                    case TIdxAction.RemoveIndexReference:
+                        foreach (TIndexReference reference in (IEnumerable<TIndexReference>)e.Data)
+                            changed.Add(Unreference(FIndexes[reference.ID], aScenario));
+                        break;
+                    case TIdxAction.ModifyIndex:
+                        changed.Add(Store((TIndexObject)e.Data));
+                        break;
+                    case TIdxAction.ModifyIndexStatus:
+                        foreach (TIndexObject io in (IEnumerable<TIndexObject>)e.Data)
+                            changed.Add(Store(io));
+                        break;
+                    case TIdxAction.UnlinkIndex:
+                        TIndexObject shared = FIndexes[((TIndexReference)e.Data).ID];
+                        TIndexObject copy = shared.Clone();
+                        copy.ID = FNextID++;
+                        copy.ReferenceByScenarios = new List<int>();
+                        copy.IndexReferenceCount = 0;
+                        changed.Add(Unreference(shared, aScenario));
+                        changed.Add(Reference(copy, aScenario, TLabSessionAndScenarioUIAction.Add));
+                        break;
+                }
+                return changed;
+            }
+
+            private TIndexObject Reference(TIndexObject aIndex, int aScenario, TLabSessionAndScenarioUIAction aAction)
+            {
+                if (!aIndex.ReferenceByScenarios.Contains(aScenario))
+                    aIndex.ReferenceByScenarios.Add(aScenario);
+                aIndex.IndexReferenceCount = aIndex.ReferenceByScenarios.Count;
+                aIndex.UIAction = aAction;
+                FIndexes[aIndex.ID] = aIndex;
+                return aIndex;
+            }
+
+            private TIndexObject Unreference(TIndexObject aIndex, int aScenario)
+            {
+                aIndex.ReferenceByScenarios.Remove(aScenario);
+                aIndex.IndexReferenceCount = aIndex.ReferenceByScenarios.Count;
+                aIndex.UIAction = aIndex.IndexReferenceCount == 0 ? TLabSessionAndScenarioUIAction.Delete : TLabSessionAndScenarioUIAction.Modify;
+                if (aIndex.IndexReferenceCount == 0)
+                    FIndexes.Remove(aIndex.ID);
+                return aIndex;
+            }
+
+            private TIndexObject Store(TIndexObject aIndex)
+            {
+                if (FIndexes.TryGetValue(aIndex.ID, out TIndexObject stored))
+                {
+                    aIndex.ReferenceByScenarios = stored.ReferenceByScenarios;
+                    aIndex.IndexReferenceCount = stored.IndexReferenceCount;
+                }
+                aIndex.UIAction = TLabSessionAndScenarioUIAction.Modify;
+                FIndexes[aIndex.ID] = aIndex;
+                return aIndex;
+            }
+
+            public IEnumerable<TIndexObject> Indexes => FIndexes.Values;
+
+            /// <summary>One line an index: scenarios, name, table, columns.</summary>
+            public string Describe()
+            {
+                List<string> lines = new List<string>();
+                foreach (TIndexObject io in Indexes)
+                    lines.Add(string.Format("[{0}] {1} ON {2} ({3})", string.Join(",", io.ReferenceByScenarios), io.Name, io.DisplayedTableName, io.DisplayedColumnsStandard));
+                return lines.Count == 0 ? "No indexes." : string.Join(Environment.NewLine, lines);
             }
         }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 
 using Quest.Tuning.Common;
-using Quest.Tuning.Common.Foundation.Utility;
 
 namespace Quest.Tuning.Oracle.Common
 {

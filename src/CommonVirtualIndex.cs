@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using Quest.Tuning.PreferencesProxy;
-using Quest.Tuning.Common.Foundation.Utility;
 using System.Collections;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Oracle.Common;

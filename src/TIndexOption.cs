@@ -331,14 +331,14 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     if (!_IsFirstCol)
                     {
-                        if (column.Order == Quest.Tuning.Common.TColumnOrder.Dsc)
+                        if (column.Order == TColumnOrder.Dsc)
                             _Buffer.Append(String.Format(rcIndex.NonFirstDisplayColumn_Desc, column.Name));
                         else
                             _Buffer.Append(String.Format(rcIndex.NonFirstDisplayColumn, column.Name));
                     }
                     else
                     {
-                        if (column.Order == Quest.Tuning.Common.TColumnOrder.Dsc)
+                        if (column.Order == TColumnOrder.Dsc)
                             _Buffer.Append(String.Format(rcIndex.FirstDisplayColumn_Desc, column.Name));
                         else
                             _Buffer.Append(String.Format(rcIndex.FirstDisplayColumn, column.Name));
@@ -362,7 +362,7 @@ namespace Quest.Tuning.Oracle.Common
 
                 foreach (TIndexColumn column in Columns)
                 {
-                    if (column.Order == Quest.Tuning.Common.TColumnOrder.Dsc)
+                    if (column.Order == TColumnOrder.Dsc)
                         _ColBuffer = String.Format("{0} DESC", column.Name);
                     else
                         _ColBuffer = column.Name;

@@ -3,14 +3,10 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.Utils;
-using DevExpress.Utils.Svg;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using DevExpress.XtraGrid.Views.Card;
-using DevExpress.XtraGrid.Views.Card.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
@@ -40,7 +36,6 @@ using Devart.Data.Oracle;
 using CodeBox = ActiproSoftware.SyntaxEditor.SyntaxEditor;
 using rcMessageDialog = Quest.Tuning.Common.rcMessageDialog;
 
-using DevExpress.XtraBars.Docking2010.Views.Widget;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.Utils.Menu;
 
@@ -97,8 +92,8 @@ namespace Quest.Tuning.Oracle.Common
                 TConnectionManager.OnConnected += TConnectionManager_OnConnected;
                 this.EnDisable();
                 this.pnlAddAvailableIndex.Dock = DockStyle.Fill;
-                this.frmAddAvailableIndex.Controls.Add(this.pnlAddAvailableIndex);
-                this.frmAddAvailableIndex.CancelButton = this.btnCloseAvailableIndexes;
+                frmAddAvailableIndex.Controls.Add(this.pnlAddAvailableIndex);
+                frmAddAvailableIndex.CancelButton = this.btnCloseAvailableIndexes;
                 this.hplConnect.MaskBox.Cursor = Cursors.Hand;
                 this.RefreshDisplayUIStyle();
                 comboBoxEditTableList.Properties.NullText = C_SELECTTABLE;

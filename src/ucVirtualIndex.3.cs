@@ -1,25 +1,18 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraLayout;
-using DevExpress.XtraRichEdit;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.Foundation;
-using Quest.Tuning.Common.SyntaxEdit;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Preferences;
-using Quest.Tuning.SQLWorkload.Data;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using System;
 using System.Collections.Generic;
@@ -356,7 +349,7 @@ namespace Quest.Tuning.Oracle.Common
         /// </summary>
         private void PopupForIcon(GridView view, GridColumn aColUsage, GridColumn aColStatus, GridColumn aColUnlink, bool aIsShiftingIcon)
         {
-            if (TScenarioType.UserDefined == FDisplayMode)
+            if (TScenarioType.UserDefined == UIMode)
             {
                 HideToolTip();
                 popupContainerEdit_IndexStatusDetails.ClosePopup();
@@ -440,7 +433,7 @@ namespace Quest.Tuning.Oracle.Common
 
         private void PopupForIcon(GridView view, GridColumn aColUsage, GridColumn aColStatus, GridColumn aColUnlink, Point pos, bool aIsShiftingIcon)
         {
-            if (TScenarioType.UserDefined == FDisplayMode)
+            if (TScenarioType.UserDefined == UIMode)
             {
                 HideToolTip();
                 popupContainerEdit_IndexStatusDetails.ClosePopup();
@@ -539,7 +532,7 @@ namespace Quest.Tuning.Oracle.Common
                                 }
                                 break;
                             case AlertType.Status:
-                                if (TScenarioType.UserDefined == FDisplayMode)
+                                if (TScenarioType.UserDefined == UIMode)
                                 {
                                     gc.Cursor = System.Windows.Forms.Cursors.Hand;
                                 }
@@ -551,7 +544,7 @@ namespace Quest.Tuning.Oracle.Common
                                 }
                                 break;
                             case AlertType.Link:
-                                if (TScenarioType.UserDefined == FDisplayMode)
+                                if (TScenarioType.UserDefined == UIMode)
                                 {
                                     gc.Cursor = System.Windows.Forms.Cursors.Hand;
                                 }
@@ -841,8 +834,6 @@ namespace Quest.Tuning.Oracle.Common
             PanIndexStatusUpdate(IndexOldValue, TheIndex, Deleted, aChanged, aCheckOldValue, aCheckNewValue, new MatchAvailIndex(GetAllAvailIndexesWithSameColumnOrder), new MatchWithQuery(MatchExistingIndexColumnOrder), TIndexStatus.SameColumnOrder, out modifiedIO, out AffectedIndexes);
         }
 
-        private delegate List<TIndexObject> MatchAvailIndex(TIndexObject aIndex);
-        private delegate bool MatchWithQuery(TIndexObject aIndex);
 
         /// <summary>
         /// Shared core of the name and column-order clash checks. The delegates supply the two

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
@@ -21,7 +20,6 @@ using Quest.Tuning.Common.Foundation;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.SQLWorkload;
 using Quest.Tuning.Preferences;
-using Quest.Tuning.Oracle.Common.Foundation;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -177,7 +175,7 @@ namespace Quest.Tuning.Oracle.Common
             if (aMustRefreshDescDetail)
             {
                 FTablelistIndicator = indicator;
-                if ((FTablelistIndicator != TTablelistIndicator.ValidTablelist || aMustRefreshDescDetail) && IsConnected())
+                if ((FTablelistIndicator != TTablelistIndicator.NoModified || aMustRefreshDescDetail) && IsConnected())
                     RefreshDescDetail();
             }
 

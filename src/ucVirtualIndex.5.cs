@@ -1,7 +1,5 @@
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
@@ -10,12 +8,9 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraRichEdit.API.Native;
-using DoSomething;
 using Quest.Tuning.Common;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Oracle.Common;
-using Quest.Tuning.OracleConnectionPool;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -133,7 +128,7 @@ namespace Quest.Tuning.Oracle.Common
                         this.popupContainerEdit_IndexStatusDetails.ClosePopup();
                         // The popup and form close only after a reference was added, so a double
                         // click on an empty area leaves them open.
-                        this.frmAddAvailableIndex.Close();
+                        frmAddAvailableIndex.Close();
                     }
                 }
             }
@@ -157,14 +152,14 @@ namespace Quest.Tuning.Oracle.Common
             finally
             {
                 this.popupContainerEdit_IndexStatusDetails.ClosePopup();
-                this.frmAddAvailableIndex.Close();
+                frmAddAvailableIndex.Close();
             }
         }
 
         private void btnCloseAvailableIndexes_Click(object sender, EventArgs e)
         {
             this.popupContainerEdit_IndexStatusDetails.ClosePopup();
-            this.frmAddAvailableIndex.Close();
+            frmAddAvailableIndex.Close();
         }
 
         private void gridControlIndexedColumn_MouseLeave(object sender, EventArgs e)
@@ -477,10 +472,10 @@ namespace Quest.Tuning.Oracle.Common
             {
                 this.grdAvailableIndexes.RefreshDataSource();
                 EnDisableAddAvailableIndex();
-                this.frmAddAvailableIndex.Location = MousePosition;
+                frmAddAvailableIndex.Location = MousePosition;
                 // ShowDialog is modal, so the status popup closes only after the form is
                 // dismissed.
-                this.frmAddAvailableIndex.ShowDialog(this);
+                frmAddAvailableIndex.ShowDialog(this);
                 this.popupContainerEdit_IndexStatusDetails.ClosePopup();
             }
         }

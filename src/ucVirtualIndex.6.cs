@@ -11,20 +11,15 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars;
-using DevExpress.XtraRichEdit;
 using DevExpress.Utils.Drawing;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.Common.DevExpressCtrls;
 using Quest.Tuning.Common.Foundation;
-using Quest.Tuning.Common.Logging;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
-using Quest.Tuning.Oracle.VirtualIndex;
-using TPlan = Quest.Tuning.Oracle.VirtualIndex.TPlan;
 
 namespace Quest.Tuning.Oracle.Common
 {
@@ -710,7 +705,7 @@ namespace Quest.Tuning.Oracle.Common
             e.Cancel = !CheckAllowChange(FScenarioID, null);
         }
 
-        private bool CheckAllowChange(int id, string msg)
+        private bool CheckAllowChange(int id, string msg = null)
         {
             // With no handler attached, every change is allowed. The message is passed through
             // unchanged.

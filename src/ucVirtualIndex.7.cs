@@ -10,7 +10,6 @@ namespace Quest.Tuning.Oracle.Common
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraGrid.Design;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.ViewInfo;
@@ -18,7 +17,6 @@ namespace Quest.Tuning.Oracle.Common
     using DevExpress.XtraEditors.Drawing;
     using DevExpress.Utils.Drawing;
     using DevExpress.XtraBars;
-    using DevExpress.Utils.Win;
     using DevExpress.XtraEditors.Repository;
 
     using Quest.Tuning.Common;

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.DevExpressCtrls;
-using Quest.Tuning.Common.Utilities;
-using Resources = Quest.Tuning.Common.Resources;
 
 
 namespace Quest.Tuning.Oracle.Common
@@ -21,7 +19,7 @@ namespace Quest.Tuning.Oracle.Common
     {
         private void InitializeComponent()
         {
-            components = new Container();
+            components = new System.ComponentModel.Container();
             var resources = new ComponentResourceManager(typeof(ucVirtualIndex));
             var levelNode1 = new GridLevelNode();
             var serializableAppearanceObject1 = new SerializableAppearanceObject();

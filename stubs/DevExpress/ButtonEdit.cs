@@ -700,5 +700,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowPopupCloseButton { get; set; } = true;
         public bool PopupSizeable { get; set; } = true;
         public bool CloseOnLostFocus { get; set; } = true;
+        public Point PopupOffset { get; set; }
+        public KeyShortcut CloseUpKey { get; set; } = new KeyShortcut(Keys.None);
     }
 }

@@ -295,6 +295,10 @@ namespace DevExpress.XtraEditors
             try
             {
                 int index = FindItem(editValue);
+                // A value that is no item but reads as one is shown as that item (the list can show
+                // no other text).
+                if (index < 0 && editValue != null && DropDownStyle == ComboBoxStyle.DropDownList)
+                    index = FindItem(Convert.ToString(editValue, CultureInfo.CurrentCulture));
                 if (base.SelectedIndex != index) base.SelectedIndex = index;
                 if (index < 0 && DropDownStyle != ComboBoxStyle.DropDownList)
                 {

@@ -119,6 +119,8 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    public enum LineLocation { Default, Top, Bottom, Left, Right, Center }
+
     public class LabelControl : Label
     {
         private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
@@ -144,6 +146,8 @@ namespace DevExpress.XtraEditors
                 AutoSize = value != LabelAutoSizeMode.None;
             }
         }
+
+        public LineLocation LineLocation { get; set; }
     }
 
     public class SimpleButton : Button
@@ -155,6 +159,35 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         public BorderStyles ButtonStyle { get; set; }
+
+        public ImageLocation ImageLocation { get; set; }
+
+        private object imageCollection;
+        private int imageCollectionIndex = -1;
+
+        /// <summary>The images ImageIndex picks from: an ImageCollection or an ImageList.</summary>
+        public new object ImageList
+        {
+            get => imageCollection;
+            set { imageCollection = value; ApplyCollectionImage(); }
+        }
+
+        public new int ImageIndex
+        {
+            get => imageCollectionIndex;
+            set { imageCollectionIndex = value; ApplyCollectionImage(); }
+        }
+
+        private void ApplyCollectionImage()
+        {
+            if (imageCollection is System.Windows.Forms.ImageList list)
+            {
+                base.ImageList = list;
+                base.ImageIndex = imageCollectionIndex;
+            }
+            else if (imageCollection is Utils.ImageCollection images && imageCollectionIndex >= 0 && imageCollectionIndex < images.Images.Count)
+                Image = images.Images[imageCollectionIndex];
+        }
     }
 
     /// <summary>A list box; Items, SelectedIndex, SelectedItem and SelectedIndexChanged come from ListBox.</summary>
@@ -174,6 +207,44 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
 
         public void EndInit() { }
+
+        private ListBoxDrawItemEventHandler drawItem;
+
+        /// <summary>Lets a handler draw the items; subscribing makes the list owner-drawn.</summary>
+        public new event ListBoxDrawItemEventHandler DrawItem
+        {
+            add { drawItem += value; DrawMode = DrawMode.OwnerDrawFixed; }
+            remove { drawItem -= value; }
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (drawItem == null || e.Index < 0 || e.Index >= Items.Count)
+            {
+                base.OnDrawItem(e);
+                return;
+            }
+            var appearance = new AppearanceObject { Font = e.Font ?? Font, ForeColor = e.ForeColor, BackColor = e.BackColor };
+            var args = new ListBoxDrawItemEventArgs(new Utils.Drawing.GraphicsCache(e.Graphics), appearance, e.Bounds, Items[e.Index], e.Index, e.State);
+            drawItem(this, args);
+            if (!args.Handled)
+            {
+                e.DrawBackground();
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font ?? Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+        }
+
+        public int ItemCount => Items.Count;
+
+        public object GetItem(int index) => index >= 0 && index < Items.Count ? Items[index] : null;
+
+        /// <summary>Reads the items of DataSource anew (a plain list tells nobody of its changes) and redraws.</summary>
+        public override void Refresh()
+        {
+            if (DataSource != null && BindingContext != null && BindingContext[DataSource] is CurrencyManager manager)
+                manager.Refresh();
+            base.Refresh();
+        }
     }
 
     /// <summary>Shows the image held in EditValue (an Image, or the bytes of one).</summary>

@@ -3,6 +3,7 @@
 // PropertiesChanged and applies the settings that change its behaviour; the looks-only settings
 // are kept as plain values.
 using System;
+using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.LookAndFeel;
@@ -79,6 +80,23 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (initCount == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>The editor's key, focus, mouse and validation events, raised by the editors that use the item.</summary>
+        public event KeyEventHandler KeyDown;
+        public event EventHandler Enter;
+        public event EventHandler MouseHover;
+        public event EventHandler DoubleClick;
+        public event CancelEventHandler Validating;
+
+        internal void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
+
+        internal void RaiseEnter(object sender, EventArgs e) => Enter?.Invoke(sender, e);
+
+        internal void RaiseMouseHover(object sender, EventArgs e) => MouseHover?.Invoke(sender, e);
+
+        internal void RaiseDoubleClick(object sender, EventArgs e) => DoubleClick?.Invoke(sender, e);
+
+        internal void RaiseValidating(object sender, CancelEventArgs e) => Validating?.Invoke(sender, e);
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -106,6 +124,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public string NullValuePrompt { get; set; } = "";
         public bool NullValuePromptShowForEmptyValue { get; set; }
+
+        public string NullText { get; set; } = "";
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -120,6 +140,11 @@ namespace DevExpress.XtraEditors.Repository
             get => textEditStyle;
             set { if (textEditStyle != value) { textEditStyle = value; OnPropertiesChanged(); } }
         }
+
+        /// <summary>Raised when a button of the item is clicked in a cell.</summary>
+        public event ButtonPressedEventHandler ButtonClick;
+
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBaseAutoSearchEdit
@@ -128,6 +153,9 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
 
         public int DropDownRows { get; set; } = 7;
+
+        public bool PopupSizeable { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
     }
 
     public class RepositoryItemFontEdit : RepositoryItemComboBox
@@ -270,6 +298,14 @@ namespace DevExpress.XtraEditors.Repository
         public KeyShortcut StartKey { get; set; } = new KeyShortcut(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Enter);
 
         public Color LinkColor { get; set; } = Color.Empty;
+
+        /// <summary>Raised when a cell that uses the item opens its link.</summary>
+        public event OpenLinkEventHandler OpenLink;
+
+        internal void RaiseOpenLink(object sender, OpenLinkEventArgs e) => OpenLink?.Invoke(sender, e);
+
+        public BorderStyles ButtonsStyle { get; set; }
+        public bool AllowFocused { get; set; } = true;
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem

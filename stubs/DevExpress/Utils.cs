@@ -24,7 +24,10 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
     }
+
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
 
     /// <summary>Flags telling which appearance values are in use (kept, not drawn).</summary>
     public class AppearanceOptions
@@ -69,6 +72,16 @@ namespace DevExpress.Utils
 
         public Color GetForeColor() => ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor;
 
+        /// <summary>The string format of TextOptions: word wrap, trimming, left and top.</summary>
+        public StringFormat GetStringFormat()
+        {
+            var format = new StringFormat();
+            if (TextOptions.WordWrap != WordWrap.Wrap) format.FormatFlags |= StringFormatFlags.NoWrap;
+            format.Trimming = StringTrimming.EllipsisCharacter;
+            format.LineAlignment = StringAlignment.Center;
+            return format;
+        }
+
         public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds) =>
             DrawString(cache, text, bounds, null);
 
@@ -99,8 +112,23 @@ namespace DevExpress.Utils
     /// <summary>A tool tip with a title and several lines (kept, not shown).</summary>
     public class SuperToolTip
     {
-        public List<string> Items { get; } = new List<string>();
+        public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
+
+        public bool IsEmpty => Items.Count == 0;
     }
+
+    /// <summary>One part of a SuperToolTip: its text, indented from the left.</summary>
+    public class BaseToolTipItem
+    {
+        public string Text { get; set; } = "";
+        public int LeftIndent { get; set; }
+    }
+
+    public class ToolTipItem : BaseToolTipItem { }
+
+    public class ToolTipTitleItem : BaseToolTipItem { }
+
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
 
     public enum ToolTipAnchor { Default, Object, Cursor }
 
@@ -194,10 +222,20 @@ namespace DevExpress.Utils
         public void GetObjectData(SerializationInfo info, StreamingContext context) { }
     }
 
+    /// <summary>The images of an ImageCollection, with the names the designer gave them.</summary>
+    public class ImageCollectionImages : List<Image>
+    {
+        private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+
+        public void SetKeyName(int index, string name) => keys[index] = name;
+
+        public string GetKeyName(int index) => keys.TryGetValue(index, out string name) ? name : "";
+    }
+
     /// <summary>A list of images that controls can share.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        private readonly List<Image> images = new List<Image>();
+        private readonly ImageCollectionImages images = new ImageCollectionImages();
         private ImageCollectionStreamer imageStream;
 
         public ImageCollection() { }
@@ -207,7 +245,7 @@ namespace DevExpress.Utils
             container?.Add(this);
         }
 
-        public List<Image> Images => images;
+        public ImageCollectionImages Images => images;
 
         public Size ImageSize { get; set; } = new Size(16, 16);
 
@@ -254,6 +292,8 @@ namespace DevExpress.Utils.Drawing
             Graphics.DrawString(text, font, brush, bounds, format);
 
         public void Dispose() { }
+
+        public Brush GetSolidBrush(Color color) => new SolidBrush(color);
     }
 }
 
@@ -268,6 +308,8 @@ namespace DevExpress.Utils.Menu
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
+
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 }
 
 namespace DevExpress.LookAndFeel
@@ -289,6 +331,8 @@ namespace DevExpress.LookAndFeel
             Style = LookAndFeelStyle.Skin;
             UseDefaultLookAndFeel = false;
         }
+        /// <summary>The look the whole program shares.</summary>
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
     }
 }
 

@@ -1,5 +1,6 @@
 using System.Drawing;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Quest.Tuning.Common
@@ -21,6 +22,17 @@ namespace Quest.Tuning.Common
             Appearance.Row.Font = aFont;
             Appearance.HeaderPanel.Font = aFont;
             LayoutChanged();
+        }
+
+        /// <summary>
+        /// The point, in the grid control's coordinates, where a popup for a cell opens: the cell's
+        /// bottom left corner. False when the cell is not shown.
+        /// </summary>
+        public static bool GetCellPopupPoint(GridView aView, int aRowHandle, GridColumn aColumn, out Point aPoint)
+        {
+            Rectangle bounds = aView == null ? Rectangle.Empty : aView.GetCellBounds(aRowHandle, aColumn);
+            aPoint = new Point(bounds.Left, bounds.Bottom);
+            return !bounds.IsEmpty;
         }
     }
 }

@@ -46,8 +46,8 @@ namespace Quest.Tuning.Common
         /// <summary>
         /// Size of the link text in half-points, as RTF's \fs counts; 0 keeps the text's size.
         /// </summary>
-        [DefaultValue(0)]
-        public int LinkFontSize { get; set; }
+        [DefaultValue(0f)]
+        public float LinkFontSize { get; set; }
 
         /// <summary>
         /// Pixels added below the last line when the box sizes itself.
@@ -229,6 +229,52 @@ namespace Quest.Tuning.Common
                 if (wanted != Width)
                     Width = wanted;
             }
+        }
+
+        /// <summary>
+        /// Shows aText: RTF when it starts as RTF does, else plain text. The links of an earlier
+        /// RtfFormatWithLink go.
+        /// </summary>
+        public void LoadText(string aText)
+        {
+            FLinkRanges.Clear();
+            aText = aText ?? string.Empty;
+            if (aText.TrimStart().StartsWith(@"{\rtf", StringComparison.Ordinal))
+                Rtf = aText;
+            else
+                Text = aText;
+        }
+
+        /// <summary>
+        /// True shows the box with its parent's background colour.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool Transparent
+        {
+            get { return FTransparent; }
+            set
+            {
+                FTransparent = value;
+                TakeParentColor();
+            }
+        }
+
+        private bool FTransparent;
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            TakeParentColor();
+        }
+
+        // The colour of the nearest parent that has an opaque one.
+        private void TakeParentColor()
+        {
+            Control parent = Parent;
+            while (parent != null && parent.BackColor.A < 255)
+                parent = parent.Parent;
+            if (FTransparent && parent != null)
+                BackColor = parent.BackColor;
         }
     }
 }

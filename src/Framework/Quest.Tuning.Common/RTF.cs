@@ -67,5 +67,19 @@ namespace Quest.Tuning.Common
             else
                 aBuilder.Append(@"\u").Append(((short)aChar).ToString(CultureInfo.InvariantCulture)).Append('?');
         }
+
+        // Popup templates: \{0\} is the title, drawn bold in the colour of its kind, \{1\} the
+        // message (RTF itself). The text ends with "}" and a line break, as RtfFormat's callers ask.
+        private static string PopupTemplate(string aRed, string aGreen, string aBlue) =>
+            @"{\rtf1\ansi\ansicpg1252\deff0{\fonttbl{\f0\fswiss\fcharset0 Tahoma;}}{\colortbl ;\red" + aRed + @"\green" + aGreen + @"\blue" + aBlue + @";}"
+            + @"\viewkind4\uc1\pard\f0\fs17\cf1\b \{0\}\cf0\b0\par \{1\}\par" + "\r\n}\r\n";
+
+        public static string Template_Popup_Error => PopupTemplate("192", "0", "0");
+
+        public static string Template_Popup_Warning => PopupTemplate("192", "128", "0");
+
+        public static string Template_Popup_Incomplete => PopupTemplate("0", "0", "192");
+
+        public static string Template_Popup_Unlink => PopupTemplate("0", "96", "0");
     }
 }

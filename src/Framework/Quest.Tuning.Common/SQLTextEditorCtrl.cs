@@ -33,7 +33,7 @@ namespace Quest.Tuning.Common
 
         public SQLTextEditorCtrl()
         {
-            FEditor = new TextBox();
+            FEditor = new ActiproSoftware.SyntaxEditor.SyntaxEditor();
             FEditor.Multiline = true;
             FEditor.AcceptsReturn = true;
             FEditor.AcceptsTab = true;
@@ -63,5 +63,37 @@ namespace Quest.Tuning.Common
         {
             get { return FEditor.SelectedText; }
         }
+
+        /// <summary>The editor the text is typed in.</summary>
+        public ActiproSoftware.SyntaxEditor.SyntaxEditor syeSQLText => (ActiproSoftware.SyntaxEditor.SyntaxEditor)FEditor;
+
+        /// <summary>Raised after each change of the text.</summary>
+        public event ActiproSoftware.SyntaxEditor.DocumentModificationEventHandler DocumentTextChanged
+        {
+            add { syeSQLText.DocumentTextChanged += value; }
+            remove { syeSQLText.DocumentTextChanged -= value; }
+        }
+
+        public bool Modified
+        {
+            get { return FEditor.Modified; }
+            set { FEditor.Modified = value; }
+        }
+
+        public bool ReadOnly
+        {
+            get { return FEditor.ReadOnly; }
+            set { FEditor.ReadOnly = value; }
+        }
+
+        // The editor's toolbar and menu entries that hand the text to other parts of the product;
+        // this editor has neither, so the settings are kept only.
+        public bool ShowToolBar { get; set; }
+        public bool ShowOpenInSQLInspectorMenuItem { get; set; }
+        public bool ShowOptimizeBatchMenuItem { get; set; }
+        public bool ShowOptimizeGroupMenuItem { get; set; }
+        public bool ShowOptimizeInQueueBtn { get; set; }
+        public bool ShowOptimizeInSQLabBtn { get; set; }
+        public bool ShowSavetoRepositoryBtn { get; set; }
     }
 }

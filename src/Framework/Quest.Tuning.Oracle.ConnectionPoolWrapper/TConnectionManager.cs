@@ -109,7 +109,7 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
         private static Dictionary<string, string> FindSection(List<KeyValuePair<string, Dictionary<string, string>>> aSections, string aProfile)
         {
             foreach (var section in aSections)
-                if (section.Key == aProfile)
+                if (string.Equals(section.Key, aProfile, StringComparison.OrdinalIgnoreCase))
                     return section.Value;
             return null;
         }
@@ -534,6 +534,14 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
         {
             lock (FLock)
                 return aProfiles != null && aProfiles.All(p => p != null && FSessionPins.ContainsKey(p)) ? DONE : FAILED;
+        }
+
+        /// <summary>
+        /// 0 when a session of the profile has been opened in this run; -1 otherwise.
+        /// </summary>
+        public static int IsConnected(string aProfile)
+        {
+            return IsConnected(new[] { aProfile });
         }
 
         /// <summary>
