@@ -145,23 +145,13 @@ namespace Quest.Tuning.Oracle.Main
             using (Form host = new Form { Text = "Virtual Indexes: " + profile, ClientSize = new Size(1000, 620), StartPosition = FormStartPosition.CenterScreen })
             {
                 TabControl scenarios = new TabControl { Dock = DockStyle.Fill };
-                List<ucVirtualIndex> editors = new List<ucVirtualIndex>();
-                for (int id = 1; id <= 2; id++)
+                for (int scenario = 1; scenario <= 2; scenario++)
                 {
-                    int scenario = id;
-                    ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill, ScenarioID = scenario };
-                    editor.OnIndexCommand += e =>
-                    {
-                        List<TIndexObject> changed = store.Command(scenario, e);
-                        foreach (ucVirtualIndex other in editors)
-                            if (other != editor)
-                                other.ManageAvailableIndex(changed);
-                        return changed;
-                    };
+                    ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill };
+                    store.Attach(editor, scenario);
                     editor.SetConnection(profile);
                     editor.CanConnect();
                     editor.PopulateAllTables(schema);
-                    editors.Add(editor);
                     TabPage page = new TabPage("Scenario " + scenario);
                     page.Controls.Add(editor);
                     scenarios.TabPages.Add(page);
@@ -179,12 +169,35 @@ namespace Quest.Tuning.Oracle.Main
         public sealed class VirtualIndexStore
         {
             private readonly Dictionary<int, TIndexObject> FIndexes = new Dictionary<int, TIndexObject>();
+            private readonly List<ucVirtualIndex> FEditors = new List<ucVirtualIndex>();
             private readonly string FSchema;
             private int FNextID = 1;
 
             public VirtualIndexStore(string aSchema)
             {
                 FSchema = aSchema;
+            }
+
+            /// <summary>
+            /// Makes the editor the one of scenario aScenario: its index commands are answered
+            /// here, and what they change is handed on to the other editors.
+            /// </summary>
+            public void Attach(ucVirtualIndex aEditor, int aScenario)
+            {
+                aEditor.ScenarioID = aScenario;
+                FEditors.Add(aEditor);
+                aEditor.OnIndexCommand += e =>
+                {
+                    List<TIndexObject> changed = Command(aScenario, e);
+                    foreach (ucVirtualIndex other in FEditors)
+                    {
+                        if (other == aEditor)
+                            continue;
+                        other.ManageAvailableIndex(changed);
+                        other.EnDisable();
+                    }
+                    return changed;
+                };
             }
 
             public List<TIndexObject> Command(int aScenario, IndexUIEventArgument e)

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Devart.Data.Oracle;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.Main;
@@ -72,17 +73,20 @@ namespace Quest.Tuning.Oracle.Common.Tests
             return (T)typeof(ucVirtualIndex).GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aOwner);
         }
 
+        /// <summary>Clicks an enabled button, also one in a popup or dialog that is not open.</summary>
         static void Click(ucVirtualIndex aEditor, string aButton)
         {
-            Get<Button>(aEditor, aButton).PerformClick();
+            Button button = Get<Button>(aEditor, aButton);
+            Assert.True(button.Enabled, aButton + " is disabled");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
 
         /// <summary>An editor of scenario aScenario on the profile, shown in the host form.</summary>
         ucVirtualIndex Editor(int aScenario)
         {
-            ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill, ScenarioID = aScenario };
-            editor.OnIndexCommand += e => FStore.Command(aScenario, e);
+            ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill };
+            FStore.Attach(editor, aScenario);
             FHost.Controls.Add(editor);
             FHost.Show();
             editor.SetConnection(FProfile);
@@ -116,16 +120,103 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(cTable, added.TableObject.Name);
             Assert.Equal(new[] { "ENAME", "EMPNO" }, added.TableObject.Columns.Select(c => c.Name));
 
-            Click(editor, "btnIndexRename");
-            GridControl grid = Get<GridControl>(editor, "gridcontrolIndex");
-            grid.EditingControl.Text = "EMP_NAME_NO";
-            Assert.True(grid.EndEdit());
-            Application.DoEvents();
+            Rename(editor, "EMP_NAME_NO");
 
             TIndexObject stored = Assert.Single(FStore.Indexes);
             Assert.Equal("EMP_NAME_NO", stored.Name);
             Assert.Equal(new[] { "ENAME", "EMPNO" }, stored.TableObject.Columns.Select(c => c.Name));
             Assert.Equal("EMP_NAME_NO", editor.GetFocusedIndexOjbect().Name);
+        }
+
+        [Fact]
+        public void AnIndexWithTheColumnsOfAnExistingIndexIsMarkedWithAWarning()
+        {
+            ucVirtualIndex editor = Editor(1);
+            TIndexObject duplicate = AddIndex(editor, "SAL", "DEPTNO");
+            Assert.True(TVirtualIndexCommon.Is(duplicate.IndexStatus, TIndexStatus.SameColumnOrder));
+            Assert.Equal(TIndexStatusType.Warning, TVirtualIndexCommon.IndexStatusType(duplicate.IndexStatus));
+            Assert.Contains(TOracleCommonString.ToDisplayText(TIndexStatus.SameColumnOrder), duplicate.TooltipStatusContent);
+
+            TIndexObject other = AddIndex(editor, "DEPTNO", "SAL");
+            Assert.False(TVirtualIndexCommon.Is(other.IndexStatus, TIndexStatus.SameColumnOrder));
+        }
+
+        [Fact]
+        public void ANameTakenByATableOrAnotherIndexIsMarked()
+        {
+            ucVirtualIndex editor = Editor(1);
+            TIndexObject first = AddIndex(editor, "ENAME");
+            Rename(editor, cExisting);
+            Assert.True(TVirtualIndexCommon.Is(editor.GetFocusedIndexOjbect().IndexStatus, TIndexStatus.SameObjectName));
+
+            AddIndex(editor, "EMPNO");
+            Rename(editor, "IDX_TWICE");
+            AddIndex(editor, "SAL");
+            Rename(editor, "IDX_TWICE");
+            Assert.All(FStore.Indexes.Where(i => i.Name == "IDX_TWICE"),
+                i => Assert.True(TVirtualIndexCommon.Is(i.IndexStatus, TIndexStatus.SameObjectName)));
+            Assert.False(TVirtualIndexCommon.Is(FStore.Indexes.Single(i => i.ID == first.ID).IndexStatus, TIndexStatus.SameColumnOrder));
+        }
+
+        [Fact]
+        public void AnIndexOfOneScenarioIsLinkedIntoAnotherAndUnlinked()
+        {
+            ucVirtualIndex first = Editor(1);
+            ucVirtualIndex second = Editor(2);
+            TIndexObject shared = AddIndex(first, "ENAME", "SAL");
+            // The list of existing indexes is a modal dialog: the pick is posted to run inside it.
+            second.BeginInvoke(new Action(() =>
+            {
+                GridControl available = Get<GridControl>(second, "grdAvailableIndexes");
+                try
+                {
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)available.MainView).FocusedRowHandle = 0;
+                    Click(second, "btnAddAvailableIndexes");
+                }
+                finally
+                {
+                    available.FindForm()?.Hide();
+                }
+            }));
+            Click(second, "btnIndexAddAvail");
+
+            TIndexObject linked = FStore.Indexes.Single();
+            Assert.Equal(new[] { 1, 2 }, linked.ReferenceByScenarios);
+            Assert.Equal(shared.ID, second.GetFocusedIndexOjbect().ID);
+            Assert.Equal(3, ucVirtualIndex.DecideLinkIcon(second.GetFocusedIndexOjbect()));
+
+            typeof(ucVirtualIndex).GetMethod("lnkLblUnlink_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(second, new object[] { null, EventArgs.Empty });
+            Assert.Equal(2, FStore.Indexes.Count());
+            Assert.Equal(new[] { 1 }, FStore.Indexes.Single(i => i.ID == shared.ID).ReferenceByScenarios);
+            TIndexObject copy = second.GetFocusedIndexOjbect();
+            Assert.NotEqual(shared.ID, copy.ID);
+            Assert.Equal(new[] { "ENAME", "SAL" }, copy.TableObject.Columns.Select(c => c.Name));
+            Assert.Equal(-1, ucVirtualIndex.DecideLinkIcon(copy));
+        }
+
+        [Fact]
+        public void AFunctionBasedColumnComesFromTheExpressionEditor()
+        {
+            ucVirtualIndex editor = Editor(1);
+            AddIndex(editor, "DEPTNO");
+            SQLTextEditorCtrl expression = (SQLTextEditorCtrl)typeof(ucVirtualIndex).GetProperty("EditorFunctionIndex", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+            expression.SQLText = "UPPER(ENAME)";
+            Click(editor, "btnFunctionIndexAdd");
+
+            TIndexObject stored = Assert.Single(FStore.Indexes);
+            Assert.Equal(new[] { "DEPTNO", "UPPER(ENAME)" }, stored.TableObject.Columns.Select(c => c.Name));
+            Assert.Equal(new[] { false, true }, stored.TableObject.Columns.Select(c => c.IsFunctional));
+            Assert.Contains("UPPER(ENAME)", TIndexObject.ConstructIndexCreationScript(new[] { stored }, true, false, null));
+            Assert.Equal(string.Empty, expression.SQLText);
+        }
+
+        static void Rename(ucVirtualIndex aEditor, string aName)
+        {
+            Click(aEditor, "btnIndexRename");
+            GridControl grid = Get<GridControl>(aEditor, "gridcontrolIndex");
+            grid.EditingControl.Text = aName;
+            Assert.True(grid.EndEdit());
+            Application.DoEvents();
         }
     }
 }

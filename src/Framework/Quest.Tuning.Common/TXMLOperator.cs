@@ -83,6 +83,17 @@ namespace Quest.Tuning.Common
         /// </summary>
         public static string readNodeValue(XmlReader aReader)
         {
+            // A caller that already read past the start tag (TIndexObject's Name) is on the text:
+            // it is read up to the end tag, where the reader is left.
+            if (aReader.NodeType == XmlNodeType.CDATA || aReader.NodeType == XmlNodeType.Text)
+            {
+                StringBuilder text = new StringBuilder();
+                do
+                {
+                    text.Append(aReader.NodeType == XmlNodeType.CDATA ? HtmlDecode(aReader.Value) : aReader.Value);
+                } while (aReader.Read() && (aReader.NodeType == XmlNodeType.CDATA || aReader.NodeType == XmlNodeType.Text));
+                return text.ToString();
+            }
             if (aReader.NodeType != XmlNodeType.Element || aReader.IsEmptyElement)
                 return string.Empty;
             int depth = aReader.Depth;
