@@ -123,10 +123,11 @@ namespace Quest.Tuning.Oracle.Main
         }
 
         /// <summary>
-        /// The virtual index editor for a profile the user picks: two scenarios of the profile,
-        /// each in an editor of its own, share one store of indexes (the host's part of each index
-        /// command); an index of one scenario is linked into the other through the editor's list
-        /// of existing indexes. When the form closes, the indexes it holds are listed.
+        /// The virtual index editor for a profile the user picks, on two scenarios of the profile
+        /// that share one store of indexes (the host's part of each index command): the tabs above
+        /// the editor switch the scenario it shows, and an index of one scenario is linked into the
+        /// other with the editor's list of existing indexes. When the form closes, the indexes it
+        /// holds are listed.
         /// </summary>
         private void ShowVirtualIndexEditor()
         {
@@ -142,62 +143,62 @@ namespace Quest.Tuning.Oracle.Main
             using (TDBAccessHelper helper = new TDBAccessHelper(profile))
                 schema = helper.CurrentSchema;
             VirtualIndexStore store = new VirtualIndexStore(schema);
-            using (Form host = new Form { Text = "Virtual Indexes: " + profile, ClientSize = new Size(1000, 620), StartPosition = FormStartPosition.CenterScreen })
+            using (Form host = new Form { Text = "Virtual Indexes: " + profile, ClientSize = new Size(1000, 660), StartPosition = FormStartPosition.CenterScreen })
             {
-                TabControl scenarios = new TabControl { Dock = DockStyle.Fill };
-                for (int scenario = 1; scenario <= 2; scenario++)
-                {
-                    ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill };
-                    store.Attach(editor, scenario);
-                    editor.SetConnection(profile);
-                    editor.CanConnect();
-                    editor.PopulateAllTables(schema);
-                    TabPage page = new TabPage("Scenario " + scenario);
-                    page.Controls.Add(editor);
-                    scenarios.TabPages.Add(page);
-                }
+                TabControl scenarios = new TabControl { Dock = DockStyle.Top, Height = 22 };
+                scenarios.TabPages.Add("Scenario 1");
+                scenarios.TabPages.Add("Scenario 2");
+                ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill };
+                Button close = new Button { Text = "Close", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+                host.Controls.Add(editor);
                 host.Controls.Add(scenarios);
+                host.Controls.Add(close);
+                host.CancelButton = close;
+                store.Attach(editor);
+                editor.SetConnection(profile);
+                editor.CanConnect();
+                editor.PopulateAllTables(schema);
+                store.ShowScenario(1);
+                scenarios.SelectedIndexChanged += (s, e) => store.ShowScenario(scenarios.SelectedIndex + 1);
                 host.ShowDialog(this);
                 System.Windows.Forms.MessageBox.Show(this, store.Describe(), host.Text);
             }
         }
 
         /// <summary>
-        /// The indexes of the scenarios: answers the editors' index commands as the product's
+        /// The indexes of the scenarios: answers the editor's index commands as the product's
         /// scenario store does, counting the scenarios that reference each index.
         /// </summary>
         public sealed class VirtualIndexStore
         {
             private readonly Dictionary<int, TIndexObject> FIndexes = new Dictionary<int, TIndexObject>();
-            private readonly List<ucVirtualIndex> FEditors = new List<ucVirtualIndex>();
             private readonly string FSchema;
             private int FNextID = 1;
+            private ucVirtualIndex FEditor;
+            private int FScenario;
 
             public VirtualIndexStore(string aSchema)
             {
                 FSchema = aSchema;
             }
 
-            /// <summary>
-            /// Makes the editor the one of scenario aScenario: its index commands are answered
-            /// here, and what they change is handed on to the other editors.
-            /// </summary>
-            public void Attach(ucVirtualIndex aEditor, int aScenario)
+            /// <summary>The editor's index commands are answered here, for the scenario it shows.</summary>
+            public void Attach(ucVirtualIndex aEditor)
             {
-                aEditor.ScenarioID = aScenario;
-                FEditors.Add(aEditor);
-                aEditor.OnIndexCommand += e =>
-                {
-                    List<TIndexObject> changed = Command(aScenario, e);
-                    foreach (ucVirtualIndex other in FEditors)
-                    {
-                        if (other == aEditor)
-                            continue;
-                        other.ManageAvailableIndex(changed);
-                        other.EnDisable();
-                    }
-                    return changed;
-                };
+                FEditor = aEditor;
+                aEditor.OnIndexCommand += e => Command(FScenario, e);
+            }
+
+            /// <summary>Shows the scenario's indexes in the editor, the others as existing ones.</summary>
+            public void ShowScenario(int aScenario)
+            {
+                FScenario = aScenario;
+                FEditor.ScenarioID = aScenario;
+                List<TIndexReference> references = new List<TIndexReference>();
+                foreach (TIndexObject io in FIndexes.Values)
+                    if (io.ReferenceByScenarios.Contains(aScenario))
+                        references.Add(io.ToIndexReference());
+                FEditor.IndexReferences = references;
             }
 
             public List<TIndexObject> Command(int aScenario, IndexUIEventArgument e)

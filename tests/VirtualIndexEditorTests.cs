@@ -82,16 +82,17 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Application.DoEvents();
         }
 
-        /// <summary>An editor of scenario aScenario on the profile, shown in the host form.</summary>
-        ucVirtualIndex Editor(int aScenario)
+        /// <summary>The editor on the profile, shown in the host form, on scenario 1.</summary>
+        ucVirtualIndex Editor()
         {
             ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill };
-            FStore.Attach(editor, aScenario);
             FHost.Controls.Add(editor);
             FHost.Show();
+            FStore.Attach(editor);
             editor.SetConnection(FProfile);
             editor.CanConnect();
             editor.PopulateAllTables("SCOTT");
+            FStore.ShowScenario(1);
             Application.DoEvents();
             return editor;
         }
@@ -115,7 +116,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void AnIndexAddedWithTwoColumnsAndRenamedIsReadBack()
         {
-            ucVirtualIndex editor = Editor(1);
+            ucVirtualIndex editor = Editor();
             TIndexObject added = AddIndex(editor, "ENAME", "EMPNO");
             Assert.Equal(cTable, added.TableObject.Name);
             Assert.Equal(new[] { "ENAME", "EMPNO" }, added.TableObject.Columns.Select(c => c.Name));
@@ -131,7 +132,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void AnIndexWithTheColumnsOfAnExistingIndexIsMarkedWithAWarning()
         {
-            ucVirtualIndex editor = Editor(1);
+            ucVirtualIndex editor = Editor();
             TIndexObject duplicate = AddIndex(editor, "SAL", "DEPTNO");
             Assert.True(TVirtualIndexCommon.Is(duplicate.IndexStatus, TIndexStatus.SameColumnOrder));
             Assert.Equal(TIndexStatusType.Warning, TVirtualIndexCommon.IndexStatusType(duplicate.IndexStatus));
@@ -144,7 +145,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void ANameTakenByATableOrAnotherIndexIsMarked()
         {
-            ucVirtualIndex editor = Editor(1);
+            ucVirtualIndex editor = Editor();
             TIndexObject first = AddIndex(editor, "ENAME");
             Rename(editor, cExisting);
             Assert.True(TVirtualIndexCommon.Is(editor.GetFocusedIndexOjbect().IndexStatus, TIndexStatus.SameObjectName));
@@ -161,34 +162,35 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void AnIndexOfOneScenarioIsLinkedIntoAnotherAndUnlinked()
         {
-            ucVirtualIndex first = Editor(1);
-            ucVirtualIndex second = Editor(2);
-            TIndexObject shared = AddIndex(first, "ENAME", "SAL");
+            ucVirtualIndex editor = Editor();
+            TIndexObject shared = AddIndex(editor, "ENAME", "SAL");
+            FStore.ShowScenario(2);
+            Assert.Null(editor.GetFocusedIndexOjbect());
             // The list of existing indexes is a modal dialog: the pick is posted to run inside it.
-            second.BeginInvoke(new Action(() =>
+            editor.BeginInvoke(new Action(() =>
             {
-                GridControl available = Get<GridControl>(second, "grdAvailableIndexes");
+                GridControl available = Get<GridControl>(editor, "grdAvailableIndexes");
                 try
                 {
                     ((DevExpress.XtraGrid.Views.Grid.GridView)available.MainView).FocusedRowHandle = 0;
-                    Click(second, "btnAddAvailableIndexes");
+                    Click(editor, "btnAddAvailableIndexes");
                 }
                 finally
                 {
                     available.FindForm()?.Hide();
                 }
             }));
-            Click(second, "btnIndexAddAvail");
+            Click(editor, "btnIndexAddAvail");
 
             TIndexObject linked = FStore.Indexes.Single();
             Assert.Equal(new[] { 1, 2 }, linked.ReferenceByScenarios);
-            Assert.Equal(shared.ID, second.GetFocusedIndexOjbect().ID);
-            Assert.Equal(3, ucVirtualIndex.DecideLinkIcon(second.GetFocusedIndexOjbect()));
+            Assert.Equal(shared.ID, editor.GetFocusedIndexOjbect().ID);
+            Assert.Equal(3, ucVirtualIndex.DecideLinkIcon(editor.GetFocusedIndexOjbect()));
 
-            typeof(ucVirtualIndex).GetMethod("lnkLblUnlink_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(second, new object[] { null, EventArgs.Empty });
+            typeof(ucVirtualIndex).GetMethod("lnkLblUnlink_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, EventArgs.Empty });
             Assert.Equal(2, FStore.Indexes.Count());
             Assert.Equal(new[] { 1 }, FStore.Indexes.Single(i => i.ID == shared.ID).ReferenceByScenarios);
-            TIndexObject copy = second.GetFocusedIndexOjbect();
+            TIndexObject copy = editor.GetFocusedIndexOjbect();
             Assert.NotEqual(shared.ID, copy.ID);
             Assert.Equal(new[] { "ENAME", "SAL" }, copy.TableObject.Columns.Select(c => c.Name));
             Assert.Equal(-1, ucVirtualIndex.DecideLinkIcon(copy));
@@ -197,7 +199,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void AFunctionBasedColumnComesFromTheExpressionEditor()
         {
-            ucVirtualIndex editor = Editor(1);
+            ucVirtualIndex editor = Editor();
             AddIndex(editor, "DEPTNO");
             SQLTextEditorCtrl expression = (SQLTextEditorCtrl)typeof(ucVirtualIndex).GetProperty("EditorFunctionIndex", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
             expression.SQLText = "UPPER(ENAME)";

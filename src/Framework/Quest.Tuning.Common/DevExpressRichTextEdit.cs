@@ -11,7 +11,8 @@ namespace Quest.Tuning.Common
 {
     /// <summary>
     /// The product's rich text box. RtfFormatWithLink shows RTF with placeholders filled by links;
-    /// a click on one raises LinkClicked with the link's Link (or its text). AutoSizeMode lets the
+    /// a click on one raises LinkClicked with the link's text#Link, as a hidden link of a rich text box
+    /// reads (its text alone when it has no Link). AutoSizeMode lets the
     /// box size itself to its text.
     /// </summary>
     public class DevExpressRichTextEdit : RichTextBox
@@ -173,7 +174,7 @@ namespace Quest.Tuning.Common
                 return;
             RichEditLink link = LinkAt(e.Location);
             if (link != null)
-                OnLinkClicked(new LinkClickedEventArgs(string.IsNullOrEmpty(link.Link) ? link.Text : link.Link));
+                OnLinkClicked(new LinkClickedEventArgs(string.IsNullOrEmpty(link.Link) ? link.Text : link.Text + "#" + link.Link));
         }
 
         protected override void OnMouseMove(MouseEventArgs e)

@@ -14,7 +14,7 @@ namespace Quest.Tuning.Common
         public string Text { get; private set; }
 
         /// <summary>
-        /// Handed to LinkClicked as the link text; the shown text when empty.
+        /// Handed to LinkClicked after the shown text and '#'; only the text is handed when empty.
         /// </summary>
         public string Link { get; private set; }
     }
