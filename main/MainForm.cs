@@ -127,6 +127,10 @@ namespace Quest.Tuning.Oracle.Main
             Item(sql, "&Run Statements...", RunStatements);
             Item(sql, "SQL &Information...", ShowSQLInformation);
 
+            // Virtual index editor (J10).
+            ToolStripMenuItem indexes = Menu("&Indexes");
+            Item(indexes, "&Virtual Index Editor...", ShowVirtualIndexEditor);
+
             MainMenuStrip = FMenu;
             Controls.Add(FMenu);
         }
@@ -774,6 +778,166 @@ namespace Quest.Tuning.Oracle.Main
             }
             TParaComm.InitializeTParam();
             return true;
+        }
+
+        /// <summary>
+        /// The virtual index editor for a profile the user picks, on two scenarios of the profile
+        /// that share one store of indexes (the host's part of each index command): the tabs above
+        /// the editor switch the scenario it shows, and an index of one scenario is linked into the
+        /// other with the editor's list of existing indexes. When the form closes, the indexes it
+        /// holds are listed.
+        /// </summary>
+        private void ShowVirtualIndexEditor()
+        {
+            string profile;
+            using (frmRequestConnection request = new frmRequestConnection())
+            {
+                request.ShowDialog(this);
+                if (request.ActionCanceled)
+                    return;
+                profile = request.ConnectionProfile;
+            }
+            string schema;
+            using (TDBAccessHelper helper = new TDBAccessHelper(profile))
+                schema = helper.CurrentSchema;
+            VirtualIndexStore store = new VirtualIndexStore(schema);
+            using (Form host = new Form { Text = "Virtual Indexes: " + profile, ClientSize = new Size(1000, 660), StartPosition = FormStartPosition.CenterScreen })
+            {
+                TabControl scenarios = new TabControl { Dock = DockStyle.Top, Height = 22 };
+                scenarios.TabPages.Add("Scenario 1");
+                scenarios.TabPages.Add("Scenario 2");
+                ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill };
+                Button close = new Button { Text = "Close", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+                host.Controls.Add(editor);
+                host.Controls.Add(scenarios);
+                host.Controls.Add(close);
+                host.CancelButton = close;
+                store.Attach(editor);
+                editor.SetConnection(profile);
+                editor.CanConnect();
+                editor.PopulateAllTables(schema);
+                store.ShowScenario(1);
+                scenarios.SelectedIndexChanged += (s, e) => store.ShowScenario(scenarios.SelectedIndex + 1);
+                host.ShowDialog(this);
+                System.Windows.Forms.MessageBox.Show(this, store.Describe(), host.Text);
+            }
+        }
+
+        /// <summary>
+        /// The indexes of the scenarios: answers the editor's index commands as the product's
+        /// scenario store does, counting the scenarios that reference each index.
+        /// </summary>
+        public sealed class VirtualIndexStore
+        {
+            private readonly Dictionary<int, TIndexObject> FIndexes = new Dictionary<int, TIndexObject>();
+            private readonly string FSchema;
+            private int FNextID = 1;
+            private ucVirtualIndex FEditor;
+            private int FScenario;
+
+            public VirtualIndexStore(string aSchema)
+            {
+                FSchema = aSchema;
+            }
+
+            /// <summary>The editor's index commands are answered here, for the scenario it shows.</summary>
+            public void Attach(ucVirtualIndex aEditor)
+            {
+                FEditor = aEditor;
+                aEditor.OnIndexCommand += e => Command(FScenario, e);
+            }
+
+            /// <summary>Shows the scenario's indexes in the editor, the others as existing ones.</summary>
+            public void ShowScenario(int aScenario)
+            {
+                FScenario = aScenario;
+                FEditor.ScenarioID = aScenario;
+                List<TIndexReference> references = new List<TIndexReference>();
+                foreach (TIndexObject io in FIndexes.Values)
+                    if (io.ReferenceByScenarios.Contains(aScenario))
+                        references.Add(io.ToIndexReference());
+                FEditor.IndexReferences = references;
+            }
+
+            public List<TIndexObject> Command(int aScenario, IndexUIEventArgument e)
+            {
+                List<TIndexObject> changed = new List<TIndexObject>();
+                switch (e.Action)
+                {
+                    case TIdxAction.NewIndex:
+                        TIndexObject created = new TIndexObject { ID = FNextID++, Schema = FSchema, Type = TIndexType.NonUnique };
+                        created.Name = "VIDX_" + created.ID;
+                        changed.Add(Reference(created, aScenario, TLabSessionAndScenarioUIAction.Add));
+                        break;
+                    case TIdxAction.AddIndexReference:
+                        changed.Add(Reference(FIndexes[((TIndexReference)e.Data).ID], aScenario, TLabSessionAndScenarioUIAction.Add));
+                        break;
+                    case TIdxAction.RemoveIndexReference:
+                        foreach (TIndexReference reference in (IEnumerable<TIndexReference>)e.Data)
+                            changed.Add(Unreference(FIndexes[reference.ID], aScenario));
+                        break;
+                    case TIdxAction.ModifyIndex:
+                        changed.Add(Store((TIndexObject)e.Data));
+                        break;
+                    case TIdxAction.ModifyIndexStatus:
+                        foreach (TIndexObject io in (IEnumerable<TIndexObject>)e.Data)
+                            changed.Add(Store(io));
+                        break;
+                    case TIdxAction.UnlinkIndex:
+                        TIndexObject shared = FIndexes[((TIndexReference)e.Data).ID];
+                        TIndexObject copy = shared.Clone();
+                        copy.ID = FNextID++;
+                        copy.ReferenceByScenarios = new List<int>();
+                        copy.IndexReferenceCount = 0;
+                        changed.Add(Unreference(shared, aScenario));
+                        changed.Add(Reference(copy, aScenario, TLabSessionAndScenarioUIAction.Add));
+                        break;
+                }
+                return changed;
+            }
+
+            private TIndexObject Reference(TIndexObject aIndex, int aScenario, TLabSessionAndScenarioUIAction aAction)
+            {
+                if (!aIndex.ReferenceByScenarios.Contains(aScenario))
+                    aIndex.ReferenceByScenarios.Add(aScenario);
+                aIndex.IndexReferenceCount = aIndex.ReferenceByScenarios.Count;
+                aIndex.UIAction = aAction;
+                FIndexes[aIndex.ID] = aIndex;
+                return aIndex;
+            }
+
+            private TIndexObject Unreference(TIndexObject aIndex, int aScenario)
+            {
+                aIndex.ReferenceByScenarios.Remove(aScenario);
+                aIndex.IndexReferenceCount = aIndex.ReferenceByScenarios.Count;
+                aIndex.UIAction = aIndex.IndexReferenceCount == 0 ? TLabSessionAndScenarioUIAction.Delete : TLabSessionAndScenarioUIAction.Modify;
+                if (aIndex.IndexReferenceCount == 0)
+                    FIndexes.Remove(aIndex.ID);
+                return aIndex;
+            }
+
+            private TIndexObject Store(TIndexObject aIndex)
+            {
+                if (FIndexes.TryGetValue(aIndex.ID, out TIndexObject stored))
+                {
+                    aIndex.ReferenceByScenarios = stored.ReferenceByScenarios;
+                    aIndex.IndexReferenceCount = stored.IndexReferenceCount;
+                }
+                aIndex.UIAction = TLabSessionAndScenarioUIAction.Modify;
+                FIndexes[aIndex.ID] = aIndex;
+                return aIndex;
+            }
+
+            public IEnumerable<TIndexObject> Indexes => FIndexes.Values;
+
+            /// <summary>One line an index: scenarios, name, table, columns.</summary>
+            public string Describe()
+            {
+                List<string> lines = new List<string>();
+                foreach (TIndexObject io in Indexes)
+                    lines.Add(string.Format("[{0}] {1} ON {2} ({3})", string.Join(",", io.ReferenceByScenarios), io.Name, io.DisplayedTableName, io.DisplayedColumnsStandard));
+                return lines.Count == 0 ? "No indexes." : string.Join(Environment.NewLine, lines);
+            }
         }
 
         private ToolStripMenuItem Menu(string aText)

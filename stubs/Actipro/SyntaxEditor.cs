@@ -1,11 +1,22 @@
-// Stand-in for Actipro's SyntaxEditor, built on a multi-line TextBox: the document (its
-// read-only state) and the selected view (select all, the selected text, copy to the clipboard)
-// as the callers use them.
+// Stand-in for Actipro's SyntaxEditor, built on a multi-line TextBox: the document (its text,
+// read-only state and whether it takes several lines), the selected view (select all, the
+// selected text, copy to the clipboard) as the callers use them; DocumentTextChanged is raised
+// after each change of the text.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace ActiproSoftware.SyntaxEditor
 {
+    public class DocumentModificationEventArgs : EventArgs
+    {
+        public DocumentModificationEventArgs(Document document) { Document = document; }
+
+        public Document Document { get; }
+    }
+
+    public delegate void DocumentModificationEventHandler(object sender, DocumentModificationEventArgs e);
+
     public class SyntaxEditor : TextBox
     {
         public SyntaxEditor()
@@ -24,6 +35,14 @@ namespace ActiproSoftware.SyntaxEditor
 
         /// <summary>The view the user works in; this editor has one.</summary>
         public EditorView SelectedView { get; }
+
+        public event DocumentModificationEventHandler DocumentTextChanged;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            DocumentTextChanged?.Invoke(this, new DocumentModificationEventArgs(Document));
+        }
     }
 
     /// <summary>The text an editor shows.</summary>
@@ -46,7 +65,19 @@ namespace ActiproSoftware.SyntaxEditor
         public string Text
         {
             get { return FOwner.Text; }
-            set { FOwner.Text = value; }
+            set { FOwner.Text = value ?? ""; }
+        }
+
+        /// <summary>False keeps the text on one line.</summary>
+        public bool Multiline
+        {
+            get { return FOwner.Multiline; }
+            set
+            {
+                FOwner.Multiline = value;
+                FOwner.AcceptsReturn = value;
+                if (!value) FOwner.Text = FOwner.Text.Replace("\r", " ").Replace("\n", " ");
+            }
         }
     }
 

@@ -727,5 +727,7 @@ namespace DevExpress.XtraEditors.Repository
             QueryResultValue?.Invoke(sender, args);
             return args.Value;
         }
+        public Point PopupOffset { get; set; }
+        public KeyShortcut CloseUpKey { get; set; } = new KeyShortcut(Keys.None);
     }
 }

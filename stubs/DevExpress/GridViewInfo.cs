@@ -83,6 +83,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public Rectangle Bounds { get; }
+
+        /// <summary>Where the cell's value is drawn: the cell's bounds.</summary>
+        public Rectangle CellValueRect => Bounds;
     }
 
     public class GridRowInfo
@@ -101,7 +104,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         private readonly GridView view;
 
-        internal GridViewInfo(GridView view)
+        public GridViewInfo(GridView view)
         {
             this.view = view;
             ColumnsInfo = new GridColumnsInfo(view);
@@ -113,6 +116,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
         /// <summary>The cell on screen, or null.</summary>
         public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) => view.CellInfoOf(rowHandle, column);
+
+        /// <summary>The cell under a hit, or null.</summary>
+        public GridCellInfo GetGridCellInfo(GridHitInfo hit) => hit == null ? null : view.CellInfoOf(hit.RowHandle, hit.Column);
 
         /// <summary>The row on screen (also the new-item row), or null.</summary>
         public GridRowInfo GetGridRowInfo(int rowHandle) => view.RowInfoOf(rowHandle);

@@ -20,6 +20,8 @@ namespace DevExpress.Utils
             keys[index] = name;
         }
 
+        public string GetKeyName(int index) => keys.TryGetValue(index, out string name) ? name : "";
+
         public int IndexOfKey(string name)
         {
             foreach (KeyValuePair<int, string> pair in keys)

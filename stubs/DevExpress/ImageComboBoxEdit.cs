@@ -2,11 +2,15 @@
 // DevExpress.XtraEditors.ImageComboBoxEdit: a drop-down list of Properties.Items (each a
 // description shown and a value kept). EditValue is the chosen item's Value; choosing an item
 // raises EditValueChanged, and CloseUp is raised when the list closes. Item images are not drawn.
+// Where a grid column uses the repository item, a cell shows the description of the item whose
+// value equals the cell's value (compared as numbers when both are; nothing when none does).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
@@ -64,7 +68,15 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         /// <summary>The entry whose Value equals value, or null.</summary>
-        public ImageComboBoxItem GetItem(object value) => items.Find(i => Equals(i.Value, value));
+        public ImageComboBoxItem GetItem(object value) => items.FirstOrDefault(i => SameValue(i.Value, value));
+
+        private static bool SameValue(object a, object b)
+        {
+            if (Equals(a, b)) return true;
+            if (a == null || b == null) return false;
+            try { return Convert.ToDecimal(a) == Convert.ToDecimal(b); }
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return false; }
+        }
 
         public IEnumerator<ImageComboBoxItem> GetEnumerator() => items.GetEnumerator();
 
@@ -76,10 +88,21 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemImageComboBox : RepositoryItemPopupBaseAutoSearchEdit
     {
+        public RepositoryItemImageComboBox()
+        {
+            CustomDisplayText += (s, e) =>
+            {
+                ImageComboBoxItem item = Items.GetItem(e.Value);
+                e.DisplayText = item?.Description ?? "";
+            };
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
 
         public object SmallImages { get; set; }
+        public object LargeImages { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
     }
 }
 

@@ -1,9 +1,12 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
 // MemoEdit of DevExpress.XtraEditors: the TextEdit of TextEditors.cs shown over several lines,
-// with a vertical scroll bar and words wrapped. RepositoryItemMemoEdit: the settings of a
-// multi-line text editor, as a cell editor of a grid or tree list column (ColumnEdit). It is a
-// text editor's settings; the cell shows its value as text.
+// words wrapped; Properties.ScrollBars sets the box's scroll bars. MaskBox is the box itself.
+// RepositoryItemMemoEdit: the settings of a multi-line text editor, also as a cell editor of a
+// grid or tree list column (ColumnEdit), where the cell shows its value as text.
+using System;
+using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
@@ -12,9 +15,25 @@ namespace DevExpress.XtraEditors
         public MemoEdit()
         {
             Multiline = true;
-            WordWrap = true;
-            ScrollBars = ScrollBars.Vertical;
             AcceptsReturn = true;
+            Properties.PropertiesChanged += (s, e) => ScrollBars = Properties.ScrollBars;
+        }
+
+        /// <summary>The box the text is typed in.</summary>
+        [Browsable(false)]
+        public TextBox MaskBox => this;
+
+        public bool UseOptimizedRendering { get; set; }
+
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemMemoEdit();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled) Properties.RaiseKeyDown(this, e);
         }
     }
 }
@@ -23,5 +42,14 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
+        private ScrollBars scrollBars = ScrollBars.Vertical;
+
+        public ScrollBars ScrollBars
+        {
+            get => scrollBars;
+            set { if (scrollBars != value) { scrollBars = value; OnPropertiesChanged(); } }
+        }
+
+        public bool WordWrap { get; set; } = true;
     }
 }

@@ -70,6 +70,16 @@ namespace DevExpress.Utils
 
         public Color GetForeColor() => ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor;
 
+        /// <summary>The string format of TextOptions: word wrap, trimming, left and top.</summary>
+        public StringFormat GetStringFormat()
+        {
+            var format = new StringFormat();
+            if (TextOptions.WordWrap != WordWrap.Wrap) format.FormatFlags |= StringFormatFlags.NoWrap;
+            format.Trimming = StringTrimming.EllipsisCharacter;
+            format.LineAlignment = StringAlignment.Center;
+            return format;
+        }
+
         public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds) =>
             DrawString(cache, text, bounds, null);
 
@@ -101,7 +111,11 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
+
+        public bool IsEmpty => Items.Count == 0;
     }
+
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
 
     public enum ToolTipAnchor { Default, Object, Cursor }
 
@@ -278,6 +292,7 @@ namespace DevExpress.Utils.Menu
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
+
 }
 
 namespace DevExpress.LookAndFeel
@@ -299,6 +314,8 @@ namespace DevExpress.LookAndFeel
             Style = LookAndFeelStyle.Skin;
             UseDefaultLookAndFeel = false;
         }
+        /// <summary>The look the whole program shares.</summary>
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
     }
 }
 

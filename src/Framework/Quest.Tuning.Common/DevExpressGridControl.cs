@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Quest.Tuning.Common
@@ -49,6 +50,17 @@ namespace Quest.Tuning.Common
         protected override ICollection<int> RowsShownFirst
         {
             get { return FEnableFixedRows ? FFixedRowsList : null; }
+        }
+
+        /// <summary>
+        /// The point, in the grid control's coordinates, where a popup for a cell opens: the cell's
+        /// bottom left corner. False when the cell is not shown.
+        /// </summary>
+        public static bool GetCellPopupPoint(GridView aView, int aRowHandle, GridColumn aColumn, out Point aPoint)
+        {
+            Rectangle bounds = aView == null ? Rectangle.Empty : aView.GetCellBounds(aRowHandle, aColumn);
+            aPoint = new Point(bounds.Left, bounds.Bottom);
+            return !bounds.IsEmpty;
         }
     }
 }

@@ -66,6 +66,13 @@ namespace Quest.Tuning.Common
         /// </summary>
         public SyntaxEditor syeSQLText;
 
+        /// <summary>Raised after each change of the text.</summary>
+        public event DocumentModificationEventHandler DocumentTextChanged
+        {
+            add { syeSQLText.DocumentTextChanged += value; }
+            remove { syeSQLText.DocumentTextChanged -= value; }
+        }
+
         private bool FModified;
 
         /// <summary>

@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Devart.Data.Oracle;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Quest.Tuning.Oracle.Main;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Common.Tests
+{
+    /// <summary>
+    /// The virtual index editor as the start program hosts it (MainForm.VirtualIndexStore answers
+    /// its index commands), on tables made in the scott schema of the PostgreSQL stand-in.
+    /// </summary>
+    public class VirtualIndexEditorTests : IDisposable
+    {
+        const string cTable = "I17T_EMP";
+        const string cExisting = "I17T_EMP_SAL_IX";
+        readonly ConnectionProfile FConnection;
+        readonly string FProfile;
+        readonly Form FHost = new Form();
+        readonly MainForm.VirtualIndexStore FStore = new MainForm.VirtualIndexStore("SCOTT");
+
+        static void Execute(params string[] aStatements)
+        {
+            using (OracleConnection connection = new OracleConnection("Server=//localhost:5432/orcl;User Id=scott;Password=tiger"))
+            {
+                connection.Open();
+                foreach (string statement in aStatements)
+                    using (OracleCommand command = new OracleCommand(statement, connection))
+                        command.ExecuteNonQuery();
+            }
+        }
+
+        public VirtualIndexEditorTests()
+        {
+            Execute("DROP TABLE IF EXISTS i17t_emp",
+                "CREATE TABLE i17t_emp (empno int, ename varchar(20), sal numeric, deptno int)",
+                "CREATE INDEX i17t_emp_sal_ix ON i17t_emp (sal, deptno)");
+            TParaComm.InitializeTParam();
+            ConnectionProfile profile = new ConnectionProfile();
+            profile.LoginName = "scott";
+            profile.Pin = "tiger";
+            profile.SavePin = true;
+            profile.Host = "//127.0.0.1:5432/orcl";
+            profile.DirectHost = "127.0.0.1";
+            profile.Port = "5432";
+            profile.ServiceName = "orcl";
+            profile.ConnectMethod = OraConnectMethod.cmServiceName;
+            DataTable table = null;
+            Assert.Equal(0, TConnectionManager.NewConnection(ref profile, ref table));
+            FConnection = profile;
+            FProfile = profile.ProfileString;
+        }
+
+        public void Dispose()
+        {
+            FHost.Dispose();
+            TConnectionManager.RemoveConnection(FConnection);
+            Execute("DROP TABLE IF EXISTS i17t_emp");
+        }
+
+        static T Get<T>(object aOwner, string aField)
+        {
+            return (T)typeof(ucVirtualIndex).GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aOwner);
+        }
+
+        /// <summary>Clicks an enabled button, also one in a popup or dialog that is not open.</summary>
+        static void Click(ucVirtualIndex aEditor, string aButton)
+        {
+            Button button = Get<Button>(aEditor, aButton);
+            Assert.True(button.Enabled, aButton + " is disabled");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>The editor on the profile, shown in the host form, on scenario 1.</summary>
+        ucVirtualIndex Editor()
+        {
+            ucVirtualIndex editor = new ucVirtualIndex { Dock = DockStyle.Fill };
+            FHost.Controls.Add(editor);
+            FHost.Show();
+            FStore.Attach(editor);
+            editor.SetConnection(FProfile);
+            editor.CanConnect();
+            editor.PopulateAllTables("SCOTT");
+            FStore.ShowScenario(1);
+            Application.DoEvents();
+            return editor;
+        }
+
+        /// <summary>Adds an index on the test table with the columns, as the user does.</summary>
+        static TIndexObject AddIndex(ucVirtualIndex aEditor, params string[] aColumns)
+        {
+            Click(aEditor, "btnIndexAdd");
+            ComboBoxEdit tables = Get<ComboBoxEdit>(aEditor, "comboBoxEditTableList");
+            tables.EditValue = tables.Properties.Items.Cast<TTableObject>().Single(t => t.Name == cTable);
+            Application.DoEvents();
+            ListBoxControl columns = Get<ListBoxControl>(aEditor, "listBoxTableColumn");
+            foreach (string column in aColumns)
+            {
+                columns.SelectedItem = columns.Items.Cast<ColumnIndexRelation>().Single(c => c.ColumnName == column);
+                Click(aEditor, "btnColumnAdd");
+            }
+            return aEditor.GetFocusedIndexOjbect();
+        }
+
+        [Fact]
+        public void AnIndexAddedWithTwoColumnsAndRenamedIsReadBack()
+        {
+            ucVirtualIndex editor = Editor();
+            TIndexObject added = AddIndex(editor, "ENAME", "EMPNO");
+            Assert.Equal(cTable, added.TableObject.Name);
+            Assert.Equal(new[] { "ENAME", "EMPNO" }, added.TableObject.Columns.Select(c => c.Name));
+
+            Rename(editor, "EMP_NAME_NO");
+
+            TIndexObject stored = Assert.Single(FStore.Indexes);
+            Assert.Equal("EMP_NAME_NO", stored.Name);
+            Assert.Equal(new[] { "ENAME", "EMPNO" }, stored.TableObject.Columns.Select(c => c.Name));
+            Assert.Equal("EMP_NAME_NO", editor.GetFocusedIndexOjbect().Name);
+        }
+
+        [Fact]
+        public void AnIndexWithTheColumnsOfAnExistingIndexIsMarkedWithAWarning()
+        {
+            ucVirtualIndex editor = Editor();
+            TIndexObject duplicate = AddIndex(editor, "SAL", "DEPTNO");
+            Assert.True(TVirtualIndexCommon.Is(duplicate.IndexStatus, TIndexStatus.SameColumnOrder));
+            Assert.Equal(TIndexStatusType.Warning, TVirtualIndexCommon.IndexStatusType(duplicate.IndexStatus));
+            Assert.Contains(TOracleCommonString.ToDisplayText(TIndexStatus.SameColumnOrder), duplicate.TooltipStatusContent);
+
+            TIndexObject other = AddIndex(editor, "DEPTNO", "SAL");
+            Assert.False(TVirtualIndexCommon.Is(other.IndexStatus, TIndexStatus.SameColumnOrder));
+        }
+
+        [Fact]
+        public void ANameTakenByATableOrAnotherIndexIsMarked()
+        {
+            ucVirtualIndex editor = Editor();
+            TIndexObject first = AddIndex(editor, "ENAME");
+            Rename(editor, cExisting);
+            Assert.True(TVirtualIndexCommon.Is(editor.GetFocusedIndexOjbect().IndexStatus, TIndexStatus.SameObjectName));
+
+            AddIndex(editor, "EMPNO");
+            Rename(editor, "IDX_TWICE");
+            AddIndex(editor, "SAL");
+            Rename(editor, "IDX_TWICE");
+            Assert.All(FStore.Indexes.Where(i => i.Name == "IDX_TWICE"),
+                i => Assert.True(TVirtualIndexCommon.Is(i.IndexStatus, TIndexStatus.SameObjectName)));
+            Assert.False(TVirtualIndexCommon.Is(FStore.Indexes.Single(i => i.ID == first.ID).IndexStatus, TIndexStatus.SameColumnOrder));
+        }
+
+        [Fact]
+        public void AnIndexOfOneScenarioIsLinkedIntoAnotherAndUnlinked()
+        {
+            ucVirtualIndex editor = Editor();
+            TIndexObject shared = AddIndex(editor, "ENAME", "SAL");
+            FStore.ShowScenario(2);
+            Assert.Null(editor.GetFocusedIndexOjbect());
+            // The list of existing indexes is a modal dialog: the pick is posted to run inside it.
+            editor.BeginInvoke(new Action(() =>
+            {
+                GridControl available = Get<GridControl>(editor, "grdAvailableIndexes");
+                try
+                {
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)available.MainView).FocusedRowHandle = 0;
+                    Click(editor, "btnAddAvailableIndexes");
+                }
+                finally
+                {
+                    available.FindForm()?.Hide();
+                }
+            }));
+            Click(editor, "btnIndexAddAvail");
+
+            TIndexObject linked = FStore.Indexes.Single();
+            Assert.Equal(new[] { 1, 2 }, linked.ReferenceByScenarios);
+            Assert.Equal(shared.ID, editor.GetFocusedIndexOjbect().ID);
+            Assert.Equal(3, ucVirtualIndex.DecideLinkIcon(editor.GetFocusedIndexOjbect()));
+
+            typeof(ucVirtualIndex).GetMethod("lnkLblUnlink_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, EventArgs.Empty });
+            Assert.Equal(2, FStore.Indexes.Count());
+            Assert.Equal(new[] { 1 }, FStore.Indexes.Single(i => i.ID == shared.ID).ReferenceByScenarios);
+            TIndexObject copy = editor.GetFocusedIndexOjbect();
+            Assert.NotEqual(shared.ID, copy.ID);
+            Assert.Equal(new[] { "ENAME", "SAL" }, copy.TableObject.Columns.Select(c => c.Name));
+            Assert.Equal(-1, ucVirtualIndex.DecideLinkIcon(copy));
+        }
+
+        [Fact]
+        public void AFunctionBasedColumnComesFromTheExpressionEditor()
+        {
+            ucVirtualIndex editor = Editor();
+            AddIndex(editor, "DEPTNO");
+            SQLTextEditorCtrl expression = (SQLTextEditorCtrl)typeof(ucVirtualIndex).GetProperty("EditorFunctionIndex", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+            expression.SQLText = "UPPER(ENAME)";
+            Click(editor, "btnFunctionIndexAdd");
+
+            TIndexObject stored = Assert.Single(FStore.Indexes);
+            Assert.Equal(new[] { "DEPTNO", "UPPER(ENAME)" }, stored.TableObject.Columns.Select(c => c.Name));
+            Assert.Equal(new[] { false, true }, stored.TableObject.Columns.Select(c => c.IsFunctional));
+            Assert.Contains("UPPER(ENAME)", TIndexObject.ConstructIndexCreationScript(new[] { stored }, true, false, null));
+            Assert.Equal(string.Empty, expression.SQLText);
+        }
+
+        static void Rename(ucVirtualIndex aEditor, string aName)
+        {
+            Click(aEditor, "btnIndexRename");
+            GridControl grid = Get<GridControl>(aEditor, "gridcontrolIndex");
+            grid.EditingControl.Text = aName;
+            Assert.True(grid.EndEdit());
+            Application.DoEvents();
+        }
+    }
+}
