@@ -1,13 +1,7 @@
 using System.Windows.Forms;
 
-using Quest.TOra.Common;
-using Quest.Tuning.Oracle.Exec;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
-using Quest.Tuning.Common.Business.Configuration;
-using Quest.Tuning.Oracle.Business;
-using Quest.Tuning.Oracle.Exec.DB;
-using Quest.Tuning.Oracle.Exec.WorkThread;
 using Quest.Tuning.Preferences;
 using Quest.Tuning.Common.Foundation;
 
@@ -15,11 +9,11 @@ namespace Quest.Tuning.Oracle.Common
 {
     public class frmAddCommonScanJobWizard : Quest.Tuning.Common.frmWizardUI
     {
-        private Quest.Tuning.Oracle.Exec.TScanDBAccessHelper FScanDBAccessHelper;
-        private Quest.Tuning.Oracle.Exec.TScanDBAccessHelper FDBAccessHelper_Exec;
+        private TScanDBAccessHelper FScanDBAccessHelper;
+        private TScanDBAccessHelper FDBAccessHelper_Exec;
         private System.ComponentModel.IContainer components;
 
-        public Quest.Tuning.Oracle.Exec.TScanDBAccessHelper DBAccessHelper
+        public TScanDBAccessHelper DBAccessHelper
         {
             get
             {
@@ -48,7 +42,7 @@ namespace Quest.Tuning.Oracle.Common
             }
         }
 
-        public Quest.Tuning.Oracle.Exec.TScanDBAccessHelper DBAccessHelper_Exec
+        public TScanDBAccessHelper DBAccessHelper_Exec
         {
             get
             {

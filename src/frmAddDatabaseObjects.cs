@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.Repository;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business;
 using Quest.Tuning.MessageBox;
-using Quest.Tuning.Oracle.Common.Common;
 using System.Collections.Specialized;
 
 namespace Quest.Tuning.Oracle.Common

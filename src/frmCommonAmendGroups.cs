@@ -485,6 +485,7 @@ namespace Quest.Tuning.Oracle.Common
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            btnDelete_InPopUpMenu_ItemClick(sender, null);
         }
         private void edtConnectionProfile_Leave(object sender, EventArgs e)
         {

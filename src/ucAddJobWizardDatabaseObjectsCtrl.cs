@@ -6,7 +6,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Editors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList.Nodes;
@@ -17,10 +16,8 @@ using DevExpress.XtraEditors.Controls;
 using Quest.Tuning.Common;
 using Quest.Tuning.MessageBox;
 using Quest.Tuning.Common.Business.CollectUserStatistics;
-using Quest.Tuning.Oracle.DataCollector;
 using System.Resources;
 using System.Collections.Generic;
-using Quest.Tuning.SQLWorkload.Business;
 using System.Drawing;
 
 namespace Quest.Tuning.Oracle.Common

@@ -135,7 +135,7 @@ namespace Quest.Tuning.Oracle.Common
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucAddJobWizardSQLInspectorCtrl));
-            Quest.Tuning.Common.Business.JobGroups jobGroups1 = new Quest.Tuning.Common.Business.JobGroups();
+            JobGroups jobGroups1 = new JobGroups();
             this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             this.colSelectedInspector = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridViewSelectedInspector = new Quest.Tuning.Common.DevExpressGridView();
@@ -447,7 +447,7 @@ namespace Quest.Tuning.Oracle.Common
             this.ucCommonGroupList1.ShowColumnModifyDT = true;
             this.ucCommonGroupList1.ShowDisplayTextForConnectionProfile = true;
             this.ucCommonGroupList1.TextColor = System.Drawing.Color.Blue;
-            this.ucCommonGroupList1.OnSelectedGroupChanged += new Quest.Tuning.Common.Business.IGroupCtrlEventHandler(this.ucCommonGroupList1_OnSelectedGroupChanged);
+            this.ucCommonGroupList1.OnSelectedGroupChanged += new IGroupCtrlEventHandler(this.ucCommonGroupList1_OnSelectedGroupChanged);
             // 
             // lkpParsingUserEXE
             // 

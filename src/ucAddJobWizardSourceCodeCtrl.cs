@@ -17,6 +17,7 @@ using Quest.Tuning.Common.Business;
 using Quest.Tuning.MessageBox;
 using System.ComponentModel;
 using System.Resources;
+using DevExpressCtrls = Quest.Tuning.Common.DevExpressCtrls;
 
 namespace Quest.Tuning.Oracle.Common
 {

@@ -430,6 +430,9 @@ namespace DevExpress.XtraBars
             }
             base.Dispose(disposing);
         }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
     }
 
     /// <summary>

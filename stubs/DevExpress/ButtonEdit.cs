@@ -427,8 +427,19 @@ namespace DevExpress.XtraEditors
 
         protected override void OnDropDown(EventArgs e)
         {
+            bool open = RaiseQueryPopUp();
             base.OnDropDown(e);
-            if (Properties.ReadOnly && IsHandleCreated) BeginInvoke(new Action(() => DroppedDown = false));
+            if ((Properties.ReadOnly || !open) && IsHandleCreated) BeginInvoke(new Action(() => DroppedDown = false));
+        }
+
+        /// <summary>Raised before the list opens; Cancel keeps it closed.</summary>
+        public event CancelEventHandler QueryPopUp;
+
+        private bool RaiseQueryPopUp()
+        {
+            var e = new CancelEventArgs();
+            QueryPopUp?.Invoke(this, e);
+            return !e.Cancel;
         }
     }
 

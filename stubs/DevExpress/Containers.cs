@@ -155,6 +155,20 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         public BorderStyles ButtonStyle { get; set; }
+
+        private object imageList;
+
+        /// <summary>An ImageList or ImageCollection; ImageIndex picks from an ImageList.</summary>
+        public new object ImageList
+        {
+            get => imageList;
+            set { imageList = value; base.ImageList = value as System.Windows.Forms.ImageList; }
+        }
+
+        public ImageLocation ImageLocation { get; set; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
     }
 
     /// <summary>A list box; Items, SelectedIndex, SelectedItem and SelectedIndexChanged come from ListBox.</summary>
@@ -174,6 +188,8 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
 
         public void EndInit() { }
+
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
     }
 
     /// <summary>Shows the image held in EditValue (an Image, or the bytes of one).</summary>

@@ -253,6 +253,8 @@ namespace DevExpress.XtraEditors.Repository
         public Image PictureChecked { get; set; }
         public Image PictureUnchecked { get; set; }
         public Image PictureGrayed { get; set; }
+
+        public StyleIndeterminate NullStyle { get; set; } = StyleIndeterminate.Grayed;
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
@@ -290,6 +292,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPictureEdit : RepositoryItem
     {
         public bool ShowMenu { get; set; } = true;
+
+        public PictureStoreMode PictureStoreMode { get; set; }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem

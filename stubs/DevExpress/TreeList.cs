@@ -115,6 +115,7 @@ namespace DevExpress.XtraTreeList.Nodes
             set
             {
                 if (expanded == value) return;
+                if (value && TreeList != null && !TreeList.RaiseBeforeExpand(this)) return;
                 expanded = value;
                 TreeList?.OnNodeExpandedChanged(this);
             }
@@ -191,6 +192,18 @@ namespace DevExpress.XtraTreeList.Nodes
 
         /// <summary>The row of the DataGridView that shows the node, -1 while it is hidden.</summary>
         internal int RowIndex = -1;
+
+        public int ImageIndex { get; set; } = -1;
+        public int SelectImageIndex { get; set; } = -1;
+        public int StateImageIndex { get; set; } = -1;
+
+        /// <summary>Whether the node lies (at any depth) under aParent.</summary>
+        public bool HasAsParent(TreeListNode aParent)
+        {
+            for (TreeListNode parent = ParentNode; parent != null; parent = parent.ParentNode)
+                if (parent == aParent) return true;
+            return false;
+        }
     }
 
     /// <summary>The child nodes of a node, or the root nodes of a tree list.</summary>
@@ -542,6 +555,8 @@ namespace DevExpress.XtraTreeList
         public bool ShowButtons { get; set; } = true;
         public bool ShowFocusedFrame { get; set; } = true;
         public bool ShowSummaryFooter { get; set; }
+
+        public bool ShowPreview { get; set; }
     }
 
     public class TreeListOptionsBehavior
@@ -1249,6 +1264,7 @@ namespace DevExpress.XtraTreeList
             focusedNode = node;
             if (node != null) ExpandParents(node);
             SyncGridFocus();
+            Selection.FocusMoved(node, OptionsSelection.MultiSelect && (Control.ModifierKeys & Keys.Control) != 0);
             FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
             return true;
         }
@@ -1322,6 +1338,7 @@ namespace DevExpress.XtraTreeList
         {
             if (!node.Expanded && focusedNode != null && IsAncestor(node, focusedNode)) MoveFocus(node, false);
             InvalidateRows();
+            (node.Expanded ? AfterExpand : AfterCollapse)?.Invoke(this, new NodeEventArgs(node));
         }
 
         /// <summary>The absolute index of a column given as a column, an index or a field name (or name); -1 if none.</summary>
@@ -2009,5 +2026,37 @@ namespace DevExpress.XtraTreeList
                 }
             }
         }
+
+        /// <summary>Raised before a node's children are shown; CanExpand false keeps it collapsed.</summary>
+        public event BeforeExpandEventHandler BeforeExpand;
+
+        internal bool RaiseBeforeExpand(TreeListNode node)
+        {
+            var e = new BeforeExpandEventArgs(node);
+            BeforeExpand?.Invoke(this, e);
+            return e.CanExpand;
+        }
+
+        public event NodeEventHandler AfterExpand;
+        public event NodeEventHandler AfterCollapse;
+
+        /// <summary>The selected nodes: the focused one, and with MultiSelect those Ctrl-clicked.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public TreeListMultiSelection Selection { get; } = new TreeListMultiSelection();
+
+        public object StateImageList { get; set; }
+        public LineStyle TreeLineStyle { get; set; }
+
+        /// <summary>As AppendNode(nodeData, parentNodeId); the image indexes are kept on the node.</summary>
+        public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex)
+        {
+            TreeListNode node = AppendNode(nodeData, parentNodeId);
+            node.ImageIndex = imageIndex;
+            node.SelectImageIndex = selectImageIndex;
+            node.StateImageIndex = stateImageIndex;
+            return node;
+        }
+
+        public void SetFocusedNode(TreeListNode node) => FocusedNode = node;
     }
 }

@@ -17,5 +17,10 @@ namespace Quest.Tuning.Common
         {
             aContainer?.Add(this);
         }
+
+        public void UseCustomFont(CustomFontUserType aType, System.Drawing.Font aFont)
+        {
+            Font = aFont;
+        }
     }
 }
