@@ -49,6 +49,19 @@ namespace Quest.Tuning.Oracle.Main
                     host.ShowDialog(this);
                 }
             });
+            // Scan groups: the new-scan-group wizard and the group manager.
+            Item(file, "&New Scan Group...", () =>
+            {
+                using (frmScanGroupWizard wizard = new frmScanGroupWizard())
+                    wizard.ShowDialog(this);
+            });
+            Item(file, "&Groups...", () =>
+            {
+                CommonScanGroups groups = frmScanGroupWizard.LoadScanGroups();
+                using (ucCommonGroupList list = new ucCommonGroupList { Groups = groups })
+                    list.AmendGroups();
+                frmScanGroupWizard.SaveScanGroups(groups);
+            });
             file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (s, e) => Close()));
 

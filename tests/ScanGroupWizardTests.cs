@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Npgsql;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Common.Tests
+{
+    /// <summary>
+    /// The add-scan-job wizard's pages, each in a wizard that hands them a scott connection and
+    /// groups made by the test, and the group manager over a group list; the database is the
+    /// PostgreSQL stand-in (stubs/oracle). Message boxes are closed as they open and their texts
+    /// kept, so no test waits on one.
+    /// </summary>
+    public class ScanGroupWizardTests : IDisposable
+    {
+        /// <summary>The wizard as the program derives it: the test's connection and groups.</summary>
+        class TestWizard : frmAddCommonScanJobWizard
+        {
+            public string Profile;
+            public CommonScanGroups ScanGroups = new CommonScanGroups();
+            public JobGroups InspectorGroups = new JobGroups();
+            public override CommonScanGroups GetScanGroups() { return ScanGroups; }
+            public override CommonScanGroup GetScanJobs(CommonScanGroup aScanGroup) { return aScanGroup; }
+            public override JobGroups GetInspGroups() { return InspectorGroups; }
+            public override Jobs GetInspJobs(JobGroup aInspGroup) { return aInspGroup.Jobs; }
+            public override string GetAddJobConnectionProfile() { return Profile; }
+            public override string GetAddJobConnectionProfileEXE() { return Profile; }
+        }
+
+        readonly List<string> FMessages = new List<string>();
+        readonly Timer FCloser = new Timer { Interval = 50 };
+        ConnectionProfile FScott;
+
+        public ScanGroupWizardTests()
+        {
+            FCloser.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!form.GetType().Name.Contains("MessageBox"))
+                        continue;
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FMessages.Add(text == null ? form.Text : (string)text.GetValue(form));
+                    form.Close();
+                }
+            };
+            FCloser.Start();
+        }
+
+        public void Dispose()
+        {
+            FCloser.Dispose();
+            if (FScott.ProfileString != null)
+                TConnectionManager.RemoveConnection(FScott);
+        }
+
+        string Scott()
+        {
+            if (FScott.ProfileString == null)
+            {
+                ConnectionProfile profile = new ConnectionProfile();
+                profile.LoginName = "scott";
+                profile.Pin = "tiger";
+                profile.SavePin = true;
+                profile.Host = "//localhost:5432/orcl";
+                profile.DirectHost = "localhost";
+                profile.Port = "5432";
+                profile.ServiceName = "orcl";
+                profile.ConnectMethod = OraConnectMethod.cmServiceName;
+                DataTable table = null;
+                Assert.Equal(TConnectionManager.DONE, TConnectionManager.NewConnection(ref profile, ref table));
+                FScott = profile;
+            }
+            return FScott.ProfileString;
+        }
+
+        static void Sql(string aText)
+        {
+            using (NpgsqlConnection connection = new NpgsqlConnection("Host=localhost;Port=5432;Database=orcl;Username=scott;Password=tiger"))
+            {
+                connection.Open();
+                using (NpgsqlCommand command = new NpgsqlCommand(aText, connection))
+                    command.ExecuteNonQuery();
+            }
+        }
+
+        static T Get<T>(object aOwner, string aField)
+        {
+            return (T)aOwner.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(aOwner);
+        }
+
+        static object Call(object aOwner, string aMethod, params object[] aArgs)
+        {
+            return aOwner.GetType().GetMethod(aMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aOwner, aArgs);
+        }
+
+        static TestWizard Host(Control aPage, string aProfile)
+        {
+            TestWizard wizard = new TestWizard { Profile = aProfile, ShowInTaskbar = false };
+            wizard.AddPage(aPage, "page");
+            wizard.Show();
+            Application.DoEvents();
+            return wizard;
+        }
+
+        static CommonScanGroup Group(string aID, string aName, params string[] aJobNames)
+        {
+            CommonScanGroup group = new CommonScanGroup();
+            group.GroupID = aID;
+            group.GroupName = aName;
+            group.ConnectionProfile = "scott@orcl";
+            group.ModifyDT = DateTime.Now;
+            for (int i = 0; i < aJobNames.Length; i++)
+            {
+                CommonScanJob job = new CommonScanJob();
+                job.JobType = TCommonScanJobType.File;
+                job.JobSubType = TCommonScanJobSubType.SQLPlus;
+                job.JobID = i + 1;
+                job.Name = aJobNames[i];
+                job.PathORSchema = "/src";
+                group.CommonScanJobs.Add(job);
+            }
+            return group;
+        }
+
+        [Fact]
+        public void SourceCodePageBuildsAJobForEachFileAndFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "i16src" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                ucAddJobWizardSourceCodeCtrl page = new ucAddJobWizardSourceCodeCtrl();
+                using (Host(page, null))
+                {
+                    Get<CheckEdit>(page, "chkTypeSQL").Checked = true;
+                    Call(page, "AddSelectedFileToDT", 1, Path.Combine(folder, "a.sql"));
+                    Call(page, "AddSelectedFileToDT", 1, Path.Combine(folder, "b.sql"));
+                    Call(page, "AddSelectedFileToDT", 1, Path.Combine(folder, "a.sql"));
+                    Get<CheckEdit>(page, "chkTypeCOB").Checked = true;
+                    Call(page, "AddSelectedFolderToDT", 2, folder);
+
+                    List<CommonScanJob> jobs = page.AddGroupJob_SourceCodeFile.CommonScanJobs;
+
+                    Assert.Equal(new[] { "a.sql", "b.sql", folder + Path.DirectorySeparatorChar }, jobs.Select(j => j.Name));
+                    Assert.All(jobs.Take(2), j => Assert.Equal(folder, j.PathORSchema));
+                    Assert.Equal(new[] { TCommonScanJobSubType.SQLPlus, TCommonScanJobSubType.SQLPlus, TCommonScanJobSubType.Cobol }, jobs.Select(j => j.JobSubType).ToArray());
+                    Assert.Equal(new[] { -1, -1, 1 }, jobs.Select(j => j.ChkSubDir));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ScannerPageCopiesTheJobsOfTheChosenGroup()
+        {
+            ucAddJobWizardSQLScannerCtrl page = new ucAddJobWizardSQLScannerCtrl();
+            CommonScanGroup nightly = Group("1", "Nightly", "a.sql", "b.sql");
+            CommonScanGroup other = Group("2", "Other", "c.sql");
+            using (TestWizard wizard = Host(page, null))
+            {
+                wizard.ScanGroups.AddGroup(nightly);
+                wizard.ScanGroups.AddGroup(other);
+                ucCommonGroupList list = Get<ucCommonGroupList>(page, "ucCommonGroupList1");
+                list.Groups = wizard.ScanGroups;
+                list.SelectedGroup = nightly;
+                Get<SimpleButton>(page, "btnAddAll").PerformClick();
+
+                List<CommonScanJob> jobs = page.AddGroupJob_Scanner.CommonScanJobs;
+
+                Assert.Equal(new[] { "a.sql", "b.sql" }, jobs.Select(j => j.Name).OrderBy(n => n));
+                Assert.All(jobs, j => Assert.Equal("1", j.FromGroupID));
+            }
+        }
+
+        static void IgnoreLayoutFailure(object aSender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Assert.Contains("rsLayoutsRM", e.Exception.StackTrace);
+        }
+
+        [Fact]
+        public void GroupManagerCreatesRenamesAndDeletesGroupsAndRefusesAnEmptyName()
+        {
+            CommonScanGroups store = new CommonScanGroups();
+            store.AddGroup(Group("4", "Kept", "a.sql"));
+            ucCommonGroupList list = new ucCommonGroupList { Groups = store };
+            string scott = Scott();
+            using (frmCommonAmendGroups form = new frmCommonAmendGroups(list, Get<DataTable>(list, "FGroupTable").Copy()) { ShowInTaskbar = false })
+            {
+                // Load reads the saved grid layout through the entry assembly's resources; the
+                // test host has none, so that failure is kept from closing the application.
+                Application.ThreadException += IgnoreLayoutFailure;
+                form.Show();
+                Application.DoEvents();
+                Application.ThreadException -= IgnoreLayoutFailure;
+                TextEdit name = Get<TextEdit>(form, "edtGroupName");
+                ucChooseConnection connection = Get<ucChooseConnection>(form, "edtConnectionProfile");
+                connection.lkpConnection.EditValue = scott;
+
+                name.Text = "   ";
+                Call(form, "btnNew_Click", form, EventArgs.Empty);
+                Assert.Equal(1, store.Count);
+
+                name.Text = "Nightly";
+                Call(form, "btnNew_Click", form, EventArgs.Empty);
+                Assert.Equal(2, store.Count);
+                CommonScanGroup made = store[1];
+                Assert.Equal("5", made.GroupID);
+                Assert.Equal(scott, made.ConnectionProfile);
+
+                DevExpressGridView view = Get<DevExpressGridView>(form, "grdGroupListView");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetDataRow(i)["GroupName"] == "Nightly");
+                name.Text = "Weekly";
+                Get<MemoEdit>(form, "edtDescription").Text = "all files";
+                Call(form, "btnModify_Click", form, EventArgs.Empty);
+                Assert.Equal("Weekly", made.GroupName);
+                Assert.Equal("all files", made.Description);
+
+                Call(form, "btnDelete_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Kept" }, Enumerable.Range(0, store.Count).Select(i => store[i].GroupName));
+                Call(form, "btnOK_Click", form, EventArgs.Empty);
+            }
+            Application.DoEvents();
+            Assert.Contains(rsOracleCommon.GroupNameHasNotBeenEntered, FMessages);
+            Assert.Equal(new[] { "Kept" }, Get<DataTable>(list, "FGroupTable").Rows.Cast<DataRow>().Select(r => (string)r["GroupName"]));
+        }
+    }
+}
