@@ -23,6 +23,7 @@ namespace Quest.Tuning.Oracle.Main
         private readonly JobGroups FInspectorGroups = new JobGroups(ReadDataFile(cInspectorGroupsFile, "<Groups></Groups>"));
         private string FSchema;
         private string FSchemaEXE;
+        private string FObjectsProfile;
 
         public readonly TextEdit edtGroupName = new TextEdit();
         public readonly ucChooseConnection edtConnection = new ucChooseConnection();
@@ -69,7 +70,13 @@ namespace Quest.Tuning.Oracle.Main
 
         public override JobGroups GetInspGroups() { return FInspectorGroups; }
 
-        public override Jobs GetInspJobs(JobGroup aInspGroup) { return aInspGroup.Jobs; }
+        /// <summary>The inspector jobs of a group read from the groups file.</summary>
+        public override Jobs GetInspJobs(JobGroup aInspGroup)
+        {
+            Jobs jobs = new Jobs();
+            jobs.LoadInspJobsFromXML(aInspGroup.Jobs.OrgXML);
+            return jobs;
+        }
 
         public override string GetAddJobConnectionProfile()
         {
@@ -97,6 +104,20 @@ namespace Quest.Tuning.Oracle.Main
         public override void SetAddJobCommonCurrentSchema(string aCurrSchema) { FSchema = aCurrSchema; }
 
         public override void SetAddJobCommonCurrentSchemaEXE(string aCurrSchema) { FSchemaEXE = aCurrSchema; }
+
+        /// <summary>
+        /// The database objects page lists the users of the connection chosen; a new connection
+        /// lists them anew.
+        /// </summary>
+        protected override void OnPageShown(Control aPage)
+        {
+            if (aPage == DatabaseObjectsPage && FObjectsProfile != GetAddJobConnectionProfile())
+            {
+                FObjectsProfile = GetAddJobConnectionProfile();
+                DatabaseObjectsPage.ResetDatabaseObjectCtrl();
+                DatabaseObjectsPage.SearchUser();
+            }
+        }
 
         /// <summary>The first page asks for a name and a connection before the pages read the database.</summary>
         protected override bool OnLeavingPage(Control aPage)

@@ -237,5 +237,115 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Contains(rsOracleCommon.GroupNameHasNotBeenEntered, FMessages);
             Assert.Equal(new[] { "Kept" }, Get<DataTable>(list, "FGroupTable").Rows.Cast<DataRow>().Select(r => (string)r["GroupName"]));
         }
+        [Fact]
+        public void AddDatabaseObjectsDialogAddsAViewWhosePageJobsFollowItsDependents()
+        {
+            Sql("drop view if exists i16_v_sales; drop view if exists i16_v_emp; drop table if exists i16_emp; drop table if exists i16_dept;" +
+                "create table i16_dept (deptno int primary key, dname text); create table i16_emp (empno int primary key, deptno int, ename text);" +
+                "create view i16_v_emp as select e.ename, d.dname from i16_emp e join i16_dept d using (deptno);" +
+                "create view i16_v_sales as select ename from i16_v_emp where dname = 'SALES';");
+            try
+            {
+                ucAddJobWizardDatabaseObjectsCtrl page = new ucAddJobWizardDatabaseObjectsCtrl();
+                using (TestWizard wizard = Host(page, Scott()))
+                {
+                    page.SearchUser();
+                    using (frmAddDatabaseObjects dialog = new frmAddDatabaseObjects(page, wizard.DBAccessHelper) { ShowInTaskbar = false })
+                    {
+                        Application.ThreadException += IgnoreLayoutFailure;
+                        dialog.Show();
+                        Application.DoEvents();
+                        Application.ThreadException -= IgnoreLayoutFailure;
+                        Get<LookUpEdit>(dialog, "lkpObjectType").EditValue = "View";
+                        Get<TextEdit>(dialog, "edtFilter").Text = "I16_V_SA%";
+                        Call(dialog, "btnRefresh_Click", dialog, EventArgs.Empty);
+                        ListBoxControl list = Get<ListBoxControl>(dialog, "lstDatabaseObjects");
+                        Assert.Equal(new[] { "I16_V_SALES" }, Enumerable.Range(0, list.Items.Count).Select(list.GetItemText));
+                        list.SetSelected(0, true);
+                        Call(dialog, "btnOK_Click", dialog, EventArgs.Empty);
+                    }
+
+                    DataTable selected = Get<DataSet>(page, "DatabaseObjectDataSet").Tables["tblSelectedObject"];
+                    Assert.Single(selected.Rows);
+                    Assert.Equal(new[] { "I16_V_SALES" }, page.AddGroupJob_DatabaseObject.CommonScanJobs.Select(j => j.Name));
+
+                    selected.Rows[0]["IncludeDependents"] = true;
+                    List<CommonScanJob> jobs = page.AddGroupJob_DatabaseObject.CommonScanJobs;
+
+                    Assert.Equal(new[] { "I16_V_EMP", "I16_V_SALES" }, jobs.Select(j => j.Name));
+                    Assert.All(jobs, j => Assert.Equal("SCOTT", j.PathORSchema));
+                    Assert.All(jobs, j => Assert.Equal(TCommonScanJobType.Object, j.JobType));
+                }
+            }
+            finally
+            {
+                Sql("drop view if exists i16_v_sales; drop view if exists i16_v_emp; drop table if exists i16_emp; drop table if exists i16_dept;");
+            }
+            Assert.Empty(FMessages);
+        }
+        [Fact]
+        public void RepositoryPageBuildsAJobOfTheRepositoryConnectionAndTimeRange()
+        {
+            const string cClean = "delete from scott.quest_time_dim where time_id = 9016; delete from scott.quest_ctrl_pyramid_levels where level_id = 9016;" +
+                "delete from scott.quest_instance_dim where instance_id = 9016;";
+            Sql(cClean + "insert into scott.quest_ctrl_pyramid_levels values (9016, 3); insert into scott.quest_time_dim values (9016, '2026-03-04 05:06:07', 9016);" +
+                "insert into scott.quest_instance_dim values (9016, 'ORCL16', 'dbhost16');");
+            try
+            {
+                ucAddJobWizardQuestPARepository page = new ucAddJobWizardQuestPARepository();
+                using (Host(page, Scott()))
+                {
+                    Call(page, "btnCheckPARep_Click", page, EventArgs.Empty);
+                    Assert.True(Get<CheckEdit>(page, "chkQuestPARepository").Checked);
+                    Call(page, "cbxInstanceName_QueryPopUp", page, new System.ComponentModel.CancelEventArgs());
+                    Assert.Contains("ORCL16", Get<ComboBoxEdit>(page, "cbxInstanceName").Properties.Items.Cast<object>().Select(i => i.ToString()));
+                    Get<CheckEdit>(page, "chkSetStartTime").Checked = true;
+                    Get<CheckEdit>(page, "chkSetEndTime").Checked = true;
+
+                    CommonScanJob job = page.AddGroupJob_PARepository.CommonScanJobs.Single();
+
+                    Assert.Equal(TCommonScanJobType.QuestPARepository, job.JobType);
+                    Assert.Equal(Scott(), job.QstPARepo_ConnectionProfileForPA);
+                    Assert.Equal("SCOTT", job.PathORSchema);
+                    Assert.Equal(new DateTime(2026, 3, 4, 5, 6, 7), job.QstPARepo_StartTime);
+                    Assert.Equal(new DateTime(2026, 3, 4, 6, 6, 7), job.QstPARepo_EndTime);
+                }
+            }
+            finally
+            {
+                Sql(cClean);
+            }
+            Assert.Empty(FMessages);
+        }
+        [Fact]
+        public void InspectorPageCopiesTheInspectorJobsOfTheChosenGroup()
+        {
+            ucAddJobWizardSQLInspectorCtrl page = new ucAddJobWizardSQLInspectorCtrl();
+            TestWizard wizard = new TestWizard { ShowInTaskbar = false };
+            JobGroup group = (JobGroup)wizard.InspectorGroups.GetNewGroup();
+            group.GroupType = TGroupType.Inspector;
+            group.GroupID = "4";
+            group.GroupName = "Production";
+            foreach (string name in new[] { "Top elapsed", "Top CPU" })
+                group.Jobs.AddJob(new InspJob { JobID = (21 + group.Jobs.Count).ToString(), InspName = name });
+            wizard.InspectorGroups.AddGroup(group);
+            wizard.AddPage(page, "page");
+            using (wizard)
+            {
+                wizard.Show();
+                Application.DoEvents();
+                Get<ucCommonGroupList>(page, "ucCommonGroupList1").SelectedGroup = group;
+                Get<SimpleButton>(page, "btnAddAll").PerformClick();
+
+                List<CommonScanJob> jobs = page.AddGroupJob_Inspector.CommonScanJobs.OrderBy(j => j.FromJobID).ToList();
+
+                Assert.Equal(new[] { "Top elapsed", "Top CPU" }, jobs.Select(j => j.Name));
+                Assert.Equal(new[] { "21", "22" }, jobs.Select(j => j.FromJobID));
+                Assert.All(jobs, j => Assert.Equal("4", j.FromGroupID));
+                Assert.All(jobs, j => Assert.Equal(TCommonScanJobType.Inspector, j.JobType));
+                Assert.All(jobs, j => Assert.Equal("Production", j.PathORSchema));
+            }
+            Assert.Empty(FMessages);
+        }
     }
 }

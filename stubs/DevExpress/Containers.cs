@@ -190,6 +190,9 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
 
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+
+        /// <summary>The text shown for the item at index.</summary>
+        public string GetItemText(int index) => GetItemText(Items[index]);
     }
 
     /// <summary>Shows the image held in EditValue (an Image, or the bytes of one).</summary>

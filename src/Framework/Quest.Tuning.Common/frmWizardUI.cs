@@ -95,6 +95,11 @@ namespace Quest.Tuning.Common
             return true;
         }
 
+        /// <summary>Called after aPage is shown; by default nothing is done.</summary>
+        protected virtual void OnPageShown(Control aPage)
+        {
+        }
+
         /// <summary>Whether the wizard may finish; by default it may.</summary>
         protected virtual bool OnFinishing()
         {
@@ -111,6 +116,7 @@ namespace Quest.Tuning.Common
             FPages[aIndex].Visible = true;
             FTitle.Text = FTitles[aIndex];
             UpdateButtons();
+            OnPageShown(FPages[aIndex]);
         }
 
         private void UpdateButtons()
