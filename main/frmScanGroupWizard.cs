@@ -189,6 +189,7 @@ namespace Quest.Tuning.Oracle.Main
             string folder = TCommon.GetApplicationPathFromRegedit();
             if (string.IsNullOrEmpty(folder))
                 folder = TCommon.GetApplicationData();
+            folder = TCommon.ExcludeTrailingPathDelimiter(folder);
             Directory.CreateDirectory(folder);
             return Path.Combine(folder, aName);
         }

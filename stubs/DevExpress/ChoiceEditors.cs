@@ -602,6 +602,7 @@ namespace DevExpress.XtraEditors
                 values.Clear();
                 rowObjects.Clear();
                 object source = properties.DataSource is IListSource listSource ? listSource.GetList() : properties.DataSource;
+                WatchRows(source as IBindingList);
                 if (source is IEnumerable rows && !(source is string))
                 {
                     foreach (object row in rows)
@@ -670,5 +671,21 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanging(ChangingEventArgs e) => EditValueChanging?.Invoke(this, e);
 
         protected virtual void OnEditValueChanged(EventArgs e) => EditValueChanged?.Invoke(this, e);
+
+        private IBindingList watchedRows;
+
+        /// <summary>Rows added to or removed from the data source later are listed too.</summary>
+        private void WatchRows(IBindingList rows)
+        {
+            if (ReferenceEquals(rows, watchedRows)) return;
+            if (watchedRows != null) watchedRows.ListChanged -= WatchedRowsChanged;
+            watchedRows = rows;
+            if (watchedRows != null) watchedRows.ListChanged += WatchedRowsChanged;
+        }
+
+        private void WatchedRowsChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!syncing) LoadRows();
+        }
     }
 }
