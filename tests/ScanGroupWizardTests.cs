@@ -39,7 +39,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         readonly List<string> FMessages = new List<string>();
         readonly Timer FCloser = new Timer { Interval = 50 };
-        ConnectionProfile FScott;
+        readonly List<ConnectionProfile> FProfiles = new List<ConnectionProfile>();
+        string FScott;
 
         public ScanGroupWizardTests()
         {
@@ -60,28 +61,30 @@ namespace Quest.Tuning.Oracle.Common.Tests
         public void Dispose()
         {
             FCloser.Dispose();
-            if (FScott.ProfileString != null)
-                TConnectionManager.RemoveConnection(FScott);
+            foreach (ConnectionProfile profile in FProfiles)
+                TConnectionManager.RemoveConnection(profile);
         }
 
         string Scott()
         {
-            if (FScott.ProfileString == null)
-            {
-                ConnectionProfile profile = new ConnectionProfile();
-                profile.LoginName = "scott";
-                profile.Pin = "tiger";
-                profile.SavePin = true;
-                profile.Host = "//localhost:5432/orcl";
-                profile.DirectHost = "localhost";
-                profile.Port = "5432";
-                profile.ServiceName = "orcl";
-                profile.ConnectMethod = OraConnectMethod.cmServiceName;
-                DataTable table = null;
-                Assert.Equal(TConnectionManager.DONE, TConnectionManager.NewConnection(ref profile, ref table));
-                FScott = profile;
-            }
-            return FScott.ProfileString;
+            return FScott ?? (FScott = Profile("scott", "tiger"));
+        }
+
+        string Profile(string aLogin, string aPin)
+        {
+            ConnectionProfile profile = new ConnectionProfile();
+            profile.LoginName = aLogin;
+            profile.Pin = aPin;
+            profile.SavePin = true;
+            profile.Host = "//localhost:5432/orcl";
+            profile.DirectHost = "localhost";
+            profile.Port = "5432";
+            profile.ServiceName = "orcl";
+            profile.ConnectMethod = OraConnectMethod.cmServiceName;
+            DataTable table = null;
+            Assert.Equal(TConnectionManager.DONE, TConnectionManager.NewConnection(ref profile, ref table));
+            FProfiles.Add(profile);
+            return profile.ProfileString;
         }
 
         static void Sql(string aText)
@@ -192,12 +195,13 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
-        public void GroupManagerCreatesRenamesAndDeletesGroupsAndRefusesAnEmptyName()
+        public void GroupManagerCreatesRenamesReconnectsAndDeletesGroupsAndRefusesAnEmptyName()
         {
             CommonScanGroups store = new CommonScanGroups();
             store.AddGroup(Group("4", "Kept", "a.sql"));
             ucCommonGroupList list = new ucCommonGroupList { Groups = store };
             string scott = Scott();
+            string system = Profile("system", "manager");
             using (frmCommonAmendGroups form = new frmCommonAmendGroups(list, Get<DataTable>(list, "FGroupTable").Copy()) { ShowInTaskbar = false })
             {
                 // Load reads the saved grid layout through the entry assembly's resources; the
@@ -225,9 +229,11 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetDataRow(i)["GroupName"] == "Nightly");
                 name.Text = "Weekly";
                 Get<MemoEdit>(form, "edtDescription").Text = "all files";
+                connection.lkpConnection.EditValue = system;
                 Call(form, "btnModify_Click", form, EventArgs.Empty);
                 Assert.Equal("Weekly", made.GroupName);
                 Assert.Equal("all files", made.Description);
+                Assert.Equal(system, made.ConnectionProfile);
 
                 Call(form, "btnDelete_Click", form, EventArgs.Empty);
                 Assert.Equal(new[] { "Kept" }, Enumerable.Range(0, store.Count).Select(i => store[i].GroupName));
@@ -237,6 +243,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Contains(rsOracleCommon.GroupNameHasNotBeenEntered, FMessages);
             Assert.Equal(new[] { "Kept" }, Get<DataTable>(list, "FGroupTable").Rows.Cast<DataRow>().Select(r => (string)r["GroupName"]));
         }
+
         [Fact]
         public void AddDatabaseObjectsDialogAddsAViewWhosePageJobsFollowItsDependents()
         {
