@@ -290,6 +290,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             }
             Assert.Empty(FMessages);
         }
+
         [Fact]
         public void RepositoryPageBuildsAJobOfTheRepositoryConnectionAndTimeRange()
         {
@@ -324,6 +325,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             }
             Assert.Empty(FMessages);
         }
+
         [Fact]
         public void InspectorPageCopiesTheInspectorJobsOfTheChosenGroup()
         {
