@@ -9,14 +9,18 @@ namespace DevExpress.XtraEditors.Controls
     {
         public CloseUpEventArgs(object value) : this(value, true) { }
 
-        public CloseUpEventArgs(object value, bool acceptValue)
+        public CloseUpEventArgs(object value, bool acceptValue) : this(value, acceptValue, PopupCloseMode.Normal) { }
+
+        public CloseUpEventArgs(object value, bool acceptValue, PopupCloseMode closeMode)
         {
             Value = value;
             AcceptValue = acceptValue;
+            CloseMode = closeMode;
         }
 
         public object Value { get; set; }
         public bool AcceptValue { get; set; }
+        public PopupCloseMode CloseMode { get; }
     }
 
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);

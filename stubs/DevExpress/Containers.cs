@@ -188,6 +188,9 @@ namespace DevExpress.XtraEditors
             else if (imageCollection is Utils.ImageCollection images && imageCollectionIndex >= 0 && imageCollectionIndex < images.Images.Count)
                 Image = images.Images[imageCollectionIndex];
         }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
     }
 
     /// <summary>A list box; Items, SelectedIndex, SelectedItem and SelectedIndexChanged come from ListBox.</summary>
@@ -245,6 +248,11 @@ namespace DevExpress.XtraEditors
                 manager.Refresh();
             base.Refresh();
         }
+
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+
+        /// <summary>The text shown for the item at index.</summary>
+        public string GetItemText(int index) => GetItemText(Items[index]);
     }
 
     /// <summary>Shows the image held in EditValue (an Image, or the bytes of one).</summary>

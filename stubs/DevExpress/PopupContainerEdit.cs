@@ -3,7 +3,7 @@
 // drop-down under the box, offset by Properties.PopupOffset. QueryPopUp may cancel the showing and
 // QueryCloseUp the closing; ClosePopup closes it accepting the value (CloseUp and Closed are raised),
 // CancelPopup closes it without. The box's KeyDown, Enter and MouseHover are also raised on
-// Properties, as the real editor does.
+// Properties, as the real editor does. The text is free.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -16,6 +16,14 @@ namespace DevExpress.XtraEditors
     public class PopupContainerEdit : PopupBaseEdit
     {
         private bool accepted;
+
+        public PopupContainerEdit()
+        {
+            DropDownStyle = ComboBoxStyle.DropDown;
+        }
+
+        /// <summary>Raised before the popup shows.</summary>
+        public event EventHandler Popup;
 
         public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
@@ -47,6 +55,7 @@ namespace DevExpress.XtraEditors
             var query = new CancelEventArgs();
             QueryPopUp?.Invoke(this, query);
             if (query.Cancel) return;
+            Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
             accepted = false;
             popup.OwnerEdit = this;
@@ -114,18 +123,4 @@ namespace DevExpress.XtraEditors
             Properties.RaiseMouseHover(this, e);
         }
     }
-}
-
-namespace DevExpress.XtraEditors.Controls
-{
-    public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
-
-    public class ClosedEventArgs : EventArgs
-    {
-        public ClosedEventArgs(PopupCloseMode closeMode) { CloseMode = closeMode; }
-
-        public PopupCloseMode CloseMode { get; }
-    }
-
-    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 }

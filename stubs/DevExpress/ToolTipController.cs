@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum ToolTipType { Default, Standard, SuperTip }
+    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
 
     public enum ToolTipStyle { Default, WindowsXP, Windows7 }
 
@@ -90,6 +90,9 @@ namespace DevExpress.Utils
         }
 
         public void ShowHint(string toolTip, Point screenPoint) => ShowHint(toolTip, "", screenPoint);
+
+        /// <summary>Shows the text beside the mouse.</summary>
+        public void ShowHint(string toolTip) => ShowHint(toolTip, "", Control.MousePosition);
 
         public void HideHint()
         {

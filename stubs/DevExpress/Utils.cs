@@ -325,8 +325,5 @@ namespace DevExpress.XtraTreeList.Nodes
     public partial class TreeListNode
     {
         public object Tag { get; set; }
-
-        /// <summary>The node's image in the tree list's image list (kept, not drawn).</summary>
-        public int ImageIndex { get; set; } = -1;
     }
 }

@@ -23,5 +23,10 @@ namespace Quest.Tuning.Common
         /// The popup menu kept with the tree list; its owner opens it (TCommonPopupActions.TreeList.ShowPopupMenu).
         /// </summary>
         public PopupMenu PopupMenu { get; set; }
+
+        public void UseCustomFont(CustomFontUserType aType, System.Drawing.Font aFont)
+        {
+            Font = aFont;
+        }
     }
 }
