@@ -1,4 +1,4 @@
--- The Oracle server's trace folders and directory objects for the trace setup page, over PostgreSQL.
+-- Part of the Oracle server's stand-in: the trace folders and directory objects for the trace setup page, over PostgreSQL.
 -- user_dump_dest and utl_file_dir (read through V_$PARAMETER) are the database settings
 -- oracle.user_dump_dest and oracle.utl_file_dir: user_dump_dest starts as the server's log folder
 -- (the logging collector's folder when it runs, else Debian's cluster log folder), utl_file_dir
