@@ -17,22 +17,11 @@ namespace Quest.Tuning.Oracle.Common.Tests
     /// </summary>
     public class ConnectionManagerFormTests : IDisposable
     {
-        readonly string FHome = Path.Combine(Path.GetTempPath(), "orahome" + Guid.NewGuid().ToString("N"));
-        readonly string FOldHome = Environment.GetEnvironmentVariable("ORACLE_HOME");
-
-        public ConnectionManagerFormTests()
-        {
-            string admin = Path.Combine(FHome, "network", "admin");
-            Directory.CreateDirectory(admin);
-            File.WriteAllText(Path.Combine(admin, "tnsnames.ora"),
-                "ORCL = (DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=localhost)(PORT=5432))(CONNECT_DATA=(SERVICE_NAME=orcl)))\n");
-            Environment.SetEnvironmentVariable("ORACLE_HOME", FHome);
-        }
+        readonly TestOracleHome FHome = new TestOracleHome();
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("ORACLE_HOME", FOldHome);
-            Directory.Delete(FHome, true);
+            FHome.Dispose();
         }
 
         static T Get<T>(object aOwner, string aField)
@@ -86,7 +75,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void TheSecureConnectionLabelFollowsTheClientEncryptionSetting()
         {
-            string sqlnet = Path.Combine(FHome, "network", "admin", "sqlnet.ora");
+            string sqlnet = Path.Combine(FHome.Folder, "network", "admin", "sqlnet.ora");
             foreach (var setting in new[] { Tuple.Create("REQUIRED", " Connection is encrypted."), Tuple.Create("REQUESTED", " Connection might not be secure.") })
             {
                 File.WriteAllText(sqlnet, "SQLNET.ENCRYPTION_CLIENT = " + setting.Item1 + "\n");

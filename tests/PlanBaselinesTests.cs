@@ -23,17 +23,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         public PlanBaselinesTests()
         {
-            FProfile = new ConnectionProfile();
-            FProfile.LoginName = "system";
-            FProfile.Pin = "manager";
-            FProfile.SavePin = true;
-            FProfile.Host = "//" + cServer;
-            FProfile.DirectHost = "localhost";
-            FProfile.Port = "5432";
-            FProfile.ServiceName = "orcl";
-            FProfile.ConnectMethod = OraConnectMethod.cmServiceName;
-            DataTable table = null;
-            Assert.Equal(TConnectionManager.DONE, TConnectionManager.NewConnection(ref FProfile, ref table));
+            FProfile = StandInProfiles.Direct("system", "manager");
         }
 
         public void Dispose()

@@ -21,17 +21,11 @@ namespace Quest.Tuning.Oracle.Common.Tests
     {
         const string cTable = "i12_run_rows";
         const int cRows = 130;
-        readonly string FHome = Path.Combine(Path.GetTempPath(), "orahome" + Guid.NewGuid().ToString("N"));
-        readonly string FOldHome = Environment.GetEnvironmentVariable("ORACLE_HOME");
+        readonly TestOracleHome FHome = new TestOracleHome();
         ConnectionProfile FProfile;
 
         public RunStatementsTests()
         {
-            string admin = Path.Combine(FHome, "network", "admin");
-            Directory.CreateDirectory(admin);
-            File.WriteAllText(Path.Combine(admin, "tnsnames.ora"),
-                "ORCL = (DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=localhost)(PORT=5432))(CONNECT_DATA=(SERVICE_NAME=orcl)))\n");
-            Environment.SetEnvironmentVariable("ORACLE_HOME", FHome);
             FProfile = new ConnectionProfile { LoginName = "scott", Pin = "tiger", SavePin = true, Host = "ORCL" };
             DataTable table = null;
             Assert.Equal(TConnectionManager.DONE, TConnectionManager.NewConnection(ref FProfile, ref table));
@@ -43,8 +37,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         {
             Ddl("DROP TABLE IF EXISTS " + cTable);
             TConnectionManager.RemoveConnection(FProfile);
-            Environment.SetEnvironmentVariable("ORACLE_HOME", FOldHome);
-            Directory.Delete(FHome, true);
+            FHome.Dispose();
         }
 
         void Ddl(string aSQL)

@@ -72,17 +72,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         string Profile(string aLogin, string aPin)
         {
-            ConnectionProfile profile = new ConnectionProfile();
-            profile.LoginName = aLogin;
-            profile.Pin = aPin;
-            profile.SavePin = true;
-            profile.Host = "//localhost:5432/orcl";
-            profile.DirectHost = "localhost";
-            profile.Port = "5432";
-            profile.ServiceName = "orcl";
-            profile.ConnectMethod = OraConnectMethod.cmServiceName;
-            DataTable table = null;
-            Assert.Equal(TConnectionManager.DONE, TConnectionManager.NewConnection(ref profile, ref table));
+            ConnectionProfile profile = StandInProfiles.Direct(aLogin, aPin);
             FProfiles.Add(profile);
             return profile.ProfileString;
         }

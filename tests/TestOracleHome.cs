@@ -12,6 +12,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
         readonly string FPath = Path.Combine(Path.GetTempPath(), "orahome" + Guid.NewGuid().ToString("N"));
         readonly string FOldHome = Environment.GetEnvironmentVariable("ORACLE_HOME");
 
+        /// <summary>The home's folder.</summary>
+        public string Folder => FPath;
+
         public TestOracleHome()
         {
             string tnsnames = Path.Combine(FPath, "network", "admin", "tnsnames.ora");

@@ -26,19 +26,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         public TraceSetupTests()
         {
-            ConnectionProfile profile = new ConnectionProfile();
-            profile.LoginName = "system";
-            profile.Pin = "manager";
-            profile.SavePin = true;
-            profile.Host = "//127.0.0.1:5432/orcl";
-            profile.DirectHost = "127.0.0.1";
-            profile.Port = "5432";
-            profile.ServiceName = "orcl";
-            profile.ConnectMethod = OraConnectMethod.cmServiceName;
             TParaComm.InitializeTParam();
-            DataTable table = null;
-            TConnectionManager.NewConnection(ref profile, ref table);
-            FProfile = profile;
+            FProfile = StandInProfiles.Direct("system", "manager");
         }
 
         public void Dispose()

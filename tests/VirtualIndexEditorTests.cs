@@ -46,17 +46,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 "CREATE TABLE i17t_emp (empno int, ename varchar(20), sal numeric, deptno int)",
                 "CREATE INDEX i17t_emp_sal_ix ON i17t_emp (sal, deptno)");
             TParaComm.InitializeTParam();
-            ConnectionProfile profile = new ConnectionProfile();
-            profile.LoginName = "scott";
-            profile.Pin = "tiger";
-            profile.SavePin = true;
-            profile.Host = "//127.0.0.1:5432/orcl";
-            profile.DirectHost = "127.0.0.1";
-            profile.Port = "5432";
-            profile.ServiceName = "orcl";
-            profile.ConnectMethod = OraConnectMethod.cmServiceName;
-            DataTable table = null;
-            Assert.Equal(0, TConnectionManager.NewConnection(ref profile, ref table));
+            ConnectionProfile profile = StandInProfiles.Direct("scott", "tiger");
             FConnection = profile;
             FProfile = profile.ProfileString;
         }
