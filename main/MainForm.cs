@@ -58,15 +58,8 @@ namespace Quest.Tuning.Oracle.Main
                 {
                     ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
                     picker.OnSelectedGroupChanged += () => host.Text = "Connection: " + picker.CurrentProfileCaption;
-                    FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-                    Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-                    Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-                    buttons.Controls.Add(cancel);
-                    buttons.Controls.Add(ok);
                     host.Controls.Add(picker);
-                    host.Controls.Add(buttons);
-                    host.AcceptButton = ok;
-                    host.CancelButton = cancel;
+                    host.Controls.Add(OkCancel(host));
                     if (host.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(picker.CurrentProfileString))
                         System.Windows.Forms.MessageBox.Show(this, "Chosen: " + picker.CurrentProfileCaption, Text);
                 }
