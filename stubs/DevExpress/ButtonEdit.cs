@@ -435,7 +435,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Raised before the list opens; Cancel keeps it closed.</summary>
         public event CancelEventHandler QueryPopUp;
 
-        private bool RaiseQueryPopUp()
+        /// <summary>Raises QueryPopUp; false when a handler cancels the opening.</summary>
+        protected bool RaiseQueryPopUp()
         {
             var e = new CancelEventArgs();
             QueryPopUp?.Invoke(this, e);

@@ -25,7 +25,6 @@ namespace DevExpress.XtraEditors
         /// <summary>Raised before the popup shows.</summary>
         public event EventHandler Popup;
 
-        public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
@@ -51,10 +50,7 @@ namespace DevExpress.XtraEditors
         public void ShowPopup()
         {
             PopupContainerControl popup = Properties.PopupControl;
-            if (popup == null || IsPopupOpen) return;
-            var query = new CancelEventArgs();
-            QueryPopUp?.Invoke(this, query);
-            if (query.Cancel) return;
+            if (popup == null || IsPopupOpen || !RaiseQueryPopUp()) return;
             Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
             accepted = false;
@@ -92,8 +88,8 @@ namespace DevExpress.XtraEditors
 
         protected override void OnDropDown(EventArgs e)
         {
-            base.OnDropDown(e);
-            // The box's own list is never shown: its arrow shows the popup control instead.
+            // The box's own list is never shown: its arrow shows the popup control instead, and
+            // ShowPopup asks QueryPopUp, so the base editor's asking is not done here too.
             if (IsHandleCreated)
                 BeginInvoke(new Action(() => { DroppedDown = false; ShowPopup(); }));
         }
