@@ -173,9 +173,8 @@ namespace Quest.Tuning.Oracle.Main
             if (!FBindVarSets.TryGetValue(sql, out kept))
             {
                 kept = new CTRBindVarSets { BindVars = new List<CTRBindVar>(), BindSets = new System.ComponentModel.BindingList<CTRBindSet>() };
-                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql, @"'[^']*'|(?<!:):([A-Za-z][A-Za-z0-9_$#]*)"))
-                    if (m.Groups[1].Success && kept.BindVars.Find(v => string.Equals(v.Name, ":" + m.Groups[1].Value, StringComparison.OrdinalIgnoreCase)) == null)
-                        kept.BindVars.Add(new CTRBindVar { ID = kept.BindVars.Count + 1, Name = ":" + m.Groups[1].Value, DataType = "", RefCount = 1 });
+                foreach (string name in BindVariableNames(sql))
+                    kept.BindVars.Add(new CTRBindVar { ID = kept.BindVars.Count + 1, Name = ":" + name, DataType = "", RefCount = 1 });
             }
             if (kept.BindVars.Count == 0)
             {
@@ -366,9 +365,8 @@ namespace Quest.Tuning.Oracle.Main
                 if (sqls.Count == 0)
                     return;
                 List<TBindVar> bindVars = new List<TBindVar>();
-                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(string.Join("\n", sqls), @"(?<![:\w]):([A-Za-z_]\w*)"))
-                    if (!bindVars.Exists(b => b.Name == m.Groups[1].Value.ToUpperInvariant()))
-                        bindVars.Add(new TBindVar { Name = m.Groups[1].Value.ToUpperInvariant(), ClientID = ":" + m.Groups[1].Value.ToUpperInvariant(), DataType = "VARCHAR2", Value = "" });
+                foreach (string name in BindVariableNames(string.Join("\n", sqls)))
+                    bindVars.Add(new TBindVar { Name = name.ToUpperInvariant(), ClientID = ":" + name.ToUpperInvariant(), DataType = "VARCHAR2", Value = "" });
                 List<string> prompted = sqls;
                 if (bindVars.Count > 0 && PromptBindVar(ref prompted, ref bindVars, this, string.Join(";\n", sqls)) != DialogResult.OK)
                     return;
@@ -405,6 +403,19 @@ namespace Quest.Tuning.Oracle.Main
                 aListBindVar[i].DataType = sets.BindVars[i].DataType;
             }
             return DialogResult.OK;
+        }
+
+        /// <summary>
+        /// The bind variables (:NAME) of statements, string literals skipped, each once whatever
+        /// its case, as first written and without the colon.
+        /// </summary>
+        private static List<string> BindVariableNames(string aSQL)
+        {
+            List<string> names = new List<string>();
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(aSQL, @"'[^']*'|(?<![:\w]):([A-Za-z][A-Za-z0-9_$#]*)"))
+                if (m.Groups[1].Success && !names.Exists(n => string.Equals(n, m.Groups[1].Value, StringComparison.OrdinalIgnoreCase)))
+                    names.Add(m.Groups[1].Value);
+            return names;
         }
 
         private static FlowLayoutPanel OkCancel(Form aHost)
@@ -451,10 +462,7 @@ namespace Quest.Tuning.Oracle.Main
                 TXMLOperator.WriteNode(w, "SQLText", sql, true);
                 w.WriteEndElement();
                 WriteClassification(w, profile, sql);
-                List<string> names = new List<string>();
-                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql, @"(?<![:\w]):([A-Za-z_]\w*)"))
-                    if (!names.Contains(m.Value.ToUpperInvariant()))
-                        names.Add(m.Value.ToUpperInvariant());
+                List<string> names = BindVariableNames(sql).ConvertAll(name => ":" + name.ToUpperInvariant());
                 if (names.Count > 0)
                 {
                     w.WriteStartElement("Conversion");
