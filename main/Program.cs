@@ -17,6 +17,8 @@ namespace Quest.Tuning.Oracle.Main
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception in an event handler shows its message and the program goes on.
+            Application.ThreadException += (s, e) => Quest.Tuning.MessageBox.ShowMessage.Error(e.Exception.Message);
             // The classification rules: the stored ones, else the defaults.
             Quest.Tuning.Oracle.Common.TParaComm.Instance.DefaultClassification();
             // The help topic table the screens' F1 wiring reads.
