@@ -240,6 +240,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>An index outside the items selects nothing.</summary>
+        public override int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set => base.SelectedIndex = value < -1 || value >= base.Items.Count ? -1 : value;
+        }
+
         private void ApplyProperties()
         {
             ComboBoxStyle style = properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
