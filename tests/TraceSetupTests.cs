@@ -42,8 +42,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
             return (T)aOwner.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(aOwner);
         }
 
-        /// <summary>The page as the start program opens it, with the test profile chosen.</summary>
-        ucTraceSetup Page()
+        /// <summary>The page as the start program opens it, with aProfile chosen.</summary>
+        ucTraceSetup Page(ConnectionProfile aProfile)
         {
             ucTraceSetup page = new ucTraceSetup();
             FHost.Controls.Clear();
@@ -53,8 +53,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.True(page.LoadSetting(out message), message);
             ucChooseConnection chooser = Get<ucChooseConnection>(page, "ucChooseConnection1");
             chooser.GetConnectionInfo();
-            chooser.lkpConnection.EditValue = FProfile.ProfileString;
-            Assert.Equal(FProfile.ProfileString, chooser.CurrentProfileString);
+            chooser.lkpConnection.EditValue = aProfile.ProfileString;
+            Assert.Equal(aProfile.ProfileString, chooser.CurrentProfileString);
             return page;
         }
 
@@ -75,7 +75,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void AProfilesFTPSettingIsValidatedAgainstTheServerSavedAndReadBack()
         {
-            using (ucTraceSetup page = Page())
+            using (ucTraceSetup page = Page(FProfile))
             {
                 string dumpDest;
                 Assert.True(TTraceXpert.GetUserDumpDestDir(FProfile.ProfileString, out dumpDest), dumpDest);
@@ -85,7 +85,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 string message;
                 Assert.True(page.SaveSetting(out message), message);
             }
-            using (ucTraceSetup page = Page())
+            using (ucTraceSetup page = Page(FProfile))
             {
                 Assert.True(Get<CheckEdit>(page, "radFTP").Checked);
                 Assert.Equal(cTraceFolder, Get<TextEdit>(page, "edtFTPTrace").Text);
@@ -98,10 +98,29 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void AWrongFTPPasswordAndAnUnknownFolderAreRefusedWithThePagesMessages()
         {
-            using (ucTraceSetup page = Page())
+            using (ucTraceSetup page = Page(FProfile))
             {
                 Assert.Equal(rsOracleCommon.FailedToBrowseTheTraceFileLocationReasonThePasswordIsInvalid, ValidateFTP(page, "wrong", cTraceFolder));
                 Assert.StartsWith(string.Format(rsOracleCommon.FailedToBrowseTheTraceFileLocationReason0, "550"), ValidateFTP(page, "tracer", "/srv/ftp-trace/no-such-folder"));
+            }
+        }
+
+        [Fact]
+        public void ALoginThatMayNotReadTheParametersIsToldSoWhenUTLFileIsTicked()
+        {
+            ConnectionProfile scott = StandInProfiles.Direct("scott", "tiger");
+            try
+            {
+                using (ucTraceSetup page = Page(scott))
+                {
+                    Get<CheckEdit>(page, "radUTL").Checked = true;
+                    Assert.Equal(rsOracleCommon.User_dump_destIsNotAvailableDueToInsufficientPrivilegeAccessToSysV_ParameterIsNeeded, Get<TextEdit>(page, "edtUTLTrace").Text);
+                    Assert.Equal(rsOracleCommon.Utl_file_dirIsNotAvailableDueToInsufficientPrivilegeAccessToSysV_ParameterIsNeeded, Get<Control>(page, "memoEdUTLDir").Text);
+                }
+            }
+            finally
+            {
+                TConnectionManager.RemoveConnection(scott);
             }
         }
 

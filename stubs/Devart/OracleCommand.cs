@@ -385,6 +385,10 @@ namespace Devart.Data.Oracle
                 case "42703":
                     return new OracleException(904, "ORA-00904: invalid identifier", e);
                 case "42501":
+                    // A read of a table or view the login has no right to: Oracle says it does not exist.
+                    if (Regex.IsMatch(e.MessageText, "^permission denied for (materialized )?(table|view) ")
+                        && Regex.IsMatch(e.Statement?.SQL ?? "", @"^[\s(]*(SELECT|WITH)\b", RegexOptions.IgnoreCase))
+                        return new OracleException(942, "ORA-00942: table or view does not exist", e);
                     return new OracleException(1031, "ORA-01031: insufficient privileges", e);
                 case "42601":
                     return new OracleException(900, "ORA-00900: invalid SQL statement: " + e.MessageText, e);
