@@ -116,6 +116,9 @@ namespace Quest.Tuning.Oracle.Common
             {
                 components.Dispose();
             }
+            // Its panel sits on the shared add-existing form: it goes with this editor.
+            if (disposing)
+                pnlAddAvailableIndex.Dispose();
 
             base.Dispose(disposing);
         }

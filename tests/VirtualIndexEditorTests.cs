@@ -187,6 +187,24 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
+        public void TheListOfExistingIndexesIsTheOpenEditorsAfterAnotherWasClosed()
+        {
+            Editor().Dispose();
+            ucVirtualIndex editor = Editor();
+            AddIndex(editor, "ENAME");
+            FStore.ShowScenario(2);
+            Control shown = null;
+            editor.BeginInvoke(new Action(() =>
+            {
+                Form dialog = Get<GridControl>(editor, "grdAvailableIndexes").FindForm();
+                shown = dialog.Controls[0];
+                dialog.Hide();
+            }));
+            Click(editor, "btnIndexAddAvail");
+            Assert.Same(Get<Control>(editor, "pnlAddAvailableIndex"), shown);
+        }
+
+        [Fact]
         public void AFunctionBasedColumnComesFromTheExpressionEditor()
         {
             ucVirtualIndex editor = Editor();
