@@ -98,6 +98,26 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal("20", View.GetRowCellDisplayText(1, View.Columns.First(c => c.Tag == sets.BindVars[0])));
         }
 
+        [Fact]
+        public void TheDataTypeItemIsHiddenWhenAClickMovesToTheSetNameOfAnotherSet()
+        {
+            CTRBindVarSets sets = Sets(":DEPTNO", "NUMBER");
+            Load(sets);
+            FGrid.FocusInputRow();
+            Application.DoEvents();
+            Type(sets.BindVars[0], "10");
+            FGrid.FocusInputRow();
+            Application.DoEvents();
+            Type(sets.BindVars[0], "20");
+            DevExpress.XtraBars.BarButtonItem item = Get<DevExpress.XtraBars.BarButtonItem>(FGrid, "btnChangeDataType");
+            Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Always, item.Visibility);
+
+            Grid.CurrentCell = Grid.Rows[0].Cells[Grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == View.Columns[1]).Index];
+            Application.DoEvents();
+
+            Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Never, item.Visibility);
+        }
+
         static string Text(string aKey)
         {
             return (string)typeof(ucBindSetGrid).Assembly.GetType("Quest.Tuning.Oracle.Common.rcCustomTestRun")
