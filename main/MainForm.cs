@@ -338,9 +338,10 @@ namespace Quest.Tuning.Oracle.Main
 
         /// <summary>
         /// Asks for a connection profile, a mode and statements (each ended by a semicolon at the
-        /// end of a line) and opens the run statements window with them. Statements with bind
-        /// variables (:NAME) open it through the bind-variables constructor, their values asked
-        /// in the bind set grid, which also answers OnPromptBindVar before each further run.
+        /// end of a line) and opens the run statements window with them. In ResultSet mode,
+        /// statements with bind variables (:NAME) open it through the bind-variables constructor,
+        /// their values asked in the bind set grid, which also answers OnPromptBindVar before each
+        /// further run.
         /// </summary>
         private void RunStatements()
         {
@@ -365,8 +366,11 @@ namespace Quest.Tuning.Oracle.Main
                 if (sqls.Count == 0)
                     return;
                 List<TBindVar> bindVars = new List<TBindVar>();
-                foreach (string name in BindVariableNames(string.Join("\n", sqls)))
-                    bindVars.Add(new TBindVar { Name = name.ToUpperInvariant(), ClientID = ":" + name.ToUpperInvariant(), DataType = "VARCHAR2", Value = "" });
+                // The window takes bind values in ResultSet mode alone: its other modes show the
+                // display list, which the bind-variables constructor leaves null.
+                if ((frmRetrieveResult.TUIMode)mode.SelectedItem == frmRetrieveResult.TUIMode.ResultSet)
+                    foreach (string name in BindVariableNames(string.Join("\n", sqls)))
+                        bindVars.Add(new TBindVar { Name = name.ToUpperInvariant(), ClientID = ":" + name.ToUpperInvariant(), DataType = "VARCHAR2", Value = "" });
                 List<string> prompted = sqls;
                 if (bindVars.Count > 0 && PromptBindVar(ref prompted, ref bindVars, this, string.Join(";\n", sqls)) != DialogResult.OK)
                     return;
