@@ -64,23 +64,20 @@ namespace Quest.Tuning.Oracle.Common
                                     {
                                         using (XmlReader aXmlReaderContext2 = XmlReader.Create(aStringReaderContext2))
                                         {
-                                            do
+                                            while (!aXmlReaderContext2.EOF)
                                             {
                                                 // ReadOuterXml already moves past the element it
-                                                // reads. MoveToContent then skips whitespace so the
-                                                // next element is examined before Read advances
-                                                // again.
+                                                // reads, so the reader reads on only where it read
+                                                // no block. MoveToContent skips whitespace so the
+                                                // next element is examined.
                                                 aXmlReaderContext2.MoveToContent();
-                                                if (aXmlReaderContext2.NodeType == XmlNodeType.Element)
-                                                {
-                                                    if (aXmlReaderContext2.Name == "Binds")
-                                                        binds = aXmlReaderContext2.ReadOuterXml();
-
-                                                    if (aXmlReaderContext2.Name == "Sqls")
-                                                        sql = aXmlReaderContext2.ReadOuterXml();
-
-                                                }
-                                            } while (aXmlReaderContext2.Read());
+                                                if (aXmlReaderContext2.NodeType == XmlNodeType.Element && aXmlReaderContext2.Name == "Binds")
+                                                    binds = aXmlReaderContext2.ReadOuterXml();
+                                                else if (aXmlReaderContext2.NodeType == XmlNodeType.Element && aXmlReaderContext2.Name == "Sqls")
+                                                    sql = aXmlReaderContext2.ReadOuterXml();
+                                                else
+                                                    aXmlReaderContext2.Read();
+                                            }
                                         }
 
                                     }

@@ -23,8 +23,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
         /// </summary>
         static string Request(string aProfileString)
         {
-            string context = "<Context>\n  <Sqls><Sql>select * from emp where empno = :e</Sql></Sqls>\n"
-                + "  <Binds><Bind Name=\":e\" Value=\"7369\"/></Binds>\n</Context>";
+            // Sqls and Binds touch, as XmlWriter writes them.
+            string context = "<Context><Sqls><Sql>select * from emp where empno = :e</Sql></Sqls>"
+                + "<Binds><Bind Name=\":e\" Value=\"7369\"/></Binds></Context>";
             return "<ReturnData><ProfileString>" + aProfileString + "</ProfileString><ContextXML>"
                 + System.Security.SecurityElement.Escape(context) + "</ContextXML><Status>0</Status></ReturnData>";
         }
