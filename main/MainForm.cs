@@ -81,20 +81,20 @@ namespace Quest.Tuning.Oracle.Main
             file.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (s, e) => Close()));
 
             ToolStripMenuItem preferences = Menu("&Preferences");
-            Item(preferences, "&Appearance", () => ShowPage(new ucPrefCommAppearance()));
-            Item(preferences, "&Execution Plan", () => ShowPage(new ucPrefPlan()));
-            Item(preferences, "&Test for Scalability", () => ShowPage(new ucPrefCommBMF()));
-            Item(preferences, "&General Options", () =>
+            Page(preferences, "&Appearance", () => new ucPrefCommAppearance());
+            Page(preferences, "&Execution Plan", () => new ucPrefPlan());
+            Page(preferences, "&Test for Scalability", () => new ucPrefCommBMF());
+            Page(preferences, "&General Options", () =>
             {
                 ucPrefCommOptions page = new ucPrefCommOptions();
                 page.RestoreLayouts += layouts => System.Windows.Forms.MessageBox.Show(this, "Layouts restored: " + string.Join(", ", layouts), Text);
-                ShowPage(page);
+                return page;
             });
-            Item(preferences, "&Debug Log", () => ShowPage(new ucPrefCommDeb()));
-            Item(preferences, "Data &Directories", () => ShowPage(new ucPrefCommDataDir(null, null)));
-            Item(preferences, "Oracle &Licensing", () => ShowPage(new ucPrefOracleLicense()));
-            Item(preferences, "SQL &Classification", () => ShowPage(new Quest.Tuning.Oracle.Common.SQLClassification.ucPrefCommonSC()));
-            Item(preferences, "T&race Setup", () => ShowPage(new ucTraceSetup()));
+            Page(preferences, "&Debug Log", () => new ucPrefCommDeb());
+            Page(preferences, "Data &Directories", () => new ucPrefCommDataDir(null, null));
+            Page(preferences, "Oracle &Licensing", () => new ucPrefOracleLicense());
+            Page(preferences, "SQL &Classification", () => new Quest.Tuning.Oracle.Common.SQLClassification.ucPrefCommonSC());
+            Page(preferences, "T&race Setup", () => new ucTraceSetup());
             preferences.DropDownItems.Add(new ToolStripSeparator());
             Item(preferences, "Lan&guage...", () =>
             {
@@ -620,10 +620,14 @@ namespace Quest.Tuning.Oracle.Main
                             users.Add(user[0].ToString());
                 schemas[host] = users;
             }
-            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, "", "", "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.OptimizeSQL))
+            // The first stored profile stands for the job's current connection: its container
+            // needs no other connection.
+            string current = profiles.Rows.Count == 0 ? "" : profiles.Rows[0]["ProfileString"].ToString();
+            string currentContainer = profiles.Rows.Count == 0 ? "" : profiles.Rows[0]["Host"].ToString();
+            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, currentContainer, currentContainer, "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.OptimizeSQL))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
-                    System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, dialog.SelectedConProfile, dialog.SelectedSchema), Text);
+                    System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, TConnectionManager.ReverseConnectionString(dialog.SelectedContainer == currentContainer ? current : dialog.SelectedConProfile), dialog.SelectedSchema), Text);
             }
         }
 
@@ -816,7 +820,7 @@ namespace Quest.Tuning.Oracle.Main
             using (TDBAccessHelper helper = new TDBAccessHelper(profile))
                 schema = helper.CurrentSchema;
             VirtualIndexStore store = new VirtualIndexStore(schema);
-            using (Form host = new Form { Text = "Virtual Indexes: " + profile, ClientSize = new Size(1000, 660), StartPosition = FormStartPosition.CenterScreen })
+            using (Form host = new Form { Text = "Virtual Indexes: " + TConnectionManager.ReverseConnectionString(profile), ClientSize = new Size(1000, 660), StartPosition = FormStartPosition.CenterScreen })
             {
                 TabControl scenarios = new TabControl { Dock = DockStyle.Top, Height = 22 };
                 scenarios.TabPages.Add("Scenario 1");
@@ -967,15 +971,21 @@ namespace Quest.Tuning.Oracle.Main
             aMenu.DropDownItems.Add(new ToolStripMenuItem(aText, null, (s, e) => aOpen()));
         }
 
+        /// <summary>A menu item that shows the page it makes, titled with the item's text.</summary>
+        private void Page(ToolStripMenuItem aMenu, string aText, Func<ucPrefBase> aPage)
+        {
+            Item(aMenu, aText, () => ShowPage(aPage(), aText.Replace("&", "")));
+        }
+
         /// <summary>
         /// Shows a preferences page in a dialog: LoadSetting on open; on OK ValidateInput, then
         /// SaveSetting, each showing the message it returns.
         /// </summary>
-        private void ShowPage(ucPrefBase aPage)
+        private void ShowPage(ucPrefBase aPage, string aTitle)
         {
             using (Form host = new Form())
             {
-                host.Text = aPage.GetType().Name;
+                host.Text = aTitle;
                 host.StartPosition = FormStartPosition.CenterParent;
                 host.ClientSize = new Size(Math.Max(aPage.Width, 520), Math.Max(aPage.Height, 360) + 40);
                 FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
