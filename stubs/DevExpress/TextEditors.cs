@@ -262,8 +262,9 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A link. A click, or the Properties.StartKey key, raises OpenLink; when no handler sets
-    /// Handled, an http, https or mailto address in EditValue is opened with the shell.
+    /// A link. A click, or the Properties.StartKey key, raises Properties.OpenLink, then OpenLink;
+    /// when no handler sets Handled, an http, https or mailto address in EditValue is opened with
+    /// the shell.
     /// </summary>
     public class HyperLinkEdit : LinkLabel
     {
@@ -320,7 +321,11 @@ namespace DevExpress.XtraEditors
             if (!args.Handled) StartLink(args.EditValue);
         }
 
-        protected virtual void OnOpenLink(OpenLinkEventArgs e) => OpenLink?.Invoke(this, e);
+        protected virtual void OnOpenLink(OpenLinkEventArgs e)
+        {
+            properties.RaiseOpenLink(this, e);
+            OpenLink?.Invoke(this, e);
+        }
 
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
         {
