@@ -202,6 +202,19 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(string.Empty, expression.SQLText);
         }
 
+        [Fact]
+        public void InGridViewThePanelShowsTheIndexFocusedThere()
+        {
+            ucVirtualIndex editor = Editor();
+            TIndexObject first = AddIndex(editor, "ENAME", "EMPNO");
+            AddIndex(editor, "SAL");
+            Get<CheckButton>(editor, "btnStandardView").Checked = true;
+            DevExpress.XtraGrid.Views.Grid.GridView grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(editor, "gridViewIndexStandard");
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((TIndexObject)grid.GetRow(h)).ID == first.ID);
+            Application.DoEvents();
+            Assert.Equal(new[] { "ENAME", "EMPNO" }, Get<GridControl>(editor, "gridControlIndexedColumn").Rows.Cast<DataGridViewRow>().Select(r => ((TIndexColumn)r.DataBoundItem).Name));
+        }
+
         static void Rename(ucVirtualIndex aEditor, string aName)
         {
             Click(aEditor, "btnIndexRename");
