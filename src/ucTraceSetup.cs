@@ -855,7 +855,7 @@ namespace Quest.Tuning.Oracle.Common
                 ftp.SetFTPPassword(edtPassword.Text);
                 try
                 {
-                    DisplayFormat.TryParse(edtPort.Text, out tmpFTPPort);
+                    tmpFTPPort = int.Parse(edtPort.Text);
                     ftp.SetFTPPort(tmpFTPPort);
                 }
                 catch (Exception ex)
@@ -922,7 +922,7 @@ namespace Quest.Tuning.Oracle.Common
             int tmpFTPPort;
             try
             {
-                DisplayFormat.TryParse(edtPort.Text, out tmpFTPPort);
+                tmpFTPPort = int.Parse(edtPort.Text);
             }
             catch (Exception ex)
             {

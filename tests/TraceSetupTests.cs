@@ -58,12 +58,12 @@ namespace Quest.Tuning.Oracle.Common.Tests
             return page;
         }
 
-        static string ValidateFTP(ucTraceSetup aPage, string aPassword, string aFolder)
+        static string ValidateFTP(ucTraceSetup aPage, string aPassword, string aFolder, string aPort = "21")
         {
             Get<CheckEdit>(aPage, "radFTP").Checked = true;
             Assert.True(Get<Control>(aPage, "tlpFTP").Visible);
             Get<TextEdit>(aPage, "edtHostName").Text = "127.0.0.1";
-            Get<TextEdit>(aPage, "edtPort").Text = "21";
+            Get<TextEdit>(aPage, "edtPort").Text = aPort;
             Get<TextEdit>(aPage, "edtUserName").Text = cFTPUser;
             Get<TextEdit>(aPage, "edtPassword").Text = aPassword;
             Get<CheckEdit>(aPage, "chkPassive").Checked = true;
@@ -103,6 +103,13 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Assert.Equal(rsOracleCommon.FailedToBrowseTheTraceFileLocationReasonThePasswordIsInvalid, ValidateFTP(page, "wrong", cTraceFolder));
                 Assert.StartsWith(string.Format(rsOracleCommon.FailedToBrowseTheTraceFileLocationReason0, "550"), ValidateFTP(page, "tracer", "/srv/ftp-trace/no-such-folder"));
             }
+        }
+
+        [Fact]
+        public void APortThatIsNoNumberIsRefusedBeforeTheServerIsTried()
+        {
+            using (ucTraceSetup page = Page())
+                Assert.Equal("Input string was not in a correct format.", ValidateFTP(page, "tracer", cTraceFolder, "abc"));
         }
 
         [Fact]
