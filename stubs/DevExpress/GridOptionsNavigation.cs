@@ -1,5 +1,6 @@
 // Stand-in for DevExpress WinForms controls, built on System.Windows.Forms.
-// DevExpress.XtraGrid.Views.Grid.GridOptionsNavigation: how the keys move the focus (kept).
+// DevExpress.XtraGrid.Views.Grid.GridOptionsNavigation: how the keys move the focus (the grid view
+// honours EnterMoveNextColumn; the others are kept).
 using System.ComponentModel;
 
 namespace DevExpress.XtraGrid.Views.Grid
