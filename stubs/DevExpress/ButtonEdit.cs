@@ -518,10 +518,13 @@ namespace DevExpress.XtraEditors
             Visible = true;
             dropDown.Show(screenLocation);
             // Children shown while the panel was away get their layout (a grid its scroll bars)
-            // only from a change of size.
+            // only from a change of size: of width for those docked at the top or bottom.
             Size shown = Size;
-            Size = new Size(shown.Width, shown.Height + 1);
+            Size = new Size(shown.Width + 1, shown.Height + 1);
             Size = shown;
+            // A grid there opens at its focused row.
+            foreach (Control child in Controls)
+                if (child is XtraGrid.GridControl grid && grid.CurrentCell != null) grid.TopRow = grid.CurrentCell.RowIndex;
         }
 
         /// <summary>True while the drop-down with the panel is open.</summary>
