@@ -58,12 +58,12 @@ namespace Quest.Tuning.Oracle.Common.Tests
             return page;
         }
 
-        static string ValidateFTP(ucTraceSetup aPage, string aPassword, string aFolder)
+        static string ValidateFTP(ucTraceSetup aPage, string aPassword, string aFolder, string aPort = "21")
         {
             Get<CheckEdit>(aPage, "radFTP").Checked = true;
             Assert.True(Get<Control>(aPage, "tlpFTP").Visible);
             Get<TextEdit>(aPage, "edtHostName").Text = "127.0.0.1";
-            Get<TextEdit>(aPage, "edtPort").Text = "21";
+            Get<TextEdit>(aPage, "edtPort").Text = aPort;
             Get<TextEdit>(aPage, "edtUserName").Text = cFTPUser;
             Get<TextEdit>(aPage, "edtPassword").Text = aPassword;
             Get<CheckEdit>(aPage, "chkPassive").Checked = true;
@@ -122,6 +122,13 @@ namespace Quest.Tuning.Oracle.Common.Tests
             {
                 TConnectionManager.RemoveConnection(scott);
             }
+        }
+
+        [Fact]
+        public void APortThatIsNoNumberIsRefusedBeforeTheServerIsTried()
+        {
+            using (ucTraceSetup page = Page(FProfile))
+                Assert.Equal("Input string was not in a correct format.", ValidateFTP(page, "tracer", cTraceFolder, "abc"));
         }
 
         [Fact]
