@@ -148,6 +148,9 @@ namespace Quest.Tuning.Oracle.Main
                 if (part != null)
                     group.CommonScanJobs.AddRange(part.CommonScanJobs);
             }
+            // The pages leave each job's ID unset (-1); the group keeps one job per ID.
+            for (int i = 0; i < group.CommonScanJobs.Count; i++)
+                group.CommonScanJobs[i].JobID = i + 1;
             FScanGroups.AddGroup(group);
             SaveScanGroups(FScanGroups);
             NewGroup = group;

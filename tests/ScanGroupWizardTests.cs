@@ -11,6 +11,7 @@ using Npgsql;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Quest.Tuning.Oracle.Main;
 using Xunit;
 
 namespace Quest.Tuning.Oracle.Common.Tests
@@ -41,6 +42,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         readonly Timer FCloser = new Timer { Interval = 50 };
         readonly List<ConnectionProfile> FProfiles = new List<ConnectionProfile>();
         string FScott;
+        string FDataFolder;
 
         public ScanGroupWizardTests()
         {
@@ -63,6 +65,26 @@ namespace Quest.Tuning.Oracle.Common.Tests
             FCloser.Dispose();
             foreach (ConnectionProfile profile in FProfiles)
                 TConnectionManager.RemoveConnection(profile);
+            TCommon.OnGetApplicationPath -= DataFolder;
+            if (FDataFolder != null)
+                Directory.Delete(FDataFolder, true);
+        }
+
+        string DataFolder()
+        {
+            return FDataFolder;
+        }
+
+        /// <summary>The start program's wizard on a scott connection, its groups file in a folder of the test's own.</summary>
+        frmScanGroupWizard ProgramWizard()
+        {
+            FDataFolder = Path.Combine(Path.GetTempPath(), "i23groups" + Guid.NewGuid().ToString("N"));
+            TCommon.OnGetApplicationPath += DataFolder;
+            frmScanGroupWizard wizard = new frmScanGroupWizard { ShowInTaskbar = false };
+            wizard.edtConnection.lkpConnection.EditValue = Scott();
+            wizard.Show();
+            Application.DoEvents();
+            return wizard;
         }
 
         string Scott()
@@ -344,6 +366,23 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Assert.All(jobs, j => Assert.Equal(TCommonScanJobType.Inspector, j.JobType));
                 Assert.All(jobs, j => Assert.Equal("Production", j.PathORSchema));
             }
+            Assert.Empty(FMessages);
+        }
+
+        [Fact]
+        public void ProgramWizardKeepsEveryJobOfTheGroupItAdds()
+        {
+            using (frmScanGroupWizard wizard = ProgramWizard())
+            {
+                wizard.edtGroupName.Text = "Nightly";
+                wizard.Next();
+                Get<CheckEdit>(wizard.SourceCodePage, "chkTypeSQL").Checked = true;
+                Call(wizard.SourceCodePage, "AddSelectedFileToDT", 1, "/src/a.sql");
+                Call(wizard.SourceCodePage, "AddSelectedFileToDT", 1, "/src/b.sql");
+                wizard.Finish();
+            }
+
+            Assert.Equal(new[] { "a.sql", "b.sql" }, frmScanGroupWizard.LoadScanGroups()[0].CommonScanJobs.Select(j => j.Name));
             Assert.Empty(FMessages);
         }
     }
