@@ -171,6 +171,11 @@ namespace Quest.Tuning.Oracle.Main
                 ShowMessage.Error(rsOracleCommon.GroupNameHasNotBeenEntered, MessageBoxButtons.OK);
                 return false;
             }
+            if (FScanGroups.FGroupCollection.Exists(g => g.GroupName == edtGroupName.Text.Trim()))
+            {
+                ShowMessage.Error(rsOracleCommon.AGroupWithTheSameNameAlreadyExists, MessageBoxButtons.OK);
+                return false;
+            }
             if (GetAddJobConnectionProfile() == null)
             {
                 ShowMessage.Error(rcConnection.PleaseChooseAValidConnection, MessageBoxButtons.OK);

@@ -385,5 +385,20 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(new[] { "a.sql", "b.sql" }, frmScanGroupWizard.LoadScanGroups()[0].CommonScanJobs.Select(j => j.Name));
             Assert.Empty(FMessages);
         }
+
+        [Fact]
+        public void ProgramWizardRefusesTheNameOfAKeptGroup()
+        {
+            using (frmScanGroupWizard wizard = ProgramWizard())
+            {
+                wizard.ScanGroups.AddGroup(Group("3", "Nightly", "a.sql"));
+                wizard.edtGroupName.Text = "Nightly ";
+                wizard.Next();
+                Assert.Equal(0, wizard.PageIndex);
+                wizard.Finish();
+                Assert.Equal(1, wizard.ScanGroups.Count);
+            }
+            Assert.Contains(rsOracleCommon.AGroupWithTheSameNameAlreadyExists, FMessages);
+        }
     }
 }
