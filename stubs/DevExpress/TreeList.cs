@@ -1707,6 +1707,8 @@ namespace DevExpress.XtraTreeList
             if (editorActive) CloseEditor();
             TreeListNode old = focusedNode;
             focusedNode = node;
+            // As in DevExpress, a click selects the node it focuses.
+            Selection.FocusMoved(node, OptionsSelection.MultiSelect && (Control.ModifierKeys & Keys.Control) != 0);
             FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
         }
 
