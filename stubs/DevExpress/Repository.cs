@@ -57,8 +57,8 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
 
         /// <summary>
-        /// Raised by a control that edits a cell with this item (a tree list) before the value the
-        /// user chose is taken; Cancel keeps the old value.
+        /// Raised by a control that edits a cell with this item (a tree list, a grid's check box)
+        /// before the value the user chose is taken; Cancel keeps the old value.
         /// </summary>
         public event ChangingEventHandler EditValueChanging;
 
