@@ -469,8 +469,7 @@ namespace Quest.Tuning.Oracle.Main
                     w.WriteAttributeString("Type", "Pa");
                     w.WriteStartElement("Desc");
                     w.WriteAttributeString("desc_code", "labExtParamConvDesc");
-                    foreach (string name in names)
-                        TXMLOperator.WriteNode(w, "DescPara", name, true);
+                    TXMLOperator.WriteNode(w, "DescPara", string.Join(", ", names), true);
                     w.WriteEndElement();
                     w.WriteStartElement("ParamNames");
                     foreach (string name in names)
