@@ -792,6 +792,7 @@ namespace Quest.Tuning.Oracle.Main
                 }
             }
             TParaComm.InitializeTParam();
+            TParaComm.Instance.DefaultClassification();
             return true;
         }
 

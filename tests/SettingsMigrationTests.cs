@@ -252,6 +252,25 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
+        public void TheClassificationRulesAreReadAgainAfterAMigration()
+        {
+            OlderInstall("9.3.3", @"9.3.3\Preferences", new Dictionary<string, string>(), true);
+            TParaComm.Instance.DefaultClassification();
+            string[] rules = Rules();
+
+            // As the program starts after the upgrade.
+            Assert.True(Quest.Tuning.Oracle.Main.MainForm.MigrateSettings(null, true));
+            Assert.Equal(rules, Rules());
+        }
+
+        static string[] Rules()
+        {
+            XmlDocument rules = new XmlDocument();
+            rules.LoadXml(TParaComm.Instance.SQLClassificationXml);
+            return rules.DocumentElement.ChildNodes.Cast<XmlNode>().Select(n => n.OuterXml).OrderBy(r => r).ToArray();
+        }
+
+        [Fact]
         public void AnInstallUpgradedInPlaceIsMigratedWithoutAsking()
         {
             OlderInstall("9.3.3", @"9.3.3\Preferences", new Dictionary<string, string> { { "FullTableScanWarningThreshold", "2345" } }, true);
