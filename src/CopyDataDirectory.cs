@@ -40,6 +40,9 @@ namespace Quest.Tuning.Oracle.Common
             DirectoryInfo targetInfo = new DirectoryInfo ( targetDirectory );
             if ( !Directory.Exists ( sourceInfo.FullName ) )
                 return;            
+            // Directory.Move needs the target's parent, this version's data folder, which the first
+            // start after an upgrade in place has not made yet.
+            targetInfo.Parent.Create ( );
             // Directory.Move throws when the destination already exists, so any existing target is
             // deleted first, together with everything under it.
             if ( Directory.Exists ( targetInfo.FullName ) )

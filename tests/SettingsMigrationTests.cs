@@ -283,7 +283,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 old.CreateSubKey("Preferences").SetValue("ScanDataPath", elsewhere);
             }
 
-            // As the program starts after the upgrade.
+            // As the program starts after the upgrade, before this version has made its data folder.
+            Directory.Delete(Path.Combine(FFolder, "new"));
             ProductVersionsInfo installs = new ProductVersionsInfo();
             installs.ReadOldProductRegistry(true, true);
             Assert.Equal("9.3.3", installs.CurrentProductInfo.strUpgradedFromVersion);
