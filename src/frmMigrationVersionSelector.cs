@@ -215,7 +215,7 @@ namespace Quest.Tuning.Oracle.Common
             }
             else
             {
-                this.btnOk.DialogResult = DialogResult.OK;
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
         }
