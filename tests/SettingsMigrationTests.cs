@@ -193,6 +193,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Directory.CreateDirectory(Path.Combine(FFolder, "old", "Layouts"));
             File.WriteAllText(Path.Combine(FFolder, "old", "Layouts", "ConnectionManagerGrid.xml"), "<XtraSerializer/>");
             File.WriteAllText(Path.Combine(FFolder, "old", "CONNPOOL.INI"), "[ConnectionProfile_scott@ORCL(cmNormal.TNS)]\nLoginName=scott\nHost=ORCL\n");
+            // A module's folder that is not a session's stays behind.
+            Directory.CreateDirectory(Path.Combine(FFolder, "old", "SQLab", "Temp"));
+            File.WriteAllText(Path.Combine(FFolder, "old", "SQLab", "Temp", "temp.xml"), "<Temp/>");
             string listed;
             using (frmMigrationVersionSelector form = Selector(out listed))
             {

@@ -8,7 +8,8 @@ namespace Quest.Tuning.Common.Business
     public class TBaseCommon
     {
         /// <summary>
-        /// The module a request or job comes from.
+        /// The module a request or job comes from. The modules' data folders are named both ways
+        /// (pmSQLab and OPTIMIZE_SQL, ...): one module, one value.
         /// </summary>
         public enum ProductModule
         {
@@ -26,12 +27,12 @@ namespace Quest.Tuning.Common.Business
             Analysis,
             Inspector,
             SQLTuner,
-            ANALYZE_IMPACT,
-            INSPECT_SGA,
-            OPTIMIZE_SQL,
-            BATCH_OPTIMIZER,
-            SCAN_SQL,
-            UPLOAD_INSTANCE_ACTIVITY
+            ANALYZE_IMPACT = pmAnalyzer,
+            INSPECT_SGA = pmInspector,
+            OPTIMIZE_SQL = pmSQLab,
+            BATCH_OPTIMIZER = pmBatchOptimizer,
+            SCAN_SQL = pmScanner,
+            UPLOAD_INSTANCE_ACTIVITY = pmUIA
         }
 
         /// <summary>

@@ -13,26 +13,20 @@ namespace Quest.Tuning.SQLWorkload
             {
                 case TBaseCommon.ProductModule.AIM:
                 case TBaseCommon.ProductModule.ANALYZE_IMPACT:
-                case TBaseCommon.ProductModule.pmAnalyzer:
                     return "Analyze Impact";
                 case TBaseCommon.ProductModule.UIA:
                 case TBaseCommon.ProductModule.UPLOAD_INSTANCE_ACTIVITY:
-                case TBaseCommon.ProductModule.pmUIA:
                     return "Upload Instance Activity";
                 case TBaseCommon.ProductModule.Inspector:
                 case TBaseCommon.ProductModule.INSPECT_SGA:
-                case TBaseCommon.ProductModule.pmInspector:
                     return "Inspect SGA";
                 case TBaseCommon.ProductModule.SQLTuner:
                 case TBaseCommon.ProductModule.OPTIMIZE_SQL:
-                case TBaseCommon.ProductModule.pmSQLab:
                 case TBaseCommon.ProductModule.pmSQLabBase:
                     return "Optimize SQL";
                 case TBaseCommon.ProductModule.BATCH_OPTIMIZER:
-                case TBaseCommon.ProductModule.pmBatchOptimizer:
                     return "Batch Optimize SQL";
                 case TBaseCommon.ProductModule.SCAN_SQL:
-                case TBaseCommon.ProductModule.pmScanner:
                     return "Scan SQL";
                 case TBaseCommon.ProductModule.Analysis:
                     return "Analysis";
