@@ -17,6 +17,14 @@ namespace Quest.Tuning.Oracle.Main
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // A data folder chosen on the Data Directories page is applied at the next start, as
+            // the page's load applies it; the settings are then read anew.
+            using (ucPrefCommDataDir page = new ucPrefCommDataDir(null, null))
+            {
+                string error;
+                page.LoadSetting(out error);
+            }
+            TParaComm.InitializeTParam();
             // The classification rules: the stored ones, else the defaults.
             Quest.Tuning.Oracle.Common.TParaComm.Instance.DefaultClassification();
             // The help topic table the screens' F1 wiring reads.
