@@ -25,6 +25,8 @@ namespace Quest.Tuning.Oracle.Main
                 page.LoadSetting(out error);
             }
             TParaComm.InitializeTParam();
+            // The debug log writes from here on with the stored settings.
+            TParaComm.Instance.SaveDebugValuesToWorkspace();
             // The classification rules: the stored ones, else the defaults.
             Quest.Tuning.Oracle.Common.TParaComm.Instance.DefaultClassification();
             // The help topic table the screens' F1 wiring reads.

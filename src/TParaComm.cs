@@ -2825,6 +2825,14 @@ namespace Quest.Tuning.Oracle.Common
                 TConnectionManager.SetParameterValue(TParaBase.ParameterKey.AskMigrate, "F");
 
             //Save to workspace values
+            SaveDebugValuesToWorkspace();
+        }
+
+        /// <summary>
+        /// Hands the debug settings to the log, after their save and at the program's start.
+        /// </summary>
+        public void SaveDebugValuesToWorkspace()
+        {
             TLogMessage.LogFilePath = LogFilePath;
             TLogMessage.LogFileName = LogFileName;
             TLogMessage.LogFileMaxSize = LogFileMaxSize;
