@@ -32,7 +32,7 @@ namespace Quest.Tuning.Common
     {
         internal const string cDateTimeFormat = "yyyy-MM-dd'T'HH:mm:ss.fff";
 
-        public const string SQLOPTIMIZER = "Quest SQL Optimizer for Oracle";
+        public const string SQLOPTIMIZER = Quest.Tuning.Oracle.Common.TParaComm.SQLOPTIMIZER;
         public const string QUESTSQLOPTIMIZER = SQLOPTIMIZER;
         private static readonly string cSep = Path.DirectorySeparatorChar.ToString();
         public static readonly string c_Log_dir = "Log" + cSep;

@@ -9,13 +9,13 @@ namespace Quest.Tuning.Preferences
     /// <summary>
     /// The registry keys the preferences live under, the names of the stored parameters, and the
     /// holders that carry a preference together with its caption and range to a page.
-    /// HKCU\Software\Quest Software\Quest SQL Optimizer for Oracle\[version]\Preferences holds the
+    /// HKCU\Software\Quest Software\[TParaComm.SQLOPTIMIZER]\[version]\Preferences holds the
     /// parameters of this version.
     /// </summary>
     public class TParaBase
     {
         public const string cQuestSoftware = @"Software\Quest Software";
-        public const string cSQLOptimizer = "Quest SQL Optimizer for Oracle";
+        public const string cSQLOptimizer = Quest.Tuning.Oracle.Common.TParaComm.SQLOPTIMIZER;
         public const string cPreferences = "Preferences";
 
         /// <summary>
