@@ -19,6 +19,16 @@ namespace Quest.Tuning.Oracle.Main
             Application.SetCompatibleTextRenderingDefault(false);
             // An exception in an event handler shows its message and the program goes on.
             Application.ThreadException += (s, e) => Quest.Tuning.MessageBox.ShowMessage.Error(e.Exception.Message);
+            // A data folder chosen on the Data Directories page is applied at the next start, as
+            // the page's load applies it; the settings are then read anew.
+            using (ucPrefCommDataDir page = new ucPrefCommDataDir(null, null))
+            {
+                string error;
+                page.LoadSetting(out error);
+            }
+            TParaComm.InitializeTParam();
+            // The debug log writes from here on with the stored settings.
+            TParaComm.Instance.SaveDebugValuesToWorkspace();
             // The classification rules: the stored ones, else the defaults.
             Quest.Tuning.Oracle.Common.TParaComm.Instance.DefaultClassification();
             // The help topic table the screens' F1 wiring reads.

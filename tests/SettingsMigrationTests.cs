@@ -193,6 +193,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Directory.CreateDirectory(Path.Combine(FFolder, "old", "Layouts"));
             File.WriteAllText(Path.Combine(FFolder, "old", "Layouts", "ConnectionManagerGrid.xml"), "<XtraSerializer/>");
             File.WriteAllText(Path.Combine(FFolder, "old", "CONNPOOL.INI"), "[ConnectionProfile_scott@ORCL(cmNormal.TNS)]\nLoginName=scott\nHost=ORCL\n");
+            // A module's folder that is not a session's stays behind.
+            Directory.CreateDirectory(Path.Combine(FFolder, "old", "SQLab", "Temp"));
+            File.WriteAllText(Path.Combine(FFolder, "old", "SQLab", "Temp", "temp.xml"), "<Temp/>");
             string listed;
             using (frmMigrationVersionSelector form = Selector(out listed))
             {
@@ -252,6 +255,25 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
+        public void TheClassificationRulesAreReadAgainAfterAMigration()
+        {
+            OlderInstall("9.3.3", @"9.3.3\Preferences", new Dictionary<string, string>(), true);
+            TParaComm.Instance.DefaultClassification();
+            string[] rules = Rules();
+
+            // As the program starts after the upgrade.
+            Assert.True(Quest.Tuning.Oracle.Main.MainForm.MigrateSettings(null, true));
+            Assert.Equal(rules, Rules());
+        }
+
+        static string[] Rules()
+        {
+            XmlDocument rules = new XmlDocument();
+            rules.LoadXml(TParaComm.Instance.SQLClassificationXml);
+            return rules.DocumentElement.ChildNodes.Cast<XmlNode>().Select(n => n.OuterXml).OrderBy(r => r).ToArray();
+        }
+
+        [Fact]
         public void AnInstallUpgradedInPlaceIsMigratedWithoutAsking()
         {
             OlderInstall("9.3.3", @"9.3.3\Preferences", new Dictionary<string, string> { { "FullTableScanWarningThreshold", "2345" } }, true);
@@ -264,7 +286,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 old.CreateSubKey("Preferences").SetValue("ScanDataPath", elsewhere);
             }
 
-            // As the program starts after the upgrade.
+            // As the program starts after the upgrade, before this version has made its data folder.
+            Directory.Delete(Path.Combine(FFolder, "new"));
             ProductVersionsInfo installs = new ProductVersionsInfo();
             installs.ReadOldProductRegistry(true, true);
             Assert.Equal("9.3.3", installs.CurrentProductInfo.strUpgradedFromVersion);
