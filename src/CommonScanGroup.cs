@@ -340,8 +340,8 @@ namespace Quest.Tuning.Oracle.Common
 
 
         /// <summary>
-        /// Writes only fields that are not null, so a null field reads back as null. ModifyDT is
-        /// never written, so it does not survive a round trip.
+        /// Writes only fields that are not null, so a null field reads back as null; ModifyDT only
+        /// once it is set.
         /// </summary>
         public string toXML() 
         {
@@ -383,6 +383,10 @@ namespace Quest.Tuning.Oracle.Common
                 if (FGroupName != null)
                 {
                     TXMLOperator.WriteNode(aWriter, cTagGroupName, FGroupName, true);
+                }
+                if (FModifyDT != default(DateTime))
+                {
+                    TXMLOperator.WriteNode(aWriter, cTagModifyMT, TCommon.DateTimeToStrWithConversion(FModifyDT), true);
                 }
                 // Jobs is left out entirely when the list is empty, which reads back as an empty
                 // list.

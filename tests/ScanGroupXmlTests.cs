@@ -26,6 +26,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             group.ConnectionProfile = "scott@orcl";
             group.Description = "files, objects and an inspector";
             group.GroupPath = @"C:\src\app";
+            group.ModifyDT = new DateTime(2026, 12, 14, 10, 30, 5, 123);
             CommonScanJob file = Job(TCommonScanJobType.File, TCommonScanJobSubType.Cobol, "payroll.cbl", @"C:\src\app\payroll.cbl");
             file.ChkSubDir = 1;
             CommonScanJob obj = Job(TCommonScanJobType.Object, TCommonScanJobSubType.Package, "PKG_ORDERS", "SCOTT");
@@ -43,6 +44,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(group.ConnectionProfile, back.ConnectionProfile);
             Assert.Equal(group.Description, back.Description);
             Assert.Equal(group.GroupPath, back.GroupPath);
+            Assert.Equal(group.ModifyDT, back.ModifyDT);
             Assert.Equal(3, back.CommonScanJobs.Count);
             foreach (var pair in group.CommonScanJobs.Zip(back.CommonScanJobs, (a, b) => new { a, b }))
             {
