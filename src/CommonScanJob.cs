@@ -429,9 +429,8 @@ namespace Quest.Tuning.Oracle.Common
 		}
 
 		/// <summary>
-		/// Only the Job attributes and the general elements are read. The QuestPARepository
-		/// elements written by toXML are not restored here. The method is virtual so subclasses can
-		/// read more.
+		/// Reads the Job attributes, the general elements and the QuestPARepository elements that
+		/// toXML writes. The method is virtual so subclasses can read more.
 		/// </summary>
 		public virtual void FillfromXML(string aXML)
 		{
@@ -519,6 +518,26 @@ namespace Quest.Tuning.Oracle.Common
 						{
 							FParsingSchemaEXE = TXMLOperator.readNodeValue(aReader);
 						}
+						else if (aReader.Name == C_Job_QuestPARepository_InstanceName)
+							FQstPARepo_InstanceName = TXMLOperator.readNodeValue(aReader);
+						else if (aReader.Name == C_Job_QuestPARepository_ServerName)
+							FQstPARepo_ServerName = TXMLOperator.readNodeValue(aReader);
+						else if (aReader.Name == C_Job_QuestPARepository_ProgramName)
+							FQstPARepo_ProgramName = TXMLOperator.readNodeValue(aReader);
+						else if (aReader.Name == C_Job_QuestPARepository_OSUserName)
+							FQstPARepo_OSUserName = TXMLOperator.readNodeValue(aReader);
+						else if (aReader.Name == C_Job_QuestPARepository_StartTime)
+							FQstPARepo_StartTime = TXMLOperator.readNodeValueToDateTime(aReader);
+						else if (aReader.Name == C_Job_QuestPARepository_EndTime)
+							FQstPARepo_EndTime = TXMLOperator.readNodeValueToDateTime(aReader);
+						else if (aReader.Name == C_Job_QuestPARepository_RowCount)
+							int.TryParse(TXMLOperator.readNodeValue(aReader), out FQstPARepo_RowCount);
+						else if (aReader.Name == C_Job_QuestPARepository_Statistic)
+							FQstPARepo_Statistic = TXMLOperator.readNodeValue(aReader);
+						else if (aReader.Name == C_Job_QuestPARepository_Descending)
+							FQstPARepo_Descending = TXMLOperator.readNodeValue(aReader);
+						else if (aReader.Name == C_Job_QuestPARepository_ConnProfileForPA)
+							FQstPARepo_ConnectionProfileForPA = TXMLOperator.readNodeValue(aReader);
 					}
 				}
 				while (aReader.Read());

@@ -18,7 +18,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
-        public void ScanGroupWithFileObjectAndInspectorJobsReadsBackEqual()
+        public void ScanGroupWithFileObjectInspectorAndRepositoryJobsReadsBackEqual()
         {
             CommonScanGroup group = new CommonScanGroup();
             group.GroupID = "7";
@@ -35,7 +35,18 @@ namespace Quest.Tuning.Oracle.Common.Tests
             insp.FromGroupID = "3";
             insp.FromJobID = "12";
             insp.FromSQLText = "select * from emp where sal > 1000 and ename like 'A%'";
-            group.CommonScanJobs.AddRange(new[] { file, obj, insp });
+            CommonScanJob pa = Job(TCommonScanJobType.QuestPARepository, TCommonScanJobSubType.Unknown, "PA ORCL", null);
+            pa.QstPARepo_InstanceName = "ORCL2";
+            pa.QstPARepo_ServerName = "db1";
+            pa.QstPARepo_OSUserName = "batch";
+            pa.QstPARepo_ProgramName = "sqlplus";
+            pa.QstPARepo_StartTime = new DateTime(2026, 3, 4, 5, 6, 7);
+            pa.QstPARepo_EndTime = new DateTime(2026, 3, 5, 5, 6, 7);
+            pa.QstPARepo_RowCount = 10;
+            pa.QstPARepo_Statistic = "Physical reads";
+            pa.QstPARepo_Descending = "True";
+            pa.QstPARepo_ConnectionProfileForPA = "scott@orcl";
+            group.CommonScanJobs.AddRange(new[] { file, obj, insp, pa });
 
             CommonScanGroup back = new CommonScanGroup(group.toXML());
 
@@ -45,7 +56,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(group.Description, back.Description);
             Assert.Equal(group.GroupPath, back.GroupPath);
             Assert.Equal(group.ModifyDT, back.ModifyDT);
-            Assert.Equal(3, back.CommonScanJobs.Count);
+            Assert.Equal(4, back.CommonScanJobs.Count);
             foreach (var pair in group.CommonScanJobs.Zip(back.CommonScanJobs, (a, b) => new { a, b }))
             {
                 Assert.Equal(pair.a.toXML(), pair.b.toXML());
