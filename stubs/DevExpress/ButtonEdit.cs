@@ -521,10 +521,11 @@ namespace DevExpress.XtraEditors
             // only from a change of size: of width for those docked at the top or bottom.
             Size shown = Size;
             Size = new Size(shown.Width + 1, shown.Height + 1);
-            Size = shown;
-            // A grid there opens at its focused row.
+            // A grid there opens at its focused row, set before the size is put back: Mono's grid draws
+            // its rows from the scroll bar's place only after a change of size.
             foreach (Control child in Controls)
                 if (child is XtraGrid.GridControl grid && grid.CurrentCell != null) grid.TopRow = grid.CurrentCell.RowIndex;
+            Size = shown;
         }
 
         /// <summary>True while the drop-down with the panel is open.</summary>
