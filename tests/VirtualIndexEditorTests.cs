@@ -233,6 +233,18 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(new[] { "ENAME", "EMPNO" }, Get<GridControl>(editor, "gridControlIndexedColumn").Rows.Cast<DataGridViewRow>().Select(r => ((TIndexColumn)r.DataBoundItem).Name));
         }
 
+        [Fact]
+        public void RemovingTheLastIndexFocusesTheOtherAndShowsIt()
+        {
+            ucVirtualIndex editor = Editor();
+            TIndexObject first = AddIndex(editor, "ENAME", "EMPNO");
+            AddIndex(editor, "SAL");
+            Click(editor, "btnIndexRemove");
+            Assert.Equal(first.ID, Assert.Single(FStore.Indexes).ID);
+            Assert.Equal(first.ID, editor.GetFocusedIndexOjbect().ID);
+            Assert.Equal(new[] { "ENAME", "EMPNO" }, Get<GridControl>(editor, "gridControlIndexedColumn").Rows.Cast<DataGridViewRow>().Select(r => ((TIndexColumn)r.DataBoundItem).Name));
+        }
+
         static void Rename(ucVirtualIndex aEditor, string aName)
         {
             Click(aEditor, "btnIndexRename");
