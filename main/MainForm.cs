@@ -81,7 +81,13 @@ namespace Quest.Tuning.Oracle.Main
             file.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (s, e) => Close()));
 
             ToolStripMenuItem preferences = Menu("&Preferences");
-            Page(preferences, "&Appearance", () => new ucPrefCommAppearance());
+            Page(preferences, "&Appearance", () =>
+            {
+                ucPrefCommAppearance page = new ucPrefCommAppearance();
+                // The page's link to the colors and fonts of execution plans opens the Execution Plan page.
+                page.OnGoPlanAppearance += (s, e) => ShowPage(new ucPrefPlan(), "Execution Plan");
+                return page;
+            });
             Page(preferences, "&Execution Plan", () => new ucPrefPlan());
             Page(preferences, "&Test for Scalability", () => new ucPrefCommBMF());
             Page(preferences, "&General Options", () =>

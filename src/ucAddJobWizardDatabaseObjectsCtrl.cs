@@ -2108,7 +2108,7 @@ namespace Quest.Tuning.Oracle.Common
             {
                 if (aObjectType == StandardObjectsCategory_Value[0].ToString())
                 {
-                    return DBAccessHelper.SearchMaterializedViewDependencyObjects(aSchema);
+                    return DBAccessHelper.SearchFunctionDependencyObjects(aSchema);
                 }
                 else if (aObjectType == StandardObjectsCategory_Value[1].ToString())
                 {

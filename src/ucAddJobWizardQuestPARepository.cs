@@ -873,7 +873,8 @@ namespace Quest.Tuning.Oracle.Common
         private void InitStatContainerCtrl()
         {
             // The initial caption shows a count of 100 with physical reads; the spin editor and
-            // list are expected to reflect the same choice.
+            // list reflect the same choice.
+            speRetrieveRec.Value = 100;
             setStatisticContainerEditValue(100, rcAddJobWizardQuestPARepository.PA_RS_PhysicalReads);
             try
             {               

@@ -1181,9 +1181,8 @@ namespace Quest.Tuning.Oracle.Common
 
                         aCommonScanJob.ParsingSchemaEXE = this.lkpParsingUserEXE.EditValue.ToString();
                         aCommonScanJob.EliminSQL = 0;
-                        // PathORSchema is taken from the group selected at the time this runs, and
-                        // the same value is used for every job in the loop.
-                        aCommonScanJob.PathORSchema = ucCommonGroupList1.SelectedGroup.GroupName;
+                        // PathORSchema is the name of the group stored on the row, as FromGroupID is.
+                        aCommonScanJob.PathORSchema = ((JobGroup)InspectorDataSet.Tables["tblSelectedInspector"].Rows[i]["SelectedGroupObject"]).GroupName;
                         aCommonScanJobs.CommonScanJobs.Add(aCommonScanJob);
                     }
                 }

@@ -339,32 +339,38 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
-        public void InspectorPageCopiesTheInspectorJobsOfTheChosenGroup()
+        public void InspectorPageCopiesTheInspectorJobsOfEachChosenGroup()
         {
             ucAddJobWizardSQLInspectorCtrl page = new ucAddJobWizardSQLInspectorCtrl();
             TestWizard wizard = new TestWizard { ShowInTaskbar = false };
-            JobGroup group = (JobGroup)wizard.InspectorGroups.GetNewGroup();
-            group.GroupType = TGroupType.Inspector;
-            group.GroupID = "4";
-            group.GroupName = "Production";
-            foreach (string name in new[] { "Top elapsed", "Top CPU" })
-                group.Jobs.AddJob(new InspJob { JobID = (21 + group.Jobs.Count).ToString(), InspName = name });
-            wizard.InspectorGroups.AddGroup(group);
+            JobGroup[] groups = new[] { "Production", "Test" }.Select((name, g) =>
+            {
+                JobGroup group = (JobGroup)wizard.InspectorGroups.GetNewGroup();
+                group.GroupType = TGroupType.Inspector;
+                group.GroupID = (4 + g).ToString();
+                group.GroupName = name;
+                group.Jobs.AddJob(new InspJob { JobID = (21 + g).ToString(), InspName = "Top elapsed " + name });
+                wizard.InspectorGroups.AddGroup(group);
+                return group;
+            }).ToArray();
             wizard.AddPage(page, "page");
             using (wizard)
             {
                 wizard.Show();
                 Application.DoEvents();
-                Get<ucCommonGroupList>(page, "ucCommonGroupList1").SelectedGroup = group;
-                Get<SimpleButton>(page, "btnAddAll").PerformClick();
+                foreach (JobGroup group in groups)
+                {
+                    Get<ucCommonGroupList>(page, "ucCommonGroupList1").SelectedGroup = group;
+                    Get<SimpleButton>(page, "btnAddAll").PerformClick();
+                }
 
                 List<CommonScanJob> jobs = page.AddGroupJob_Inspector.CommonScanJobs.OrderBy(j => j.FromJobID).ToList();
 
-                Assert.Equal(new[] { "Top elapsed", "Top CPU" }, jobs.Select(j => j.Name));
+                Assert.Equal(new[] { "Top elapsed Production", "Top elapsed Test" }, jobs.Select(j => j.Name));
                 Assert.Equal(new[] { "21", "22" }, jobs.Select(j => j.FromJobID));
-                Assert.All(jobs, j => Assert.Equal("4", j.FromGroupID));
+                Assert.Equal(new[] { "4", "5" }, jobs.Select(j => j.FromGroupID));
+                Assert.Equal(new[] { "Production", "Test" }, jobs.Select(j => j.PathORSchema));
                 Assert.All(jobs, j => Assert.Equal(TCommonScanJobType.Inspector, j.JobType));
-                Assert.All(jobs, j => Assert.Equal("Production", j.PathORSchema));
             }
             Assert.Empty(FMessages);
         }

@@ -251,8 +251,8 @@ namespace DevExpress.XtraEditors
 
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
 
-        /// <summary>The text shown for the item at index.</summary>
-        public string GetItemText(int index) => GetItemText(Items[index]);
+        /// <summary>The text shown for the item at index; none for an index outside the items.</summary>
+        public string GetItemText(int index) => GetItem(index) is object item ? GetItemText(item) : string.Empty;
     }
 
     /// <summary>Shows the image held in EditValue (an Image, or the bytes of one).</summary>
