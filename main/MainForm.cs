@@ -416,13 +416,13 @@ namespace Quest.Tuning.Oracle.Main
         }
 
         /// <summary>
-        /// The bind variables (:NAME) of statements, string literals skipped, each once whatever
-        /// its case, as first written and without the colon.
+        /// The bind variables (:NAME) of statements, string literals and comments skipped, each
+        /// once whatever its case, as first written and without the colon.
         /// </summary>
         private static List<string> BindVariableNames(string aSQL)
         {
             List<string> names = new List<string>();
-            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(aSQL, @"'[^']*'|(?<![:\w]):([A-Za-z][A-Za-z0-9_$#]*)"))
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(aSQL, @"'[^']*'|--[^\r\n]*|/\*[\s\S]*?\*/|(?<![:\w]):([A-Za-z][A-Za-z0-9_$#]*)"))
                 if (m.Groups[1].Success && !names.Exists(n => string.Equals(n, m.Groups[1].Value, StringComparison.OrdinalIgnoreCase)))
                     names.Add(m.Groups[1].Value);
             return names;

@@ -22,6 +22,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -584,8 +585,9 @@ namespace Quest.Tuning.Oracle.Common
                     this.grdViewBrowseData.Columns[i].Visible = true;
                     this.grdViewBrowseData.Columns[i].BestFit();
                 }
-                // The captured sort is reapplied after every page, so appended rows are placed in
-                // sorted order rather than at the end.
+                // The view's sort is captured before it is cleared and reapplied after every page,
+                // so appended rows are placed in sorted order rather than at the end.
+                this.CurrentBrowsedDataSortInfo?.ClearAndAddRange(this.grdViewBrowseData.SortInfo.Cast<GridColumnSortInfo>().ToArray(), this.grdViewBrowseData.SortInfo.GroupCount);
                 this.grdViewBrowseData.SortInfo.Clear();
                 if (this.CurrentBrowsedDataSortInfo != null && this.CurrentBrowsedDataSortInfo.Count > 0)
                 {

@@ -5,7 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Localization;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -91,28 +93,60 @@ namespace Quest.Tuning.Oracle.Common.Tests
             return boxes;
         }
 
-        [Fact]
-        public void AQueryOverSeveralPagesShowsEveryRowAsTheGridScrolls()
+        /// <summary>Runs the query of the test table's rows in a new window, then aCheck on it and its grid.</summary>
+        void RunQuery(Action<frmRetrieveResult, DevExpressGridView> aCheck)
         {
             using (TDBAccessHelper helper = new TDBAccessHelper(FProfile.ProfileString))
             using (frmRetrieveResult form = Open(helper, "SELECT id, name FROM " + cTable + " ORDER BY id"))
             {
                 Execute(form);
-                DevExpressGridView view = Get<DevExpressGridView>(form, "grdViewBrowseData");
+                aCheck(form, Get<DevExpressGridView>(form, "grdViewBrowseData"));
+            }
+        }
+
+        /// <summary>The user drags the grid's scroll bar to its end, page after page.</summary>
+        static void ScrollToTheEnd(frmRetrieveResult aForm, DevExpressGridView aView)
+        {
+            ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("VerticalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(Get<DevExpressGridControl>(aForm, "grdBrowseData"));
+            for (int i = 0; i < 10 && aView.RowCount < cRows; i++)
+            {
+                bar.Value = bar.Maximum - bar.LargeChange + 1;
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void AQueryOverSeveralPagesShowsEveryRowAsTheGridScrolls()
+        {
+            RunQuery((form, view) =>
+            {
                 int firstPage = view.RowCount;
                 Assert.InRange(firstPage, 1, cRows - 1);
-                // The user drags the grid's scroll bar to its end, page after page.
-                ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("VerticalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .GetValue(Get<DevExpressGridControl>(form, "grdBrowseData"));
-                for (int i = 0; i < 10 && view.RowCount < cRows; i++)
-                {
-                    bar.Value = bar.Maximum - bar.LargeChange + 1;
-                    Application.DoEvents();
-                }
+                ScrollToTheEnd(form, view);
                 Assert.Equal(cRows, view.RowCount);
                 Assert.Equal("row " + cRows, view.GetRowCellValue(cRows - 1, view.Columns[1]));
                 Assert.Contains(string.Format(rsOracleCommon.RowsSelected, cRows), Get<MemoEdit>(form, "medtOutputMessage").Text);
-            }
+            });
+        }
+
+        /// <summary>
+        /// Grid Functions > Sort Descending after the first page: the later pages come in under
+        /// that sort, and none of their rows is lost on the way.
+        /// </summary>
+        [Fact]
+        public void ASortChosenAfterTheFirstPageHoldsForTheRowsOfTheLaterPages()
+        {
+            RunQuery((form, view) =>
+            {
+                view.FocusedColumn = view.Columns[0];
+                BarSubItem functions = (BarSubItem)TCommonPopupActions.GridView.GetGridFunctionsMenuItem(Get<PopupMenu>(form, "popupMenu1"));
+                string descending = GridLocalizer.Active.GetLocalizedString(GridStringId.MenuColumnSortDescending);
+                functions.ItemLinks.Cast<BarItemLink>().First(l => l.Item.Caption == descending).Item.PerformClick();
+                ScrollToTheEnd(form, view);
+                List<int> ids = Enumerable.Range(0, view.RowCount).Select(r => Convert.ToInt32(view.GetRowCellValue(r, view.Columns[0]))).ToList();
+                Assert.Equal(Enumerable.Range(1, cRows).Reverse(), ids);
+            });
         }
 
         [Fact]

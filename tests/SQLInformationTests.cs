@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
@@ -80,6 +81,18 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Assert.Contains(">SELECT</span>", conversion);
                 Assert.False(File.Exists(pane.HtmlFileOf("Test12PARepository")));
             }
+        }
+
+        /// <summary>
+        /// The binds the start program names for a statement (its conversion page, and the values
+        /// Run Statements asks for): none from string literals or comments, each once.
+        /// </summary>
+        [Fact]
+        public void BindNamesInLiteralsAndCommentsAreNoBinds()
+        {
+            MethodInfo names = typeof(Quest.Tuning.Oracle.Main.MainForm).GetMethod("BindVariableNames", BindingFlags.Static | BindingFlags.NonPublic);
+            string sql = "select * from emp where deptno = :dno -- not :commented\n and ename <> ':lit' /* :blockc\n :more */ and mgr = :Mgr and deptno <> :DNO";
+            Assert.Equal(new List<string> { "dno", "Mgr" }, (List<string>)names.Invoke(null, new object[] { sql }));
         }
     }
 }

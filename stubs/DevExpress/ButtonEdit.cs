@@ -319,8 +319,8 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// A ButtonEdit with a drop-down list. With Properties.NullText set and a drop-down list style,
-    /// the box shows NullText in grey while nothing is chosen. While Properties.ReadOnly is true
-    /// the list does not open.
+    /// the box shows NullText in grey while nothing is chosen (ValueText, a value that is no item,
+    /// in black). While Properties.ReadOnly is true the list does not open.
     /// </summary>
     public class PopupBaseEdit : ButtonEdit
     {
@@ -346,9 +346,12 @@ namespace DevExpress.XtraEditors
             return false;
         }
 
-        private void ApplyNullText()
+        /// <summary>The text of a value that is none of the items, drawn while no item is chosen (null: NullText is).</summary>
+        protected virtual string ValueText => null;
+
+        protected void ApplyNullText()
         {
-            DrawMode wanted = string.IsNullOrEmpty(Properties.NullText) ? DrawMode.Normal : DrawMode.OwnerDrawFixed;
+            DrawMode wanted = string.IsNullOrEmpty(Properties.NullText) && ValueText == null ? DrawMode.Normal : DrawMode.OwnerDrawFixed;
             if (DrawMode != wanted)
             {
                 DrawMode = wanted;
@@ -381,7 +384,7 @@ namespace DevExpress.XtraEditors
             if (e.Index < 0)
             {
                 using (var brush = new SolidBrush(Enabled ? BackColor : SystemColors.Control)) e.Graphics.FillRectangle(brush, e.Bounds);
-                TextRenderer.DrawText(e.Graphics, Properties.NullText, Font, bounds, SystemColors.GrayText,
+                TextRenderer.DrawText(e.Graphics, ValueText ?? Properties.NullText, Font, bounds, ValueText == null ? SystemColors.GrayText : ForeColor,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
                 return;
             }
@@ -427,9 +430,12 @@ namespace DevExpress.XtraEditors
 
         protected override void OnDropDown(EventArgs e)
         {
+            bool empty = Items.Count == 0;
             bool open = RaiseQueryPopUp();
             base.OnDropDown(e);
             if ((Properties.ReadOnly || !open) && IsHandleCreated) BeginInvoke(new Action(() => DroppedDown = false));
+            // Mono opens no list that was empty when clicked: one that QueryPopUp filled is opened again.
+            else if (empty && Items.Count > 0 && IsHandleCreated) BeginInvoke(new Action(() => DroppedDown = true));
         }
 
         /// <summary>Raised before the list opens; Cancel keeps it closed.</summary>

@@ -300,6 +300,9 @@ namespace DevExpress.XtraEditors
             return index;
         }
 
+        /// <summary>A list that can show none but its items draws a value that is no item itself.</summary>
+        protected override string ValueText => DropDownStyle != ComboBoxStyle.DropDownList || editValue == null || editValue is DBNull ? null : Convert.ToString(editValue, CultureInfo.CurrentCulture);
+
         /// <summary>Shows editValue in the box without changing it.</summary>
         private void ShowValue()
         {
@@ -312,6 +315,7 @@ namespace DevExpress.XtraEditors
                 if (index < 0 && editValue != null && DropDownStyle == ComboBoxStyle.DropDownList)
                     index = FindItem(Convert.ToString(editValue, CultureInfo.CurrentCulture));
                 if (base.SelectedIndex != index) base.SelectedIndex = index;
+                ApplyNullText();
                 if (index < 0 && DropDownStyle != ComboBoxStyle.DropDownList)
                 {
                     string text = editValue == null || editValue is DBNull ? "" : Convert.ToString(editValue, CultureInfo.CurrentCulture);
