@@ -383,8 +383,9 @@ namespace DevExpress.XtraEditors
             }
             if (e.Index < 0)
             {
+                string value = ValueText;
                 using (var brush = new SolidBrush(Enabled ? BackColor : SystemColors.Control)) e.Graphics.FillRectangle(brush, e.Bounds);
-                TextRenderer.DrawText(e.Graphics, ValueText ?? Properties.NullText, Font, bounds, ValueText == null ? SystemColors.GrayText : ForeColor,
+                TextRenderer.DrawText(e.Graphics, value ?? Properties.NullText, Font, bounds, value == null ? SystemColors.GrayText : ForeColor,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
                 return;
             }
