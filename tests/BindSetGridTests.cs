@@ -75,6 +75,20 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Two sets of one number variable, typed in through the new item row.</summary>
+        CTRBindVarSets TwoSetsOfOneNumber()
+        {
+            CTRBindVarSets sets = Sets(":DEPTNO", "NUMBER");
+            Load(sets);
+            foreach (string value in new[] { "10", "20" })
+            {
+                FGrid.FocusInputRow();
+                Application.DoEvents();
+                Type(sets.BindVars[0], value);
+            }
+            return sets;
+        }
+
         [Fact]
         public void SetsAddedThroughTheNewItemRowAndTypedIntoAreReadBackFromTheSets()
         {
@@ -98,17 +112,23 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal("20", View.GetRowCellDisplayText(1, View.Columns.First(c => c.Tag == sets.BindVars[0])));
         }
 
+        /// <summary>Enter at the end of a set goes to the next set's name, past the data-source column that takes no focus.</summary>
+        [Fact]
+        public void EnterAtTheEndOfASetGoesToTheNextSetsName()
+        {
+            CTRBindVarSets sets = TwoSetsOfOneNumber();
+            View.FocusedRowHandle = 0;
+            View.FocusedColumn = View.Columns.First(c => c.Tag == sets.BindVars[0]);
+            MethodInfo dialogKey = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.True((bool)dialogKey.Invoke(Grid, new object[] { Keys.Enter }));
+            Assert.Equal(1, View.FocusedRowHandle);
+            Assert.Same(View.VisibleColumns.First(c => c.OptionsColumn.AllowFocus), View.FocusedColumn);
+        }
+
         [Fact]
         public void TheDataTypeItemIsHiddenWhenAClickMovesToTheSetNameOfAnotherSet()
         {
-            CTRBindVarSets sets = Sets(":DEPTNO", "NUMBER");
-            Load(sets);
-            FGrid.FocusInputRow();
-            Application.DoEvents();
-            Type(sets.BindVars[0], "10");
-            FGrid.FocusInputRow();
-            Application.DoEvents();
-            Type(sets.BindVars[0], "20");
+            CTRBindVarSets sets = TwoSetsOfOneNumber();
             DevExpress.XtraBars.BarButtonItem item = Get<DevExpress.XtraBars.BarButtonItem>(FGrid, "btnChangeDataType");
             Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Always, item.Visibility);
 

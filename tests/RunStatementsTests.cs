@@ -149,6 +149,30 @@ namespace Quest.Tuning.Oracle.Common.Tests
             });
         }
 
+        /// <summary>
+        /// PageDown to the last row of a sorted result: each page that comes in on the way is
+        /// sorted in after the grid has finished the key's move, so no move reads a row that is gone.
+        /// </summary>
+        [Fact]
+        public void PageDownThroughASortedResultReachesItsLastRow()
+        {
+            RunQuery((form, view) =>
+            {
+                view.Columns[0].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+                view.FocusedRowHandle = 0;
+                DevExpressGridControl grid = Get<DevExpressGridControl>(form, "grdBrowseData");
+                MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < 30 && view.FocusedRowHandle < cRows - 1; i++)
+                {
+                    keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.PageDown) });
+                    Application.DoEvents();
+                }
+                Assert.Equal(cRows, view.RowCount);
+                Assert.Equal(cRows - 1, view.FocusedRowHandle);
+                Assert.Equal(1, Convert.ToInt32(view.GetRowCellValue(view.FocusedRowHandle, view.Columns[0])));
+            });
+        }
+
         [Fact]
         public void AnUpdateLogsItsRowCountAndAFailingStatementShowsTheDatabaseError()
         {

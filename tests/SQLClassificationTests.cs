@@ -58,6 +58,30 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Get<TSCRulesManager>(LoadedPage(), "FRulesManager").Rules.Select(r => r.ToXml()).OrderBy(x => x));
         }
 
+        /// <summary>Enter that ends a rule's rename keeps the focus on that rule.</summary>
+        [Fact]
+        public void EnterEndsARenameOnTheRenamedRule()
+        {
+            ucPrefCommonSC page = LoadedPage();
+            using (Form host = new Form())
+            {
+                host.Controls.Add(page);
+                host.Show();
+                TreeList rules = Get<TreeList>(page, "trvRuleList");
+                rules.FocusedNode = rules.Nodes[1];
+                rules.FocusedColumn = Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(page, "colRuleName");
+                rules.ShowEditor();
+                rules.ActiveEditor.Text = "Renamed rule";
+                DataGridView grid = rules.Controls.OfType<DataGridView>().Single();
+                MethodInfo dialogKey = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True((bool)dialogKey.Invoke(grid, new object[] { Keys.Enter }));
+                Application.DoEvents();
+                Assert.Null(rules.ActiveEditor);
+                Assert.Same(rules.Nodes[1], rules.FocusedNode);
+                Assert.Equal("Renamed rule", ((TSCRule)rules.Nodes[1].Tag).Name);
+            }
+        }
+
         [Fact]
         public void EveryRuleKindReadsBackWhatItWritesAndDescribesItsValues()
         {

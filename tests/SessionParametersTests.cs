@@ -125,6 +125,32 @@ namespace Quest.Tuning.Oracle.Common.Tests
             }
         }
 
+        /// <summary>Enter that picks a value in the open list stores it and keeps the row.</summary>
+        [Fact]
+        public void EnterInAnOpenListStoresItsValueOnTheSameRow()
+        {
+            using (TDBAccessHelper helper = SystemHelper())
+            using (Form host = new Form())
+            {
+                ucSessionParameters editor = Show(host, helper, null);
+                DevExpressGridView view = Get<DevExpressGridView>(editor, "grdViewSessionParameters");
+                int row = Row(view, "bytea_output");
+                string other = (string)view.GetRowCellValue(row, "Value") == "hex" ? "escape" : "hex";
+                view.FocusedRowHandle = row;
+                view.FocusedColumn = editor.ColumnNewValue;
+                view.ShowEditor();
+                ComboBox list = (ComboBox)view.ActiveEditor;
+                list.DroppedDown = true;
+                list.SelectedItem = other;
+                MethodInfo dialogKey = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True(list.DroppedDown);
+                Assert.True((bool)dialogKey.Invoke(view.GridControl, new object[] { Keys.Enter }));
+                Application.DoEvents();
+                Assert.Equal(row, view.FocusedRowHandle);
+                Assert.Equal(new[] { "bytea_output:" + other }, editor.GetCurrentChangedParametersValue().Select(p => p.Name + ":" + p.Value));
+            }
+        }
+
         [Fact]
         public void FrozenChangedRowsStayOnTopAndTheChoiceIsThereOnReopening()
         {

@@ -493,9 +493,13 @@ namespace DevExpress.XtraEditors
 
         private ToolStripDropDown dropDown;
         private EventHandler pendingClosed;
+        private Control opener;
 
-        /// <summary>Shows the panel in a drop-down whose top left corner is at the screen point.</summary>
-        internal void ShowPopup(Point screenLocation, EventHandler closed)
+        /// <summary>
+        /// Shows the panel in a drop-down whose top left corner is at the screen point; the control
+        /// that opens it gets the focus back when it closes.
+        /// </summary>
+        internal void ShowPopup(Control openedBy, Point screenLocation, EventHandler closed)
         {
             if (dropDown == null)
             {
@@ -518,10 +522,13 @@ namespace DevExpress.XtraEditors
                     EventHandler handler = pendingClosed;
                     pendingClosed = null;
                     OwnerEdit = null;
+                    // No focus stays behind in the hidden panel, where it would keep the keys.
+                    if (ContainsFocus) opener?.Focus();
                     handler?.Invoke(this, EventArgs.Empty);
                 };
             }
             pendingClosed = closed;
+            opener = openedBy;
             Visible = true;
             dropDown.Show(screenLocation);
             // Children shown while the panel was away get their layout (a grid its scroll bars)

@@ -57,7 +57,7 @@ namespace DevExpress.XtraEditors
             popup.OwnerEdit = this;
             if (!Properties.PopupFormSize.IsEmpty) popup.Size = Properties.PopupFormSize;
             Point at = PointToScreen(new Point(Properties.PopupOffset.X, Height + Properties.PopupOffset.Y));
-            popup.ShowPopup(at, (s, e) => OnPopupClosed());
+            popup.ShowPopup(this, at, (s, e) => OnPopupClosed());
         }
 
         /// <summary>Closes the popup, accepting the value, unless QueryCloseUp cancels it.</summary>

@@ -1969,6 +1969,17 @@ namespace DevExpress.XtraTreeList
                 return moved;
             }
 
+            // Enter that ends a cell's edit, also in an open list, stores the value and keeps the
+            // node (the DataGridView would move down).
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if (keyData != Keys.Enter || !IsCurrentCellInEditMode) return base.ProcessDialogKey(keyData);
+                if (EditingControl is ComboBox combo) combo.DroppedDown = false;
+                owner.CloseEditor();
+                if (CanFocus) Focus();
+                return true;
+            }
+
             protected override void OnScroll(ScrollEventArgs e)
             {
                 base.OnScroll(e);
