@@ -2056,6 +2056,9 @@ namespace DevExpress.XtraTreeList
                 owner.clickOnCurrent = e.Button == MouseButtons.Left && CurrentCell != null
                     && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex;
                 base.OnCellMouseDown(e);
+                // A click on the current cell of a list column may open its editor and list here
+                // without focusing it; the keys then belong to the list.
+                if (IsCurrentCellInEditMode && EditingControl != null && !EditingControl.Focused) EditingControl.Focus();
             }
 
             protected override void OnMouseDown(MouseEventArgs e)
