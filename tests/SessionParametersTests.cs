@@ -64,15 +64,21 @@ namespace Quest.Tuning.Oracle.Common.Tests
             return Enumerable.Range(0, aView.RowCount).Single(i => (string)aView.GetRowCellValue(i, "DisplayName") == aName);
         }
 
-        /// <summary>Opens the row's New Value editor as a click does, sets it, and stores it as Enter does.</summary>
-        static void Edit(ucSessionParameters aEditor, string aName, Action<Control> aSet)
+        /// <summary>Opens the row's New Value editor as a click does.</summary>
+        static Control OpenEditor(ucSessionParameters aEditor, string aName)
         {
             DevExpressGridView view = Get<DevExpressGridView>(aEditor, "grdViewSessionParameters");
             view.FocusedRowHandle = Row(view, aName);
             view.FocusedColumn = aEditor.ColumnNewValue;
             view.ShowEditor();
-            aSet(view.ActiveEditor);
-            Assert.True(view.PostEditor());
+            return view.ActiveEditor;
+        }
+
+        /// <summary>Opens the row's New Value editor as a click does, sets it, and stores it as Enter does.</summary>
+        static void Edit(ucSessionParameters aEditor, string aName, Action<Control> aSet)
+        {
+            aSet(OpenEditor(aEditor, aName));
+            Assert.True(Get<DevExpressGridView>(aEditor, "grdViewSessionParameters").PostEditor());
             Application.DoEvents();
         }
 
@@ -136,10 +142,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 DevExpressGridView view = Get<DevExpressGridView>(editor, "grdViewSessionParameters");
                 int row = Row(view, "bytea_output");
                 string other = (string)view.GetRowCellValue(row, "Value") == "hex" ? "escape" : "hex";
-                view.FocusedRowHandle = row;
-                view.FocusedColumn = editor.ColumnNewValue;
-                view.ShowEditor();
-                ComboBox list = (ComboBox)view.ActiveEditor;
+                ComboBox list = (ComboBox)OpenEditor(editor, "bytea_output");
                 list.DroppedDown = true;
                 list.SelectedItem = other;
                 MethodInfo dialogKey = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
