@@ -429,8 +429,30 @@ namespace DevExpress.XtraEditors
             base.OnKeyPress(e);
         }
 
+        /// <summary>
+        /// Enter or Escape in the open list closes it only (Mono hands them on to the form): Enter
+        /// keeps the item chosen, Escape puts back the value the editor had when the list opened.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (!DroppedDown || (keyData != Keys.Enter && keyData != Keys.Escape)) return base.ProcessDialogKey(keyData);
+            if (keyData == Keys.Escape && !Equals(PopupValue, valueAtOpen)) PopupValue = valueAtOpen;
+            DroppedDown = false;
+            return true;
+        }
+
+        private object valueAtOpen;
+
+        /// <summary>The value the list chooses; Escape in the open list puts it back.</summary>
+        protected virtual object PopupValue
+        {
+            get => SelectedIndex;
+            set => SelectedIndex = (int)value;
+        }
+
         protected override void OnDropDown(EventArgs e)
         {
+            valueAtOpen = PopupValue;
             bool empty = Items.Count == 0;
             bool open = RaiseQueryPopUp();
             base.OnDropDown(e);

@@ -218,6 +218,12 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemComboBox Properties => properties;
 
+        protected override object PopupValue
+        {
+            get => editValue;
+            set => EditValue = value;
+        }
+
         [Bindable(true)]
         public object EditValue
         {
@@ -581,6 +587,12 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemLookUpEdit Properties => properties;
+
+        protected override object PopupValue
+        {
+            get => editValue;
+            set => EditValue = value;
+        }
 
         /// <summary>Index of the chosen row in the data source; -1 when none. An index out of range chooses none.</summary>
         [Browsable(false)]
