@@ -170,7 +170,7 @@ namespace DevExpress.XtraTab
                 if (((TabControl)this).TabPages.Contains(value))
                 {
                     pendingPage = null;
-                    SelectedTab = value;
+                    SelectKeepingFocus(() => SelectedTab = value);
                     CheckPageChanged();
                 }
                 else
@@ -185,9 +185,19 @@ namespace DevExpress.XtraTab
             get => SelectedIndex;
             set
             {
-                SelectedIndex = value;
+                SelectKeepingFocus(() => SelectedIndex = value);
                 CheckPageChanged();
             }
+        }
+
+        /// <summary>Chooses a page in code; the focus stays where it is (Mono's TabControl takes it).</summary>
+        private void SelectKeepingFocus(Action select)
+        {
+            Control focused = FindForm();
+            while (focused is ContainerControl container && container.ActiveControl != null) focused = container.ActiveControl;
+            bool keep = focused != null && focused != this && focused.Focused;
+            select();
+            if (keep && !focused.Focused && focused.CanFocus) focused.Focus();
         }
 
         internal void OnPageAdded(XtraTabPage page)
