@@ -1819,6 +1819,8 @@ namespace DevExpress.XtraTreeList
             else if (clickOnCurrent && CanEdit(column) && !grid.IsCurrentCellInEditMode)
             {
                 grid.BeginEdit(true);
+                // The editor takes the keys (the DataGridView keeps them on a click), its list open.
+                if (editorControl != null && !editorControl.Focused) editorControl.Focus();
                 if (editorControl is ComboBox combo && combo.IsHandleCreated) combo.DroppedDown = true;
             }
         }
@@ -1970,12 +1972,14 @@ namespace DevExpress.XtraTreeList
             }
 
             // Enter that ends a cell's edit, also in an open list, stores the value and keeps the
-            // node (the DataGridView would move down).
+            // node (the DataGridView would move down); Escape drops the edit. The tree list keeps
+            // the keys.
             protected override bool ProcessDialogKey(Keys keyData)
             {
-                if (keyData != Keys.Enter || !IsCurrentCellInEditMode) return base.ProcessDialogKey(keyData);
+                if ((keyData != Keys.Enter && keyData != Keys.Escape) || !IsCurrentCellInEditMode) return base.ProcessDialogKey(keyData);
                 if (EditingControl is ComboBox combo) combo.DroppedDown = false;
-                owner.CloseEditor();
+                if (keyData == Keys.Enter) owner.CloseEditor();
+                else owner.HideEditor();
                 if (CanFocus) Focus();
                 return true;
             }
