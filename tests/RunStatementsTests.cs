@@ -154,7 +154,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         /// sorted in after the grid has finished the key's move, so no move reads a row that is gone.
         /// </summary>
         [Fact]
-        public void PageDownThroughASortedResultReachesItsLastRow()
+        public void PageDownThroughASortedResultKeepsTheFocusedRowShownAndReachesTheLastRow()
         {
             RunQuery((form, view) =>
             {
@@ -166,6 +166,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 {
                     keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.PageDown) });
                     Application.DoEvents();
+                    // Rows of a page that came in sort in before the focused one; it stays shown.
+                    Assert.InRange(view.FocusedRowHandle, view.TopRowIndex, view.TopRowIndex + grid.DisplayedRowCount(false) - 1);
+                    Assert.Equal(grid.ColumnHeadersHeight + 1, grid.GetRowDisplayRectangle(view.TopRowIndex, false).Y);
                 }
                 Assert.Equal(cRows, view.RowCount);
                 Assert.Equal(cRows - 1, view.FocusedRowHandle);

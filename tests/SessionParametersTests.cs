@@ -133,24 +133,33 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         /// <summary>Enter that picks a value in the open list stores it and keeps the row.</summary>
         [Fact]
-        public void EnterInAnOpenListStoresItsValueOnTheSameRow()
+        public void EscapeInAnOpenListKeepsTheOldValueAndTheWindowAndEnterStoresItsValueOnTheSameRow()
         {
             using (TDBAccessHelper helper = SystemHelper())
             using (Form host = new Form())
             {
+                Button cancel = new Button { DialogResult = DialogResult.Cancel };
+                host.Controls.Add(cancel);
+                host.CancelButton = cancel;
                 ucSessionParameters editor = Show(host, helper, null);
                 DevExpressGridView view = Get<DevExpressGridView>(editor, "grdViewSessionParameters");
                 int row = Row(view, "bytea_output");
                 string other = (string)view.GetRowCellValue(row, "Value") == "hex" ? "escape" : "hex";
-                ComboBox list = (ComboBox)OpenEditor(editor, "bytea_output");
-                list.DroppedDown = true;
-                list.SelectedItem = other;
                 MethodInfo dialogKey = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
-                Assert.True(list.DroppedDown);
-                Assert.True((bool)dialogKey.Invoke(view.GridControl, new object[] { Keys.Enter }));
-                Application.DoEvents();
-                Assert.Equal(row, view.FocusedRowHandle);
-                Assert.Equal(new[] { "bytea_output:" + other }, editor.GetCurrentChangedParametersValue().Select(p => p.Name + ":" + p.Value));
+                foreach (Keys key in new[] { Keys.Escape, Keys.Enter })
+                {
+                    ComboBox list = (ComboBox)OpenEditor(editor, "bytea_output");
+                    list.DroppedDown = true;
+                    list.SelectedItem = other;
+                    Assert.True(list.DroppedDown);
+                    // The list hands the key on to the grid, as Mono does.
+                    Assert.True((bool)dialogKey.Invoke(list, new object[] { key }));
+                    Application.DoEvents();
+                    Assert.Equal(row, view.FocusedRowHandle);
+                    Assert.Equal(DialogResult.None, host.DialogResult);
+                    Assert.Equal(key == Keys.Enter ? new[] { "bytea_output:" + other } : new string[0],
+                        editor.GetCurrentChangedParametersValue().Select(p => p.Name + ":" + p.Value));
+                }
             }
         }
 
