@@ -151,7 +151,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         /// <summary>
         /// PageDown to the last row of a sorted result: each page that comes in on the way is
-        /// sorted in after the grid has finished the key's move, so no move reads a row that is gone.
+        /// sorted in after the grid has finished the key's move, so no move reads a row that is gone,
+        /// and the focused row stays among the rows drawn.
         /// </summary>
         [Fact]
         public void PageDownThroughASortedResultKeepsTheFocusedRowShownAndReachesTheLastRow()

@@ -131,7 +131,10 @@ namespace Quest.Tuning.Oracle.Common.Tests
             }
         }
 
-        /// <summary>Enter that picks a value in the open list stores it and keeps the row.</summary>
+        /// <summary>
+        /// Escape in the open list keeps the old value and the window; Enter that picks a value
+        /// stores it. Both keep the row.
+        /// </summary>
         [Fact]
         public void EscapeInAnOpenListKeepsTheOldValueAndTheWindowAndEnterStoresItsValueOnTheSameRow()
         {
