@@ -431,28 +431,37 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// Enter or Escape in the open list closes it only (Mono hands them on to the form): Enter
-        /// keeps the item chosen, Escape puts back the value the editor had when the list opened.
+        /// chooses the highlighted item, Escape shows the editor's value again and leaves it as it was.
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (!DroppedDown || (keyData != Keys.Enter && keyData != Keys.Escape)) return base.ProcessDialogKey(keyData);
-            if (keyData == Keys.Escape && !Equals(PopupValue, valueAtOpen)) PopupValue = valueAtOpen;
+            if (keyData == Keys.Escape) ShowValue();
             DroppedDown = false;
             return true;
         }
 
-        private object valueAtOpen;
+        private int indexAtOpen = -1;
 
-        /// <summary>The value the list chooses; Escape in the open list puts it back.</summary>
-        protected virtual object PopupValue
+        /// <summary>Shows the editor's value in the box; by default the item chosen when the list opened.</summary>
+        protected virtual void ShowValue() => SelectedIndex = indexAtOpen;
+
+        // While the list is open, the arrow keys only highlight an item: the editors built on this
+        // one take no value from it, and SelectedIndexChanged waits until the list closes.
+        protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            get => SelectedIndex;
-            set => SelectedIndex = (int)value;
+            if (!DroppedDown) base.OnSelectedIndexChanged(e);
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            if (SelectedIndex != indexAtOpen) OnSelectedIndexChanged(EventArgs.Empty);
+            base.OnDropDownClosed(e);
         }
 
         protected override void OnDropDown(EventArgs e)
         {
-            valueAtOpen = PopupValue;
+            indexAtOpen = SelectedIndex;
             bool empty = Items.Count == 0;
             bool open = RaiseQueryPopUp();
             base.OnDropDown(e);

@@ -218,12 +218,6 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemComboBox Properties => properties;
 
-        protected override object PopupValue
-        {
-            get => editValue;
-            set => EditValue = value;
-        }
-
         [Bindable(true)]
         public object EditValue
         {
@@ -310,7 +304,7 @@ namespace DevExpress.XtraEditors
         protected override string ValueText => DropDownStyle != ComboBoxStyle.DropDownList || editValue == null || editValue is DBNull ? null : Convert.ToString(editValue, CultureInfo.CurrentCulture);
 
         /// <summary>Shows editValue in the box without changing it.</summary>
-        private void ShowValue()
+        protected override void ShowValue()
         {
             syncing = true;
             try
@@ -352,7 +346,7 @@ namespace DevExpress.XtraEditors
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             if (loadingItems) return;
-            if (!syncing)
+            if (!syncing && !DroppedDown)
             {
                 int index = base.SelectedIndex;
                 object value = index >= 0 ? base.Items[index]
@@ -368,10 +362,9 @@ namespace DevExpress.XtraEditors
             {
                 string text = base.Text;
                 int index = base.SelectedIndex;
-                object value = index >= 0 && Convert.ToString(base.Items[index], CultureInfo.CurrentCulture) == text
-                    ? base.Items[index]
-                    : (text.Length == 0 ? null : text);
-                ChangeEditValue(value, true);
+                bool isItem = index >= 0 && Convert.ToString(base.Items[index], CultureInfo.CurrentCulture) == text;
+                // An item highlighted in the open list is taken as the list closes; typed text at once.
+                if (!isItem || !DroppedDown) ChangeEditValue(isItem ? base.Items[index] : (text.Length == 0 ? null : text), true);
             }
             base.OnTextChanged(e);
         }
@@ -588,12 +581,6 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemLookUpEdit Properties => properties;
 
-        protected override object PopupValue
-        {
-            get => editValue;
-            set => EditValue = value;
-        }
-
         /// <summary>Index of the chosen row in the data source; -1 when none. An index out of range chooses none.</summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -661,7 +648,7 @@ namespace DevExpress.XtraEditors
             return property?.GetValue(row);
         }
 
-        private void ShowValue()
+        protected override void ShowValue()
         {
             syncing = true;
             try
@@ -692,7 +679,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            if (!syncing)
+            if (!syncing && !DroppedDown)
             {
                 int index = base.SelectedIndex;
                 ChangeEditValue(index >= 0 && index < values.Count ? values[index] : null, true);

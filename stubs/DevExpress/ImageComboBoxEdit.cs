@@ -164,7 +164,7 @@ namespace DevExpress.XtraEditors
             ShowValue();
         }
 
-        private void ShowValue()
+        protected override void ShowValue()
         {
             syncing = true;
             try
@@ -181,7 +181,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            if (!syncing && base.SelectedIndex >= 0) EditValue = ((ImageComboBoxItem)base.Items[base.SelectedIndex]).Value;
+            if (!syncing && !DroppedDown && base.SelectedIndex >= 0) EditValue = ((ImageComboBoxItem)base.Items[base.SelectedIndex]).Value;
             base.OnSelectedIndexChanged(e);
         }
 
