@@ -58,9 +58,12 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Get<TSCRulesManager>(LoadedPage(), "FRulesManager").Rules.Select(r => r.ToXml()).OrderBy(x => x));
         }
 
-        /// <summary>Enter that ends a rule's rename keeps the focus on that rule.</summary>
+        /// <summary>
+        /// Enter that ends a rule's rename keeps the focus on that rule; Escape in a rule's open
+        /// Classification list, after the keys moved its highlight, leaves the rule as it was.
+        /// </summary>
         [Fact]
-        public void EnterEndsARenameOnTheRenamedRule()
+        public void EnterEndsARenameOnTheRenamedRuleAndEscapeInAnOpenListKeepsTheClassification()
         {
             ucPrefCommonSC page = LoadedPage();
             using (Form host = new Form())
@@ -79,6 +82,21 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Assert.Null(rules.ActiveEditor);
                 Assert.Same(rules.Nodes[1], rules.FocusedNode);
                 Assert.Equal("Renamed rule", ((TSCRule)rules.Nodes[1].Tag).Name);
+
+                TSCRule rule = (TSCRule)rules.Nodes[2].Tag;
+                TClassificationType before = rule.ClassificationType;
+                rules.FocusedNode = rules.Nodes[2];
+                rules.FocusedColumn = Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(page, "colClassification");
+                rules.ShowEditor();
+                ComboBox list = (ComboBox)rules.ActiveEditor;
+                list.DroppedDown = true;
+                list.SelectedIndex = 1 - list.SelectedIndex;
+                Application.DoEvents();
+                Assert.True((bool)dialogKey.Invoke(grid, new object[] { Keys.Escape }));
+                Application.DoEvents();
+                Assert.Null(rules.ActiveEditor);
+                Assert.Equal(before, rule.ClassificationType);
+                Assert.Equal(before.ToString(), rules.Nodes[2].GetDisplayText(Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(page, "colClassification")));
             }
         }
 

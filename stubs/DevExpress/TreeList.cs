@@ -1183,7 +1183,11 @@ namespace DevExpress.XtraTreeList
             {
                 editorControl.KeyDown -= Editor_KeyDown;
                 editorControl.TextChanged -= Editor_TextChanged;
-                if (editorControl is ComboBox combo) combo.SelectedIndexChanged -= Editor_TextChanged;
+                if (editorControl is ComboBox combo)
+                {
+                    combo.SelectedIndexChanged -= Editor_TextChanged;
+                    combo.DropDownClosed -= Editor_TextChanged;
+                }
             }
             editorActive = false;
             editorControl = null;
@@ -1222,10 +1226,11 @@ namespace DevExpress.XtraTreeList
             if (grid.IsCurrentCellInEditMode) grid.NotifyCurrentCellDirty(true);
         }
 
-        // The user typed or picked in the editor control: ask first, take it back when refused.
+        // The user typed or picked in the editor control: ask first, take it back when refused. An
+        // item highlighted in an open list is picked as the list closes.
         private void Editor_TextChanged(object sender, EventArgs e)
         {
-            if (editorUpdating || !editorActive) return;
+            if (editorUpdating || !editorActive || (sender is ComboBox open && open.DroppedDown)) return;
             object newValue = sender is ComboBox combo && combo.DropDownStyle == ComboBoxStyle.DropDownList ? combo.SelectedItem : ((Control)sender).Text;
             if (Equals(newValue, editorValue) || (newValue is string s && s == DisplayOf(editorColumn, editorValue))) return;
             editorUpdating = true;
@@ -1739,6 +1744,8 @@ namespace DevExpress.XtraTreeList
                 combo.DropDownStyle = ComboBoxStyle.DropDownList;
                 combo.SelectedIndexChanged -= Editor_TextChanged;
                 combo.SelectedIndexChanged += Editor_TextChanged;
+                combo.DropDownClosed -= Editor_TextChanged;
+                combo.DropDownClosed += Editor_TextChanged;
             }
             else
             {
@@ -1972,12 +1979,17 @@ namespace DevExpress.XtraTreeList
             }
 
             // Enter that ends a cell's edit, also in an open list, stores the value and keeps the
-            // node (the DataGridView would move down); Escape drops the edit. The tree list keeps
-            // the keys.
+            // node (the DataGridView would move down); Escape drops the edit, and an open list
+            // closes without picking the item it highlighted. The tree list keeps the keys.
             protected override bool ProcessDialogKey(Keys keyData)
             {
                 if ((keyData != Keys.Enter && keyData != Keys.Escape) || !IsCurrentCellInEditMode) return base.ProcessDialogKey(keyData);
-                if (EditingControl is ComboBox combo) combo.DroppedDown = false;
+                if (EditingControl is ComboBox combo)
+                {
+                    owner.editorUpdating = keyData == Keys.Escape;
+                    combo.DroppedDown = false;
+                    owner.editorUpdating = false;
+                }
                 if (keyData == Keys.Enter) owner.CloseEditor();
                 else owner.HideEditor();
                 if (CanFocus) Focus();
