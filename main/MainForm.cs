@@ -355,8 +355,9 @@ namespace Quest.Tuning.Oracle.Main
             {
                 ucChooseConnection picker = new ucChooseConnection { Dock = DockStyle.Top };
                 picker.OnSelectedGroupChanged += () => host.Text = "Run Statements on " + picker.CurrentProfileCaption;
-                ComboBox mode = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
-                mode.Items.AddRange(new object[] { frmRetrieveResult.TUIMode.ResultSet, frmRetrieveResult.TUIMode.AnalyzeTable, frmRetrieveResult.TUIMode.ReorganizeIndex });
+                DevExpress.XtraEditors.ComboBoxEdit mode = new DevExpress.XtraEditors.ComboBoxEdit { Dock = DockStyle.Top };
+                mode.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+                mode.Properties.Items.AddRange(new object[] { frmRetrieveResult.TUIMode.ResultSet, frmRetrieveResult.TUIMode.AnalyzeTable, frmRetrieveResult.TUIMode.ReorganizeIndex });
                 mode.SelectedIndex = 0;
                 TextBox statements = new TextBox { Name = "txtStatements", Dock = DockStyle.Fill, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Both, Font = new Font(FontFamily.GenericMonospace, 9f) };
                 host.Controls.Add(statements);
