@@ -3,7 +3,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
@@ -73,6 +75,31 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
+        public void AnAliasPickedFromTheOpenListEnablesCreate()
+        {
+            using (frmConnectionManager form = new frmConnectionManager())
+            {
+                Application.ThreadException += ScanGroupWizardTests.IgnoreLayoutFailure;
+                form.Show();
+                Application.DoEvents();
+                Application.ThreadException -= ScanGroupWizardTests.IgnoreLayoutFailure;
+                Get<XtraTabControl>(form, "tabConnectionControl").SelectedTabPage = Get<XtraTabPage>(form, "tabPageTNS");
+                ComboBoxEdit alias = Get<ComboBoxEdit>(form, "cboDatabaseName");
+                alias.Text = "";
+                Call(form, "SetButton");
+                Assert.False(Get<Control>(form, "btnCreate").Enabled);
+
+                alias.DroppedDown = true;
+                alias.SelectedIndex = alias.Properties.Items.IndexOf("ORCL");
+                Application.DoEvents();
+                Assert.True((bool)typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alias, new object[] { Keys.Enter }));
+                Application.DoEvents();
+                Assert.Equal("ORCL", alias.Text);
+                Assert.True(Get<Control>(form, "btnCreate").Enabled);
+            }
+        }
+
+        [Fact]
         public void TheSecureConnectionLabelFollowsTheClientEncryptionSetting()
         {
             string sqlnet = Path.Combine(FHome.Folder, "network", "admin", "sqlnet.ora");
@@ -84,7 +111,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
                     Call(form, "DisplayOracleHomeInfo");
                     Get<ComboBoxEdit>(form, "cboDatabaseName").Text = "ORCL";
                     Call(form, "SetWarnLabel");
-                    Assert.Equal(setting.Item2, Get<System.Windows.Forms.Button>(form, "btnWarnlabel").Text);
+                    Assert.Equal(setting.Item2, Get<Button>(form, "btnWarnlabel").Text);
                 }
             }
         }

@@ -201,7 +201,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             }
         }
 
-        static void IgnoreLayoutFailure(object aSender, System.Threading.ThreadExceptionEventArgs e)
+        internal static void IgnoreLayoutFailure(object aSender, System.Threading.ThreadExceptionEventArgs e)
         {
             Assert.Contains("rsLayoutsRM", e.Exception.StackTrace);
         }

@@ -348,23 +348,28 @@ namespace DevExpress.XtraEditors
             if (loadingItems) return;
             if (!syncing && !DroppedDown)
             {
+                string text = Text;
                 int index = base.SelectedIndex;
                 object value = index >= 0 ? base.Items[index]
                     : (DropDownStyle == ComboBoxStyle.DropDownList || string.IsNullOrEmpty(base.Text) ? null : base.Text);
                 ChangeEditValue(value, true);
+                // Mono raises no TextChanged for an item taken as the list closes, nor in a list with no text box.
+                if (Text != text) base.OnTextChanged(EventArgs.Empty);
             }
             base.OnSelectedIndexChanged(e);
         }
 
         protected override void OnTextChanged(EventArgs e)
         {
-            if (!syncing && properties != null && DropDownStyle != ComboBoxStyle.DropDownList)
+            if (properties != null && DropDownStyle != ComboBoxStyle.DropDownList)
             {
                 string text = base.Text;
                 int index = base.SelectedIndex;
                 bool isItem = index >= 0 && Convert.ToString(base.Items[index], CultureInfo.CurrentCulture) == text;
-                // An item highlighted in the open list is taken as the list closes; typed text at once.
-                if (!isItem || !DroppedDown) ChangeEditValue(isItem ? base.Items[index] : (text.Length == 0 ? null : text), true);
+                // An item highlighted in the open list, or the value that Escape shows again, changes no
+                // text: the item is taken, with TextChanged, as the list closes. Typed text is taken at once.
+                if (DroppedDown && (isItem || syncing)) return;
+                if (!syncing) ChangeEditValue(isItem ? base.Items[index] : (text.Length == 0 ? null : text), true);
             }
             base.OnTextChanged(e);
         }
