@@ -59,11 +59,12 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         /// <summary>
-        /// Enter that ends a rule's rename keeps the focus on that rule; Escape in a rule's open
-        /// Classification list, after the keys moved its highlight, leaves the rule as it was.
+        /// Enter that ends a rule's rename keeps the focus on that rule; Escape in a rule's
+        /// Classification editor, opened by a click with its list open or by F2 with it closed,
+        /// after the keys changed its item, leaves the rule as it was.
         /// </summary>
         [Fact]
-        public void EnterEndsARenameOnTheRenamedRuleAndEscapeInAnOpenListKeepsTheClassification()
+        public void EnterEndsARenameOnTheRenamedRuleAndEscapeInTheClassificationEditorKeepsTheClassification()
         {
             ucPrefCommonSC page = LoadedPage();
             using (Form host = new Form())
@@ -95,6 +96,19 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 Assert.True((bool)dialogKey.Invoke(grid, new object[] { Keys.Escape }));
                 Application.DoEvents();
                 Assert.Null(rules.ActiveEditor);
+                Assert.Equal(before, rule.ClassificationType);
+                Assert.Equal(before.ToString(), rules.Nodes[2].GetDisplayText(Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(page, "colClassification")));
+
+                // F2 opens the editor with its list closed, and gives it the keys.
+                MethodInfo gridKey = typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True((bool)gridKey.Invoke(grid, new object[] { new KeyEventArgs(Keys.F2) }));
+                list = (ComboBox)rules.ActiveEditor;
+                Assert.True(list.Focused);
+                list.SelectedIndex = 1 - list.SelectedIndex;
+                Application.DoEvents();
+                Assert.True((bool)dialogKey.Invoke(grid, new object[] { Keys.Escape }));
+                Application.DoEvents();
+                Assert.Same(rules.Nodes[2], rules.FocusedNode);
                 Assert.Equal(before, rule.ClassificationType);
                 Assert.Equal(before.ToString(), rules.Nodes[2].GetDisplayText(Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(page, "colClassification")));
             }

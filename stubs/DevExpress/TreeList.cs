@@ -1155,6 +1155,17 @@ namespace DevExpress.XtraTreeList
             if (editorNode != null) ShowNodeValues(editorNode);
         }
 
+        /// <summary>
+        /// Escape: the column's handlers hear the editor's value go back to the node's, as they
+        /// heard it change, and the editor closes without storing.
+        /// </summary>
+        private void CancelEditor()
+        {
+            if (editorActive && editorNode != null && !Equals(editorValue, editorNode.GetValue(editorColumn)))
+                editorColumn.ColumnEdit?.RaiseEditValueChanging(new ChangingEventArgs(editorValue, editorNode.GetValue(editorColumn)));
+            HideEditor();
+        }
+
         private bool ShowEditorCore()
         {
             if (editorActive) return true;
@@ -1186,7 +1197,7 @@ namespace DevExpress.XtraTreeList
                 if (editorControl is ComboBox combo)
                 {
                     combo.SelectedIndexChanged -= Editor_TextChanged;
-                    combo.DropDownClosed -= Editor_TextChanged;
+                    combo.DropDownClosed -= Editor_ListClosed;
                 }
             }
             editorActive = false;
@@ -1241,15 +1252,21 @@ namespace DevExpress.XtraTreeList
                     int caret = sender is TextBox box ? Math.Max(0, box.SelectionStart - 1) : 0;
                     ShowInEditor(editorValue);
                     if (sender is TextBox back) back.SelectionStart = Math.Min(caret, back.TextLength);
-                    return;
                 }
             }
             finally
             {
                 editorUpdating = false;
             }
-            // A pick in a list is a finished choice: it is stored at once.
-            if (sender is ComboBox) BeginInvokeIfCreated(PostEditor);
+        }
+
+        // A pick in an open list is a finished choice: it is stored as the list closes. Keys in a
+        // closed list change only the editor's value, which Enter stores and Escape drops.
+        private void Editor_ListClosed(object sender, EventArgs e)
+        {
+            object before = editorValue;
+            Editor_TextChanged(sender, e);
+            if (editorActive && !Equals(before, editorValue)) BeginInvokeIfCreated(PostEditor);
         }
 
         private bool CanEdit(TreeListColumn column) =>
@@ -1744,8 +1761,8 @@ namespace DevExpress.XtraTreeList
                 combo.DropDownStyle = ComboBoxStyle.DropDownList;
                 combo.SelectedIndexChanged -= Editor_TextChanged;
                 combo.SelectedIndexChanged += Editor_TextChanged;
-                combo.DropDownClosed -= Editor_TextChanged;
-                combo.DropDownClosed += Editor_TextChanged;
+                combo.DropDownClosed -= Editor_ListClosed;
+                combo.DropDownClosed += Editor_ListClosed;
             }
             else
             {
@@ -1767,7 +1784,7 @@ namespace DevExpress.XtraTreeList
             else if (e.KeyCode == Keys.Escape)
             {
                 e.Handled = e.SuppressKeyPress = true;
-                BeginInvokeIfCreated(() => { HideEditor(); if (grid.CanFocus) grid.Focus(); });
+                BeginInvokeIfCreated(() => { CancelEditor(); if (grid.CanFocus) grid.Focus(); });
             }
         }
 
@@ -1978,6 +1995,16 @@ namespace DevExpress.XtraTreeList
                 return moved;
             }
 
+            // However the edit starts (F2, typing, a click), its editor takes the keys: the DataGridView
+            // would hand each key on to the editor and act on it as well (a list's Down would change
+            // the value and move the row).
+            public override bool BeginEdit(bool selectAll)
+            {
+                if (!base.BeginEdit(selectAll)) return false;
+                if (EditingControl != null && !EditingControl.Focused) EditingControl.Focus();
+                return true;
+            }
+
             // Enter that ends a cell's edit, also in an open list, stores the value and keeps the
             // node (the DataGridView would move down); Escape drops the edit, and an open list
             // closes without picking the item it highlighted. The tree list keeps the keys.
@@ -1991,7 +2018,7 @@ namespace DevExpress.XtraTreeList
                     owner.editorUpdating = false;
                 }
                 if (keyData == Keys.Enter) owner.CloseEditor();
-                else owner.HideEditor();
+                else owner.CancelEditor();
                 if (CanFocus) Focus();
                 return true;
             }
