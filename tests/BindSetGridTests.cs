@@ -271,6 +271,39 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(new[] { "15-03-2026", "02-01-2026", "15-03-2026" }, sets.BindSets.Select(b => b.Values[0]));
         }
 
+        /// <summary>Two of 23 sets chosen and deleted, Yes answered in the confirmation box: no other set takes their selection.</summary>
+        [Fact]
+        public void DeletedSetsLeaveTheSelectionToNoOtherSet()
+        {
+            CTRBindVarSets sets = Sets(":DEPTNO", "NUMBER");
+            for (int i = 0; i < 23; i++)
+            {
+                CTRBindSet set = sets.NewBindSet();
+                set.Values[0] = (i + 1).ToString();
+                sets.BindSets.Add(set);
+            }
+            Load(sets);
+            View.FocusedRowHandle = 4;
+            View.ClearSelection();
+            View.SelectRow(4);
+            View.SelectRow(5);
+            using (Timer yes = new Timer { Interval = 50 })
+            {
+                yes.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        box.DialogResult = DialogResult.Yes;
+                };
+                yes.Start();
+                FGrid.DeleteBindSet();
+            }
+            Application.DoEvents();
+
+            Assert.Equal(21, sets.BindSets.Count);
+            Assert.Equal(20, View.FocusedRowHandle);
+            Assert.DoesNotContain(View.GetSelectedRows(), r => r != View.FocusedRowHandle);
+        }
+
         [Fact]
         public void AnImportNamingAnUnknownVariableOrTypeIsRefused()
         {
