@@ -112,11 +112,20 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal("20", View.GetRowCellDisplayText(1, View.Columns.First(c => c.Tag == sets.BindVars[0])));
         }
 
-        /// <summary>Enter at the end of a set goes to the next set's name, past the data-source column that takes no focus.</summary>
+        /// <summary>
+        /// Enter at the end of a set goes to the next set's name, past the data-source column that
+        /// takes no focus; Up from the new-item row goes to the last set.
+        /// </summary>
         [Fact]
-        public void EnterAtTheEndOfASetGoesToTheNextSetsName()
+        public void EnterAtTheEndOfASetGoesToTheNextSetsNameAndUpFromTheNewItemRowToTheLastSet()
         {
             CTRBindVarSets sets = TwoSetsOfOneNumber();
+            MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            keyDown.Invoke(Grid, new object[] { new KeyEventArgs(Keys.Down) });
+            Assert.True(View.IsNewItemRow(View.FocusedRowHandle));
+            keyDown.Invoke(Grid, new object[] { new KeyEventArgs(Keys.Up) });
+            Assert.Equal(1, View.FocusedRowHandle);
+
             View.FocusedRowHandle = 0;
             View.FocusedColumn = View.Columns.First(c => c.Tag == sets.BindVars[0]);
             MethodInfo dialogKey = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
