@@ -114,6 +114,36 @@ namespace Quest.Tuning.Oracle.Common.Tests
             }
         }
 
+        /// <summary>A rename to another rule's name is refused with a message box; the keys then stay with the name's editor.</summary>
+        [Fact]
+        public void ARefusedDuplicateNameLeavesTheKeysWithTheNameEditor()
+        {
+            ucPrefCommonSC page = LoadedPage();
+            using (Form host = new Form())
+            using (Timer closer = new Timer { Interval = 50 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        box.Close();
+                };
+                host.Controls.Add(page);
+                host.Show();
+                TreeList rules = Get<TreeList>(page, "trvRuleList");
+                string name = ((TSCRule)rules.Nodes[0].Tag).Name;
+                rules.FocusedNode = rules.Nodes[0];
+                rules.FocusedColumn = Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(page, "colRuleName");
+                rules.ShowEditor();
+                closer.Start();
+                rules.ActiveEditor.Text = ((TSCRule)rules.Nodes[1].Tag).Name;
+                closer.Stop();
+                Application.DoEvents();
+
+                Assert.Equal(name, ((TSCRule)rules.Nodes[0].Tag).Name);
+                Assert.Same(rules.ActiveEditor, host.ActiveControl);
+            }
+        }
+
         [Fact]
         public void EveryRuleKindReadsBackWhatItWritesAndDescribesItsValues()
         {

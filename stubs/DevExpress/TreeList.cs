@@ -1252,6 +1252,16 @@ namespace DevExpress.XtraTreeList
                     int caret = sender is TextBox box ? Math.Max(0, box.SelectionStart - 1) : 0;
                     ShowInEditor(editorValue);
                     if (sender is TextBox back) back.SelectionStart = Math.Min(caret, back.TextLength);
+                    // A handler's message box took the keys: they go back to the editor (or to the tree
+                    // list where the edit ended) as the window's active control, which Mono selects as
+                    // the window is active again; the page that holds the tree list would end the edit.
+                    BeginInvokeIfCreated(() =>
+                    {
+                        Control target = editorActive && editorControl != null ? editorControl : grid;
+                        Form form = FindForm();
+                        if (form != null) form.ActiveControl = target;
+                        else target.Focus();
+                    });
                 }
             }
             finally
