@@ -1853,8 +1853,7 @@ namespace DevExpress.XtraTreeList
             else if (clickOnCurrent && CanEdit(column) && !grid.IsCurrentCellInEditMode)
             {
                 grid.BeginEdit(true);
-                // The editor takes the keys (the DataGridView keeps them on a click), its list open.
-                if (editorControl != null && !editorControl.Focused) editorControl.Focus();
+                // The editor (which BeginEdit gives the keys) opens its list.
                 if (editorControl is ComboBox combo && combo.IsHandleCreated) combo.DroppedDown = true;
             }
         }
@@ -2109,9 +2108,6 @@ namespace DevExpress.XtraTreeList
                 owner.clickOnCurrent = e.Button == MouseButtons.Left && CurrentCell != null
                     && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex;
                 base.OnCellMouseDown(e);
-                // A click on the current cell of a list column may open its editor and list here
-                // without focusing it; the keys then belong to the list.
-                if (IsCurrentCellInEditMode && EditingControl != null && !EditingControl.Focused) EditingControl.Focus();
             }
 
             protected override void OnMouseDown(MouseEventArgs e)
