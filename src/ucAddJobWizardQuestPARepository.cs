@@ -1425,13 +1425,14 @@ namespace Quest.Tuning.Oracle.Common
             if ((chkSetStartTime.Checked == true) && (chkSetEndTime.Checked == true))
             {
                 // When both bounds are set and the start is not before the end, the end is moved
-                // to the start date with the start time plus one hour. For example, a start of
-                // 10:00 and an end of 09:30 on the same day gives an end of 11:00. Assigning the
-                // end editors raises their change events, which re-enter this method; the nesting
-                // stops once the end is later than the start.
+                // to one hour after the start, on that hour's date. For example, a start of 10:00
+                // and an end of 09:30 on the same day gives an end of 11:00, and a start of 23:30
+                // gives 00:30 on the next day. Assigning the end editors raises their change
+                // events, which re-enter this method; the nesting stops once the end is later
+                // than the start.
                 if(_StartTime.CompareTo(_EndTime) >= 0)
                 {
-                    edtEndDate.EditValue = edtStartDate.EditValue;
+                    edtEndDate.EditValue = _StartTime.AddHours(1);
                     // This adds an hour to the start editor's full DateTime. Only its time of day
                     // is later read by _EndTime, and the date comes from edtEndDate.
                     edtEndTime.EditValue = ((DateTime)edtStartTime.EditValue).AddHours(1);
@@ -1466,7 +1467,7 @@ namespace Quest.Tuning.Oracle.Common
                             int.Parse(dtString.Substring(6, 2)), int.Parse(dtString.Substring(8, 2)), int.Parse(dtString.Substring(10, 2)), int.Parse(dtString.Substring(12, 2)));
                         edtStartDate.EditValue = orgDate;
                         edtStartTime.EditValue = orgDate;
-                        edtEndDate.EditValue = orgDate;
+                        edtEndDate.EditValue = orgDate.AddHours(1);
                         edtEndTime.EditValue = orgDate.AddHours(1);
                     }
                     else

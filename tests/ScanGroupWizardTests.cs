@@ -308,7 +308,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         {
             const string cClean = "delete from scott.quest_time_dim where time_id = 9016; delete from scott.quest_ctrl_pyramid_levels where level_id = 9016;" +
                 "delete from scott.quest_instance_dim where instance_id = 9016;";
-            Sql(cClean + "insert into scott.quest_ctrl_pyramid_levels values (9016, 3); insert into scott.quest_time_dim values (9016, '2026-03-04 05:06:07', 9016);" +
+            Sql(cClean + "insert into scott.quest_ctrl_pyramid_levels values (9016, 3); insert into scott.quest_time_dim values (9016, '2026-03-04 23:06:07', 9016);" +
                 "insert into scott.quest_instance_dim values (9016, 'ORCL16', 'dbhost16');");
             try
             {
@@ -327,8 +327,12 @@ namespace Quest.Tuning.Oracle.Common.Tests
                     Assert.Equal(TCommonScanJobType.QuestPARepository, job.JobType);
                     Assert.Equal(Scott(), job.QstPARepo_ConnectionProfileForPA);
                     Assert.Equal("SCOTT", job.PathORSchema);
-                    Assert.Equal(new DateTime(2026, 3, 4, 5, 6, 7), job.QstPARepo_StartTime);
-                    Assert.Equal(new DateTime(2026, 3, 4, 6, 6, 7), job.QstPARepo_EndTime);
+                    Assert.Equal(new DateTime(2026, 3, 4, 23, 6, 7), job.QstPARepo_StartTime);
+                    Assert.Equal(new DateTime(2026, 3, 5, 0, 6, 7), job.QstPARepo_EndTime);
+
+                    // An end set before the start moves to an hour after it, across midnight too.
+                    Get<DateEdit>(page, "edtEndDate").EditValue = new DateTime(2026, 3, 4);
+                    Assert.Equal(new DateTime(2026, 3, 5, 0, 6, 7), page.AddGroupJob_PARepository.CommonScanJobs.Single().QstPARepo_EndTime);
                 }
             }
             finally
