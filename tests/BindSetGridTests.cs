@@ -112,19 +112,45 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal("20", View.GetRowCellDisplayText(1, View.Columns.First(c => c.Tag == sets.BindVars[0])));
         }
 
+        /// <summary>More sets of one number variable than the grid shows at once.</summary>
+        CTRBindVarSets TwentyThreeSetsOfOneNumber()
+        {
+            CTRBindVarSets sets = Sets(":DEPTNO", "NUMBER");
+            for (int i = 0; i < 23; i++)
+            {
+                CTRBindSet set = sets.NewBindSet();
+                set.Values[0] = (i + 1).ToString();
+                sets.BindSets.Add(set);
+            }
+            Load(sets);
+            return sets;
+        }
+
         /// <summary>
         /// Enter at the end of a set goes to the next set's name, past the data-source column that
-        /// takes no focus; Up from the new-item row goes to the last set.
+        /// takes no focus; Down from the last set, with the wheel turned up to the first sets or
+        /// down to the end, shows the new-item row it goes to, and Up from there goes back to the
+        /// last set and selects it.
         /// </summary>
         [Fact]
-        public void EnterAtTheEndOfASetGoesToTheNextSetsNameAndUpFromTheNewItemRowToTheLastSet()
+        public void EnterAtTheEndOfASetGoesToTheNextSetsNameAndDownAndUpGoBetweenTheLastSetAndTheNewItemRowShown()
         {
-            CTRBindVarSets sets = TwoSetsOfOneNumber();
+            CTRBindVarSets sets = TwentyThreeSetsOfOneNumber();
+            View.FocusedRowHandle = 22;
             MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            keyDown.Invoke(Grid, new object[] { new KeyEventArgs(Keys.Down) });
-            Assert.True(View.IsNewItemRow(View.FocusedRowHandle));
-            keyDown.Invoke(Grid, new object[] { new KeyEventArgs(Keys.Up) });
-            Assert.Equal(1, View.FocusedRowHandle);
+            MethodInfo wheel = typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (int[] turns in new[] { new[] { 120 }, new[] { 120, -120 } })
+            {
+                foreach (int delta in turns)
+                    for (int i = 0; i < 20; i++)
+                        wheel.Invoke(Grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, delta) });
+                keyDown.Invoke(Grid, new object[] { new KeyEventArgs(Keys.Down) });
+                Assert.True(View.IsNewItemRow(View.FocusedRowHandle));
+                Assert.NotNull(((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)View.GetViewInfo()).GetGridRowInfo(GridControl.NewItemRowHandle));
+                keyDown.Invoke(Grid, new object[] { new KeyEventArgs(Keys.Up) });
+                Assert.Equal(22, View.FocusedRowHandle);
+                Assert.Equal(new[] { 22 }, View.GetSelectedRows());
+            }
 
             View.FocusedRowHandle = 0;
             View.FocusedColumn = View.Columns.First(c => c.Tag == sets.BindVars[0]);
@@ -284,14 +310,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void DeletedSetsLeaveTheSelectionToNoOtherSet()
         {
-            CTRBindVarSets sets = Sets(":DEPTNO", "NUMBER");
-            for (int i = 0; i < 23; i++)
-            {
-                CTRBindSet set = sets.NewBindSet();
-                set.Values[0] = (i + 1).ToString();
-                sets.BindSets.Add(set);
-            }
-            Load(sets);
+            CTRBindVarSets sets = TwentyThreeSetsOfOneNumber();
             View.FocusedRowHandle = 4;
             View.ClearSelection();
             View.SelectRow(4);
