@@ -41,12 +41,12 @@ namespace Quest.Tuning.Oracle.Common
         {
             Object key;
             SortedSet<T> l;
-            // An emptied group stays in the dictionary and its key stays in Keys; neither changes
-            // the answers given.
+            // An emptied group stays in the dictionary; that does not change the answers given.
             if (Keys.TryGetValue(bs, out key))
             {
                 if (Collision.TryGetValue(key, out l))
                 { l.Remove(bs); }
+                Keys.Remove(bs);
             }
         }
 
