@@ -161,7 +161,7 @@ namespace Quest.Tuning.Oracle.Common
         /// </summary>
         protected bool IsActionAllowedCheckConnection(string aSetID, TProcessing aProcess, string aConnectionProfile1, string aConnectionProfile2)
         {
-            if (ConcurrentAdd(aSetID, aProcess))
+            if (!HasBaseUI() || ConcurrentAdd(aSetID, aProcess))
             {
                 bool ok = false;
 
