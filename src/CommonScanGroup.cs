@@ -415,7 +415,10 @@ namespace Quest.Tuning.Oracle.Common
             CommonScanGroup aClone = new CommonScanGroup();
             aClone.FGroupSource = this.FGroupSource;
             aClone.FGroupID = this.FGroupID;
-            aClone.FGroupSource = this.FGroupSource;
+            aClone.FGroupName = this.FGroupName;
+            aClone.FConnectionProfile = this.FConnectionProfile;
+            aClone.FDescription = this.FDescription;
+            aClone.FModifyDT = this.FModifyDT;
             aClone.FGroupPath = this.FGroupPath;
 			// ir9.0 - OpsCenter - Start
 			aClone.FJobDefFileExt = this.FJobDefFileExt;
