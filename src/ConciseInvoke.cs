@@ -115,14 +115,22 @@ namespace Quest.Tuning.Oracle.Common
                         // batch finishes.
                         if (!Main.Disposing && !Main.IsDisposed)
                         {
-                            Main.Invoke(new MethodInvoker(() =>
+                            try
                             {
-                                if (!Main.Disposing && !Main.IsDisposed)
+                                Main.Invoke(new MethodInvoker(() =>
                                 {
-                                    foreach (Procedure p in procs)
-                                        p();
-                                }
-                            }));
+                                    if (!Main.Disposing && !Main.IsDisposed)
+                                    {
+                                        foreach (Procedure p in procs)
+                                            p();
+                                    }
+                                }));
+                            }
+                            catch (Exception e)
+                            {
+                                TLogMessage.SendLog(LogCategory.CONLog, ClassNameInLog);
+                                TLogMessage.SendException(LogCategory.CONLog, e);
+                            }
                         }
                         Invoked = true;
                     }
@@ -201,6 +209,7 @@ namespace Quest.Tuning.Oracle.Common
             EventHibernate.Set();
             while (!IsEnd)
             {
+                Application.DoEvents();
                 Thread.Sleep(Z_MillisecondsSleepMin);
             }
             // The event is closed only after the loop has ended, so the loop never waits on a
