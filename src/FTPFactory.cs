@@ -75,7 +75,9 @@ namespace Quest.Tuning.Oracle.Common
                     FTPPassword = null;
 
 
-                    ClientSocket = null;
+                    Cleanup();
+                    if (ListenSocket != null)
+                        ListenSocket.Close();
                     ListenSocket = null;
                     buffer = null;
                     ASCII = null;
@@ -479,14 +481,14 @@ namespace Quest.Tuning.Oracle.Common
             if (s != null)
                 ListenSocket = s.Accept();
             int RetValueByte;
-            // As in ReadLine, reading stops after the first Receive shorter than the 512-byte
-            // buffer. Lines split on '\n' keep their trailing '\r'.
+            // Reading continues until the server closes the data connection. Lines split on '\n'
+            // keep their trailing '\r'.
             do
             {
                 RetValueByte = ListenSocket.Receive(buffer, buffer.Length, SocketFlags.None);
                 sb.Append(ASCII.GetString(buffer, 0, RetValueByte));
             }
-            while (RetValueByte >= buffer.Length);
+            while (RetValueByte > 0);
 
             // Split retValue
             RetValue = sb.ToString().Split('\n');
