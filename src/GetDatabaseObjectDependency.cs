@@ -56,12 +56,14 @@ namespace Quest.Tuning.Oracle.Common
             if ("DUAL" == strName.ToUpper())
                 return true;
 
+            // A package or type is stored under its body type, so compare against that.
+            string strStoredType = strType == "PACKAGE" ? "PACKAGE BODY" : (strType == "TYPE" ? "TYPE BODY" : strType);
             for (int i = 0; i < scObjectName.Count; i++)
             {
                 //Same Name ,same owner and same type
                 if ((scObjectName[i] == strName) &
                     (scObjectOwner[i] == strOwner) &
-                    (scObjectType[i] == strType)
+                    (scObjectType[i] == strStoredType)
                     )
                 {
                     return true;
@@ -309,6 +311,9 @@ namespace Quest.Tuning.Oracle.Common
                     // history, so objects found for one input are not walked again for the next.
                     GetParentList(lvInScObjectOwner[i], lvInScObjectType[i], lvInScObjectName[i], true, true, false, false, false, true, ref lvDependedScOwner, ref lvDependedScType, ref lvDependedScName,
                                                    ref lvDependedScObjectOwner, ref lvDependedScObjectType, ref lvDependedScObjectName);
+                    lvDependedScObjectName.Clear();
+                    lvDependedScObjectOwner.Clear();
+                    lvDependedScObjectType.Clear();
                     CloneStringCollection(lvDependedScName, lvDependedScObjectName);
                     CloneStringCollection(lvDependedScOwner, lvDependedScObjectOwner);
                     CloneStringCollection(lvDependedScType, lvDependedScObjectType);
