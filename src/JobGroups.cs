@@ -405,6 +405,9 @@ namespace Quest.Tuning.Oracle.Common
                             case cTagContainer:
                                 FContainer = TXMLOperator.readNodeValue(vReader);
                                 break;
+                            case cTagSchemaForWorkflow:
+                                SchemaForWorkflow = TXMLOperator.readNodeValue(vReader);
+                                break;
                             case cTagJobs:
                                 // ReadOuterXml hands the whole Jobs subtree to Jobs.LoadFromXML
                                 // and moves the reader past it. That method appends using keys 0,
