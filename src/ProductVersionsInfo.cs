@@ -182,7 +182,7 @@ namespace Quest.Tuning.Oracle.Common
                             TMigrationSupportedVersion currentVersion = TParaComm.GetProductVersionEnum(aProductInfo.strVersion);
                             // A subkey without "Product Version" is skipped. Only that value is
                             // read here; there is no fallback to "Version".
-                            if (!aProductInfo.strVersion.Equals(string.Empty))
+                            if (!string.IsNullOrEmpty(aProductInfo.strVersion))
                             {
                                 aProductInfo.strProductID = aProductVersion + System.IO.Path.DirectorySeparatorChar + aHKLMVersionKey;
                                 aProductInfo.strProductName = TParaBase.GetKeyStringValue(VersionReg, "Product");
