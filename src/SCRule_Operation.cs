@@ -44,19 +44,19 @@ namespace Quest.Tuning.Oracle.Common
         public const string INLISTITERATOR                  ="INLIST ITERATOR";
         public const string INTERSECTION                    ="INTERSECTION";  
         /// <summary>
-        /// The text spelling REWITE is part of the value, so a comparison only matches plan rows
+        /// The text spelling REWRITE is part of the value, so a comparison only matches plan rows
         /// that use this spelling.
         /// </summary>
-        public const string MAT_VIEWREWITEACCESSBYGLOBALINDEXROWID  ="MAT_VIEW REWITE ACCESS BY GLOBAL INDEX ROWID";
-        public const string MAT_VIEWREWITEACCESSBYINDEXROWID        ="MAT_VIEW REWITE ACCESS BY INDEX ROWID";       
-        public const string MAT_VIEWREWITEACCESSBYLOCALINDEXROWID   ="MAT_VIEW REWITE ACCESS BY LOCAL INDEX ROWID";
-        public const string MAT_VIEWREWITEACCESSBYROWIDRANGE        ="MAT_VIEW REWITE ACCESS BY ROWID RANGE";
-        public const string MAT_VIEWREWITEACCESSBYUSERROWID         ="MAT_VIEW REWITE ACCESS BY USER ROWID";
-        public const string MAT_VIEWREWITEACCESSCLUSTER             ="MAT_VIEW REWITE ACCESS CLUSTER";
-        public const string MAT_VIEWREWITEACCESSFULL                ="MAT_VIEW REWITE ACCESS FULL";
-        public const string MAT_VIEWREWITEACCESSHASH                ="MAT_VIEW REWITE ACCESS HASH";
-        public const string MAT_VIEWREWITEACCESSSAMPLE              ="MAT_VIEW REWITE ACCESS SAMPLE"; 
-        public const string MAT_VIEWREWITEACCESSSAMPLEBYROWIDRANGE  ="MAT_VIEW REWITE ACCESS SAMPLE BY ROWID RANGE";
+        public const string MAT_VIEWREWITEACCESSBYGLOBALINDEXROWID  ="MAT_VIEW REWRITE ACCESS BY GLOBAL INDEX ROWID";
+        public const string MAT_VIEWREWITEACCESSBYINDEXROWID        ="MAT_VIEW REWRITE ACCESS BY INDEX ROWID";       
+        public const string MAT_VIEWREWITEACCESSBYLOCALINDEXROWID   ="MAT_VIEW REWRITE ACCESS BY LOCAL INDEX ROWID";
+        public const string MAT_VIEWREWITEACCESSBYROWIDRANGE        ="MAT_VIEW REWRITE ACCESS BY ROWID RANGE";
+        public const string MAT_VIEWREWITEACCESSBYUSERROWID         ="MAT_VIEW REWRITE ACCESS BY USER ROWID";
+        public const string MAT_VIEWREWITEACCESSCLUSTER             ="MAT_VIEW REWRITE ACCESS CLUSTER";
+        public const string MAT_VIEWREWITEACCESSFULL                ="MAT_VIEW REWRITE ACCESS FULL";
+        public const string MAT_VIEWREWITEACCESSHASH                ="MAT_VIEW REWRITE ACCESS HASH";
+        public const string MAT_VIEWREWITEACCESSSAMPLE              ="MAT_VIEW REWRITE ACCESS SAMPLE"; 
+        public const string MAT_VIEWREWITEACCESSSAMPLEBYROWIDRANGE  ="MAT_VIEW REWRITE ACCESS SAMPLE BY ROWID RANGE";
         public const string MERGEJOIN                       ="MERGE JOIN";
         public const string MERGEJOINANTI                   ="MERGE JOIN ANTI";
         public const string MERGEJOINCARTESIAN              ="MERGE JOIN CARTESIAN";
