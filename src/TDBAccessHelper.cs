@@ -458,7 +458,7 @@ namespace Quest.Tuning.Oracle.Common
                 "from sys.all_dependencies b   \n" +
                 "where b.owner = '{0}'      \n" +
                 "and b.type = 'FUNCTION'        \n" +
-                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACAKAGE BODY')        \n" +
+                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACKAGE BODY')        \n" +
                 "and b.referenced_owner <> 'SYS'    \n";
 
             return this.ExecSQLAndReturnAllData(String.Format(sqlText, EscapeLiteral(aSchema)));
@@ -478,7 +478,7 @@ namespace Quest.Tuning.Oracle.Common
                 "from sys.all_dependencies b   \n" +
                 "where b.owner = '{0}'      \n" +
                 "and b.type = 'MATERIALIZED VIEW'        \n" +
-                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACAKAGE BODY')        \n" +
+                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACKAGE BODY')        \n" +
                 "and b.referenced_owner <> 'SYS'    \n";
 
             return this.ExecSQLAndReturnAllData(String.Format(sqlText, EscapeLiteral(aSchema)));
@@ -490,15 +490,15 @@ namespace Quest.Tuning.Oracle.Common
         public DataTable SearchPackageDependencyObjects(string aSchema)
         {
             string sqlText = "select /*+ RULE */ OWNER, OBJECT_NAME AS NAME, OBJECT_TYPE AS TYPE, STATUS " +
-                "from SYS.ALL_OBJECTS where  OBJECT_TYPE in ('PACKAGE','PACAKAGE BODY') " +
+                "from SYS.ALL_OBJECTS where  OBJECT_TYPE in ('PACKAGE','PACKAGE BODY') " +
                 "and OWNER = '{0}'  \n" +
                 "union      \n" +
                 "select b.referenced_owner as owner, b.referenced_name as name, b.referenced_type as type,    \n" +
                 "(select c.status from sys.all_objects c where c.owner = b.referenced_owner and c.object_name = b.referenced_name and c.object_type = b.referenced_type) as status    \n" +
                 "from sys.all_dependencies b   \n" +
                 "where b.owner = '{0}'      \n" +
-                "and b.type in ('PACKAGE','PACAKAGE BODY')        \n" +
-                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACAKAGE BODY')        \n" +
+                "and b.type in ('PACKAGE','PACKAGE BODY')        \n" +
+                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACKAGE BODY')        \n" +
                 "and b.referenced_owner <> 'SYS'    \n";
 
             return this.ExecSQLAndReturnAllData(String.Format(sqlText, EscapeLiteral(aSchema)));
@@ -518,7 +518,7 @@ namespace Quest.Tuning.Oracle.Common
                 "from sys.all_dependencies b   \n" +
                 "where b.owner = '{0}'      \n" +
                 "and b.type = 'PROCEDURE'        \n" +
-                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACAKAGE BODY')        \n" +
+                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACKAGE BODY')        \n" +
                 "and b.referenced_owner <> 'SYS'    \n";
 
             return this.ExecSQLAndReturnAllData(String.Format(sqlText, EscapeLiteral(aSchema)));
@@ -538,7 +538,7 @@ namespace Quest.Tuning.Oracle.Common
                 "from sys.all_dependencies b   \n" +
                 "where b.owner = '{0}'      \n" +
                 "and b.type = 'TRIGGER'        \n" +
-                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACAKAGE BODY')        \n" +
+                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACKAGE BODY')        \n" +
                 "and b.referenced_owner <> 'SYS'    \n";
 
             return this.ExecSQLAndReturnAllData(String.Format(sqlText, EscapeLiteral(aSchema)));
@@ -559,7 +559,7 @@ namespace Quest.Tuning.Oracle.Common
                 "from sys.all_dependencies b   \n" +
                 "where b.owner = '{0}'      \n" +
                 "and b.type = 'VIEW'        \n" +
-                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACAKAGE BODY')        \n" +
+                "and b.referenced_type in ('FUNCTION', 'PROCEDURE', 'TRIGGER', 'VIEW', 'MATERIALIZED VIEW', 'PACKAGE', 'PACKAGE BODY')        \n" +
                 "and b.referenced_owner <> 'SYS'    \n";
 
             return this.ExecSQLAndReturnAllData(String.Format(sqlText, EscapeLiteral(aSchema)));
@@ -678,7 +678,7 @@ namespace Quest.Tuning.Oracle.Common
                     whereText = " where object_type = 'MATERIALIZED VIEW' and OWNER = '{0}' ";
                     break;
                 case TScannableObjectTypes.Package:
-                    whereText = " where object_type in ('PACKAGE', 'PACAKAGE BODY') " +
+                    whereText = " where object_type in ('PACKAGE', 'PACKAGE BODY') " +
                         " and OWNER = '{0}' ";
                     break;
                 case TScannableObjectTypes.Procedure:
@@ -885,16 +885,16 @@ namespace Quest.Tuning.Oracle.Common
                 aCommand.CommandType = CommandType.Text;
 
                 OracleDataReader result;
-                if ((this.FBindVars != null) && (FCommand != null))
+                if ((this.FBindVars != null) && (aCommand == FCommand))
                 {
                     if (IsConnectionAlive(aConnection))
                     {
-                        this.FBrowserConn.AutoCommit = false;
+                        aConnection.AutoCommit = false;
 
-                        AddBindVars(FCommand, this.FBindVars);
+                        AddBindVars(aCommand, this.FBindVars);
                         result = aCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
-                        this.FBrowserConn.Rollback();
+                        aConnection.Rollback();
                     }
                     else
                     {
@@ -1012,7 +1012,7 @@ namespace Quest.Tuning.Oracle.Common
                     {
                         this.FBrowserConn.AutoCommit = false;
 
-                        if (ExecuteUsingSchema != string.Empty)
+                        if (!String.IsNullOrEmpty(aExecuteUsingSchema))
                             ExecuteSQLStatement_ChangeSchema(this.FBrowserConn, aExecuteUsingSchema);
                         else if (CurrentSchema != string.Empty)
                             ExecuteSQLStatement_ChangeSchema(this.FBrowserConn, CurrentSchema);
@@ -1356,7 +1356,7 @@ namespace Quest.Tuning.Oracle.Common
                         "   AND syn.SYNONYM_NAME IN ({1})\n" +
                         "   AND col.TABLE_NAME = syn.TABLE_NAME\n" +
                         "   AND col.OWNER = syn.TABLE_OWNER\n" +
-                        "     AND (col.COLUMN_NAME) in (select COLUMN_NAME from SYS.ALL_TAB_COLUMNS{2} where syn.OWNER = '{0}' and  syn.SYNONYM_NAME IN ({1}))     {3} ",
+                        "     AND (col.COLUMN_NAME) in (select COLUMN_NAME from SYS.ALL_TAB_COLUMNS{2} where OWNER = col.OWNER and TABLE_NAME = col.TABLE_NAME)     {3} ",
                         EscapeLiteral(aOwner),
                         QuoteString(aSynonymName, SingleQuote),
                         aDBLink,
@@ -1425,7 +1425,7 @@ namespace Quest.Tuning.Oracle.Common
 
             if (aStr.StartsWith(":"))
             {
-                aStr = aStr.TrimStart(':');
+                temp = aStr = aStr.TrimStart(':');
                 pre = ":";
             }
 
@@ -1808,7 +1808,7 @@ AND NOT EXISTS (SELECT 1
             }
             catch (Exception ex)
             {
-                CloseDataReader();
+                if (dr != null) dr.Close();
                 if ((ex.Message.Contains("ORA-01017")) && (FGeneralConn != null))
                 {
                     Random rnd = new Random();
