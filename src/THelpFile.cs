@@ -22,8 +22,8 @@ namespace Quest.Tuning.Oracle.Common
 
 		/// <summary>
 		/// Every control that has started a cascade, kept across calls so later cascades from a
-		/// parent stop at it. Nothing removes entries, and the set holds references to the controls
-		/// it records.
+		/// parent stop at it. An entry is removed when its control is disposed, and until then the
+		/// set holds references to the controls it records.
 		/// </summary>
 		private static System.Collections.Generic.HashSet<Control> PreviousAssignOrigins = new System.Collections.Generic.HashSet<Control>();
 
@@ -467,7 +467,10 @@ namespace Quest.Tuning.Oracle.Common
 			{
 				// Initial caller
 				// Just add too to the list
-				PreviousAssignOrigins.Add(origin);
+				if (PreviousAssignOrigins.Add(origin))
+				{
+					origin.Disposed += (s, e) => PreviousAssignOrigins.Remove((Control)s);
+				}
 			}
 
 			// Init help provider
