@@ -56,13 +56,11 @@ namespace Quest.Tuning.Oracle.Common
         }
 
         /// <summary>
-        /// The hash comes from object identity, not from ID, so two equal objects can hash
-        /// differently and hash-based lookups by ID will not find a distinct instance with the same
-        /// ID.
+        /// The hash comes from ID, matching Equals, so two equal objects always hash the same.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         #region ID
@@ -259,7 +257,7 @@ namespace Quest.Tuning.Oracle.Common
             to.IndexStatus = from.IndexStatus;
             to.IndexReferenceCount = from.IndexReferenceCount;
             to.UIAction = from.UIAction;
-            to.ReferenceByScenarios = from.ReferenceByScenarios;
+            to.ReferenceByScenarios = new List<int>(from.ReferenceByScenarios);
             to.RenamedByUser = from.RenamedByUser;
             to.ErrorMessage = from.ErrorMessage;
             to.DropScript = from.DropScript;
@@ -957,9 +955,9 @@ namespace Quest.Tuning.Oracle.Common
             if (!string.IsNullOrEmpty(aIdxObj.Tablespace))
             {
                 // TABLESPACE already ends in a space, so this gives two spaces before the name.
-                // There is also no SPACE before the newline, so when newLine is empty it is glued
-                // to the previous token.
-                sbTemp.Append(newLine + TABLESPACE + SPACE + aIdxObj.Tablespace);
+                // A SPACE comes before the newline, so the keyword stays apart from the previous
+                // token when newLine is empty.
+                sbTemp.Append(SPACE + newLine + TABLESPACE + SPACE + aIdxObj.Tablespace);
             }
 
             // Without aFormatted there is no semicolon and no trailing breaks; the multi-index
