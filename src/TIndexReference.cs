@@ -15,7 +15,7 @@ namespace Quest.Tuning.Oracle.Common
         public TPlanType Unused = 0;
 
         /// <summary>
-        /// As with TIndexObject, equality is by ID, but the hash is by identity.
+        /// Equality and the hash are both by ID.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -29,7 +29,7 @@ namespace Quest.Tuning.Oracle.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public TIndexReference(int aID, string aTablespace)
