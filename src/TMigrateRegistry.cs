@@ -178,12 +178,12 @@ namespace Quest.Tuning.Oracle.Common
 
         /// <summary>
         /// True as soon as any segment of aKey1 contains the matching segment of aKey2 as a
-        /// case-sensitive substring. Empty segments on either side are skipped. aKey2 is indexed up
-        /// to aKey1's length, so it must have at least that many segments.
+        /// case-sensitive substring. Empty segments on either side are skipped. Only segment
+        /// positions present in both keys are compared.
         /// </summary>
         private bool MatchedRegKeyPrefix ( string [] aKey1, string [] aKey2 )
         {
-            for ( int i = 0; i <= aKey1.Length - 1; i ++ )
+            for ( int i = 0; i <= aKey1.Length - 1 && i <= aKey2.Length - 1; i ++ )
             {
                 if ( aKey2 [i] != string.Empty )
                 {
