@@ -849,6 +849,7 @@ namespace Quest.Tuning.Oracle.Common
     public class TClassification
     {
         private string FRuleTitle;
+        private string FStoredRuleTitle;
         private string FRuleDesc;
         private TClassificationType FClassificationType;
         private List<TSCRule> FRules;
@@ -884,6 +885,10 @@ namespace Quest.Tuning.Oracle.Common
         {
             get
             {
+                if (!string.IsNullOrEmpty(FStoredRuleTitle))
+                {
+                    return FStoredRuleTitle;
+                }
                 return GetRuleTitle();
 
             }
@@ -897,8 +902,9 @@ namespace Quest.Tuning.Oracle.Common
         }
 
         /// <summary>
-        /// Recomputes the title from the type on every call, so any RuleTitle read from an older
-        /// element is overwritten when the property is read; any other type yields an empty string.
+        /// Recomputes the title from the type on every call, so the cached title is overwritten;
+        /// the property returns a RuleTitle read from an older element instead when one was read.
+        /// Any other type yields an empty string.
         /// </summary>
         private string GetRuleTitle()
         {
@@ -1035,6 +1041,7 @@ namespace Quest.Tuning.Oracle.Common
                                         {
                                             // old implementation for backward compatibility
                                             FRuleTitle = TXMLOperator.readNodeValue(reader);
+                                            FStoredRuleTitle = FRuleTitle;
                                         }
 
                         }
