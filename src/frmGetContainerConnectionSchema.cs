@@ -77,8 +77,8 @@ namespace Quest.Tuning.Oracle.Common
             FConProfiles = aConProfiles;
             FGroupContainerID = aGrpContainer;
             FGroupContainerName = aGrpContainerName;
-            FContainers = aContainers;
-            FSchemas = aSchemas;
+            FContainers = aContainers ?? new Dictionary<string, string>();
+            FSchemas = aSchemas ?? new Dictionary<string, List<string>>();
 
             FFromModule = aFromModule;
             FTargetModule = aTargetModule;
