@@ -2183,6 +2183,7 @@ namespace Quest.Tuning.Oracle.Common
 
                 //Add clear Table for NodeA
                 this.DatabaseObjectDataSet.Clear();
+                Array.Clear(IsSelectedStandardObjectsCategory_DisplayText, 0, IsSelectedStandardObjectsCategory_DisplayText.Length);
 
                 //! add root node
                 this.AddRootNode();
