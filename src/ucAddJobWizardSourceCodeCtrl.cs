@@ -809,8 +809,8 @@ namespace Quest.Tuning.Oracle.Common
 			OpenSourceCodeFolderDialog.Description = rsOracleCommon.PleaseSelectADirectory;
 			if (OpenSourceCodeFolderDialog.ShowDialog(this) == DialogResult.OK)
 			{
-				// Rejects a folder only when it has no files in any subfolder. Directory.GetFiles
-				// can throw on folders it cannot read.
+				// Rejects a folder only when it has no files in any subfolder. Folders that cannot
+				// be read are skipped.
 				if (this.IsFolderEmpty(OpenSourceCodeFolderDialog.SelectedPath, true) == false)
 				{
 					AddSelectedFolderToDT(SourceCodeTypeIndex, OpenSourceCodeFolderDialog.SelectedPath);
@@ -1383,12 +1383,34 @@ namespace Quest.Tuning.Oracle.Common
 			}
 			else
 			{
-				if (Directory.GetFiles(aFolderName, "*.*", SearchOption.AllDirectories).Length == 0)
+				if (HasAnyFile(aFolderName) == false)
 				{
 					IsDirEmpty = true;
 				}
 			}
 			return IsDirEmpty;
+		}
+
+		private static bool HasAnyFile(string aFolderName)
+		{
+			try
+			{
+				if (Directory.GetFiles(aFolderName, "*.*", SearchOption.TopDirectoryOnly).Length > 0)
+				{
+					return true;
+				}
+				foreach (string subDir in Directory.GetDirectories(aFolderName))
+				{
+					if (HasAnyFile(subDir))
+					{
+						return true;
+					}
+				}
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
+			return false;
 		}
 		#endregion
 		#region SourceCodeType_CheckValueChanged
