@@ -387,7 +387,7 @@ namespace Quest.Tuning.Oracle.Common
 		}
 
 		/// <summary>
-		/// Blanks existing values, appends the nodes for the current mode, then refills them from
+		/// Blanks existing values, replaces the nodes with those for the current mode, then refills them from
 		/// the last row accepted by UpdateStatistics. All of this runs inside a single
 		/// Begin/EndChange batch so the tree redraws once.
 		/// </summary>
@@ -395,6 +395,7 @@ namespace Quest.Tuning.Oracle.Common
 		{
 			BeginChange();
 			ClearStatistics();
+			this.BaselineStatisticsTreeList.ClearNodes();
 			InitializeTreeNodes();
 			UpdateStatistics(FCurrentBaselineStatistics);
 			EndChange();
