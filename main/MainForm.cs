@@ -608,8 +608,9 @@ namespace Quest.Tuning.Oracle.Main
         }
 
         /// <summary>
-        /// The chooser lists the stored connections; the containers and schemas it offers are the
-        /// databases of the stored profiles and the users of the first one that connects.
+        /// The containers and schemas the chooser offers are the databases of the stored profiles
+        /// and the users of the first one that connects; the connection it offers for another
+        /// container is the first stored profile there.
         /// </summary>
         private void ChooseContainerSchema()
         {
@@ -634,7 +635,9 @@ namespace Quest.Tuning.Oracle.Main
             // needs no other connection.
             string current = profiles.Rows.Count == 0 ? "" : profiles.Rows[0]["ProfileString"].ToString();
             string currentContainer = profiles.Rows.Count == 0 ? "" : profiles.Rows[0]["Host"].ToString();
-            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, currentContainer, currentContainer, "", containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.OptimizeSQL))
+            DataRow other = profiles.Rows.Cast<DataRow>().FirstOrDefault(r => r["Host"].ToString() != currentContainer);
+            string otherProfile = other == null ? "" : other["ProfileString"].ToString();
+            using (frmGetContainerConnectionSchema dialog = new frmGetContainerConnectionSchema(containers.Count > 1, currentContainer, currentContainer, otherProfile, containers, schemas, TMessageLocation.mlMainForm, TMessageLocation.OptimizeSQL))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     System.Windows.Forms.MessageBox.Show(this, string.Format("Container: {0}\nConnection: {1}\nSchema: {2}", dialog.SelectedContainer, TConnectionManager.ReverseConnectionString(dialog.SelectedContainer == currentContainer ? current : dialog.SelectedConProfile), dialog.SelectedSchema), Text);

@@ -339,15 +339,15 @@ namespace Quest.Tuning.Oracle.Common
 
         private void lkpConnection_MouseEnter(object sender, EventArgs e)
         {
-            // Rebinds the list to a freshly retrieved, unfiltered table on every mouse enter.
-            // dtConnection itself is left unchanged.
+            // Reloads dtConnection and rebinds the list, applying Expr, on every mouse enter.
             this.lkpConnection.SuspendLayout();
             frmConnectionManager manager = ConnectionManager = new frmConnectionManager(frmConnectionManager.CallingFrom.cfChooseConnection);
             try
             {
-                DataTable dt = new DataTable();
-                TConnectionManager.RetrieveConnectionProfile(ref dt);
-                this.lkpConnection.Properties.DataSource = dt;
+                // InitConnection paints the prompt hint's colour; a chosen profile keeps its own.
+                Color foreColor = this.lkpConnection.ForeColor;
+                this.InitConnection();
+                this.lkpConnection.ForeColor = foreColor;
             }
             finally
             {
@@ -363,9 +363,10 @@ namespace Quest.Tuning.Oracle.Common
             frmConnectionManager manager = ConnectionManager = new frmConnectionManager(frmConnectionManager.CallingFrom.cfChooseConnection);
             try
             {
-                DataTable dt = new DataTable();
-                TConnectionManager.RetrieveConnectionProfile(ref dt);
-                this.lkpConnection.Properties.DataSource = dt;
+                // InitConnection paints the prompt hint's colour; a chosen profile keeps its own.
+                Color foreColor = this.lkpConnection.ForeColor;
+                this.InitConnection();
+                this.lkpConnection.ForeColor = foreColor;
             }
             finally
             {
@@ -392,7 +393,7 @@ namespace Quest.Tuning.Oracle.Common
                         // The table is taken from the manager whatever the dialog result, and read
                         // before the finally block disposes the form.
                         dtConnection = ConnectionManager.CurrentDataTable;
-                        this.lkpConnection.Properties.DataSource = dtConnection;
+                        this.lkpConnection.Properties.DataSource = new DataView(dtConnection, FExpr, String.Empty, DataViewRowState.CurrentRows);
                         if (ConnectionManager.DialogResult == DialogResult.OK)
                         {
                             // Reset so that the EditValueChanged raised by the next assignment
