@@ -249,7 +249,7 @@ namespace Quest.Tuning.Oracle.Common
             if (TParaComm.Instance.BMFMinUserLoad.Value != speMinUserLoad.Value ||
                 TParaComm.Instance.BMFMaxUserLoad.Value != speMaxUserLoad.Value ||
                 TParaComm.Instance.BMFStepUserLoad.Value != speStepUserLoad.Value ||
-                int.Parse(TParaComm.Instance.BMFLatencyModel.Value) != cbeLatencyModel.SelectedIndex ||
+                (int.Parse(TParaComm.Instance.BMFLatencyModel.Value) > 3 ? int.Parse(TParaComm.Instance.BMFLatencyModel.Value) - 1 : int.Parse(TParaComm.Instance.BMFLatencyModel.Value)) != cbeLatencyModel.SelectedIndex ||
                 TParaComm.Instance.BMFThinkTime.Value != speThinkTime.Value ||
                 (radDuration.Checked && TParaComm.Instance.BMFExeByIteration.Value == "1") ||
                 (radExecute.Checked && TParaComm.Instance.BMFExeByIteration.Value == "0") ||
