@@ -856,6 +856,8 @@ namespace Quest.Tuning.Oracle.Common
 				}
 
 				iTargetPara.Value = para.Value;
+				iTargetPara.NewValue = para.Value;
+				iTargetPara.UpdatePreNewValue();
 
 				// Merge new Session Parameter value to SessionParameterList
 				if (aParameterNewValue != null)
