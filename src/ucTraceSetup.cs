@@ -132,6 +132,10 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     FTraceRec.UserDumpDest = rsOracleCommon.User_dump_destIsNotAvailableDueToInsufficientPrivilegeAccessToSysV_ParameterIsNeeded;
                 }
+                else
+                {
+                    FTraceRec.UserDumpDest = aUserDumpDest;
+                }
             }
             TTraceXpert.GetHOSTName(aProfileID, out aHostName);
             using (RegistryKey tmpView = TParaComm.Instance.RegHKCUSQLTrace.OpenSubKey(aProfileID))
@@ -508,6 +512,8 @@ namespace Quest.Tuning.Oracle.Common
             catch (Exception ex)
             {
                 TLogMessage.SendException(LogCategory.Tuning, ex);
+                // The page did not finish loading, so nothing is saved for this profile.
+                aProfile.ProfileString = null;
             }
         }
         #endregion
@@ -736,6 +742,7 @@ namespace Quest.Tuning.Oracle.Common
                         {
                             if (GetDirectoryObject(ucChooseConnection1.CurrentProfileString))
                             {
+                                chkedDirectoryObject.Enabled = true;
                                 // When no directory object covers the dump destination,
                                 // utl_file_dir is preferred if it includes it. Otherwise the
                                 // directory-object option is still chosen, and its warning icon
