@@ -87,8 +87,7 @@ namespace Quest.Tuning.Oracle.Common
                 gridControlIndexStandard.DataSource = FAvailableIndexObjectsList;
                 gridControlIndexedColumn.DataSource = FIndexedColumn;
                 this.SetIndexScriptPopupMenuItems();
-                // The handler is subscribed to a static event and stays attached after this
-                // control goes away.
+                // The handler is subscribed to a static event and is detached again in Dispose.
                 TConnectionManager.OnConnected += TConnectionManager_OnConnected;
                 this.EnDisable();
                 this.pnlAddAvailableIndex.Dock = DockStyle.Fill;
@@ -112,6 +111,7 @@ namespace Quest.Tuning.Oracle.Common
             // Unsubscribing first stops font changes from reaching this control while it is being
             // torn down.
             CustomFontUtil.Unsubscribe(this);
+            TConnectionManager.OnConnected -= TConnectionManager_OnConnected;
             if (disposing && components != null)
             {
                 components.Dispose();
@@ -624,6 +624,10 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     edtCompress.EditValue = io.Options.CompressionPrefixLength;
                 }
+                else
+                {
+                    edtCompress.EditValue = null;
+                }
             }
             else
             {
@@ -788,6 +792,7 @@ namespace Quest.Tuning.Oracle.Common
                         EnDisable();
                         grdAvailableIndexes.RefreshDataSource();
                         gridcontrolIndex.RefreshDataSource();
+                        gridControlIndexStandard.RefreshDataSource();
                         // Focus moves to the last row so that the index just added is the one
                         // shown in the detail panel.
                         this.ChangeFocusRowIndex(CurrentGridView, TFocusRowType.LastRow);
