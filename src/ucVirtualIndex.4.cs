@@ -363,7 +363,7 @@ namespace Quest.Tuning.Oracle.Common
                     || !IsConnected() || IsCurrentIndexUsingByOtherScenarios
                     || IsReadOnly_ConconcurrentViolated
                     || IsShowRefreshTableLink()
-                    || IsReadOnly_ConconcurrentViolated
+                    || IsReadOnly_AlternativeTypeViolated
                     || RefreshDescDetailsFailedList.Contains(FSessionID + FScenarioID.ToString()));
 
                 lblNotes.Visible = pnlNotes.Visible;
