@@ -52,6 +52,11 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(BindSetInvalidReason.None, validation.GetInvalidReason(good));
             Assert.False(validation.IsValid());
             Assert.True(validation.IsDuplicateName(first.Name));
+
+            // Deleted sets free their name for another set.
+            validation.Remove(first);
+            validation.Remove(sameName);
+            Assert.False(validation.IsDuplicateName(first.Name));
         }
 
         [Fact]

@@ -30,6 +30,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             group.GroupID = "4";
             group.GroupName = "Production <monitor>";
             group.ConProfile = "perf@prod";
+            group.SchemaForWorkflow = "PERF";
             group.Jobs.AddJob(Inspector("21", "Top elapsed"));
             group.Jobs.AddJob(Inspector("22", "Top CPU & IO"));
             groups.AddGroup(group);
@@ -42,6 +43,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal("4", back.GroupID);
             Assert.Equal("Production <monitor>", back.GroupName);
             Assert.Equal("perf@prod", back.ConProfile);
+            Assert.Equal("PERF", back.SchemaForWorkflow);
             Assert.Equal(2, back.Jobs.Count);
 
             Jobs inspectors = new Jobs();

@@ -74,11 +74,17 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Get<SpinEdit>(page, "speMinUserLoad").Value = 80;
             Assert.Equal(50, Get<SpinEdit>(page, "speMinUserLoad").Value);
             Get<SpinEdit>(page, "speMinUserLoad").Value = 5;
+            Get<ComboBoxEdit>(page, "cbeLatencyModel").SelectedIndex = 3;
             Save(page);
+            // The model after the one stored as "4", with nothing else changed.
+            ucPrefCommBMF next = Loaded(new ucPrefCommBMF());
+            Get<ComboBoxEdit>(next, "cbeLatencyModel").SelectedIndex = 4;
+            Save(next);
 
             ucPrefCommBMF again = Loaded(new ucPrefCommBMF());
             Assert.Equal(5, Get<SpinEdit>(again, "speMinUserLoad").Value);
             Assert.Equal(50, Get<SpinEdit>(again, "speMaxUserLoad").Value);
+            Assert.Equal(4, Get<ComboBoxEdit>(again, "cbeLatencyModel").SelectedIndex);
             Get<SpinEdit>(again, "speThinkTime").Value = 0;
             Assert.Equal("Input is out of bound.", Refused(again));
         }

@@ -294,6 +294,18 @@ namespace Quest.Tuning.Oracle.Common.Tests
                     Assert.Equal(new[] { "I16_V_EMP", "I16_V_SALES" }, jobs.Select(j => j.Name));
                     Assert.All(jobs, j => Assert.Equal("SCOTT", j.PathORSchema));
                     Assert.All(jobs, j => Assert.Equal(TCommonScanJobType.Object, j.JobType));
+
+                    // The whole Views category, then another connection: a view is added on its own.
+                    DevExpressTreeList tree = Get<DevExpressTreeList>(page, "trvDatabaseObjects");
+                    Func<DevExpress.XtraTreeList.Nodes.TreeListNode> views = () => tree.Nodes.Single(n => (string)n.GetValue("DatabaseObject") == rsOracleCommon.Views);
+                    tree.FocusedNode = views();
+                    Call(page, "btnAdd_Click", page, EventArgs.Empty);
+                    page.ResetDatabaseObjectCtrl();
+                    page.SearchUser();
+                    views().Expanded = true;
+                    tree.FocusedNode = views().Nodes.Single(n => (string)n.GetValue("DatabaseObject") == "SCOTT.I16_V_SALES");
+                    Call(page, "btnAdd_Click", page, EventArgs.Empty);
+                    Assert.Equal(new[] { "I16_V_SALES" }, page.AddGroupJob_DatabaseObject.CommonScanJobs.Select(j => j.Name));
                 }
             }
             finally

@@ -55,7 +55,10 @@ namespace Quest.Tuning.Oracle.Common.Tests
                 if (FMadeProductKey)
                     quest.DeleteSubKeyTree(TParaComm.SQLOPTIMIZER, false);
                 else
+                {
                     quest.DeleteSubKeyTree(TParaComm.SQLOPTIMIZER + @"\" + cTestInstall, false);
+                    quest.DeleteSubKeyTree(TParaComm.SQLOPTIMIZER + @"\" + cTestInstall + " remnant", false);
+                }
             }
             if (Directory.Exists(FFolder))
                 Directory.Delete(FFolder, true);
@@ -114,6 +117,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
                     install.SetValue("Application Path", FFolder);
                     install.SetValue("Build Number", "1");
                 }
+                // What an uninstall may leave: a key without a version, which is not an install.
+                using (RegistryKey remnant = quest.CreateSubKey(TParaComm.SQLOPTIMIZER + @"\" + cTestInstall + " remnant"))
+                    remnant.SetValue("Application Path", FFolder);
             }
             FOldVersion = aSettingsKey.Split('\\')[0];
             Assert.Null(TParaBase.FRegHKCUQuestSQLOptimizer.OpenSubKey(FOldVersion));
