@@ -245,6 +245,33 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal(new[] { "ENAME", "EMPNO" }, Get<GridControl>(editor, "gridControlIndexedColumn").Rows.Cast<DataGridViewRow>().Select(r => ((TIndexColumn)r.DataBoundItem).Name));
         }
 
+        [Fact]
+        public void ACompressedIndexWithoutAPrefixLengthKeepsNoneAfterTheFocusLeftOneWithIt()
+        {
+            ucVirtualIndex editor = Editor();
+            Get<CheckButton>(editor, "btnStandardView").Checked = true;
+            TIndexObject first = AddIndex(editor, "ENAME");
+            Compress(editor, "2");
+            TIndexObject second = AddIndex(editor, "SAL");
+            Compress(editor, "");
+            DevExpress.XtraGrid.Views.Grid.GridView grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(editor, "gridViewIndexStandard");
+            foreach (TIndexObject index in new[] { first, second })
+            {
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((TIndexObject)grid.GetRow(h)).ID == index.ID);
+                Application.DoEvents();
+            }
+            Click(editor, "btnOK");
+            Assert.Equal(new[] { 2, -1 }, FStore.Indexes.Select(i => i.Options.CompressionPrefixLength));
+        }
+
+        /// <summary>Advanced options: Compress with the prefix length given, then OK.</summary>
+        static void Compress(ucVirtualIndex aEditor, string aPrefixLength)
+        {
+            Get<CheckEdit>(aEditor, "chkCompress").Checked = true;
+            Get<TextEdit>(aEditor, "edtCompress").Text = aPrefixLength;
+            Click(aEditor, "btnOK");
+        }
+
         static void Rename(ucVirtualIndex aEditor, string aName)
         {
             Click(aEditor, "btnIndexRename");
