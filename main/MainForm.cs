@@ -46,7 +46,7 @@ namespace Quest.Tuning.Oracle.Main
                 }
             });
             Item(file, "Choose Container, &Schema and Connection...", ChooseContainerSchema);
-            // Settings migration from an older install (issue 15).
+            // Settings migration from an older install.
             Item(file, "&Migrate Settings...", () =>
             {
                 if (!MigrateSettings(this, false))
@@ -119,7 +119,7 @@ namespace Quest.Tuning.Oracle.Main
                     dialog.ShowDialog(this);
             });
 
-            // Bind-value sets grid (J12): the sets of a statement the user types, kept per statement.
+            // Bind-value sets grid: the sets of a statement the user types, kept per statement.
             ToolStripMenuItem tuning = Menu("&Tuning");
             Item(tuning, "&Bind Value Sets...", ShowBindValueSets);
 
@@ -140,7 +140,7 @@ namespace Quest.Tuning.Oracle.Main
             Item(sql, "&Run Statements...", RunStatements);
             Item(sql, "SQL &Information...", ShowSQLInformation);
 
-            // Virtual index editor (J10).
+            // Virtual index editor.
             ToolStripMenuItem indexes = Menu("&Indexes");
             Item(indexes, "&Virtual Index Editor...", ShowVirtualIndexEditor);
 
@@ -644,7 +644,7 @@ namespace Quest.Tuning.Oracle.Main
             }
         }
 
-        #region Plan baselines (J13)
+        #region Plan baselines
 
         /// <summary>
         /// The baselines of a connection the user picks, in a grid page by page (More), filtered

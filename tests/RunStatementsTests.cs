@@ -21,7 +21,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
     /// </summary>
     public class RunStatementsTests : IDisposable
     {
-        const string cTable = "i12_run_rows";
+        const string cTable = "run_rows";
         const int cRows = 130;
         readonly TestOracleHome FHome = new TestOracleHome();
         ConnectionProfile FProfile;

@@ -259,10 +259,10 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void AddDatabaseObjectsDialogAddsAViewWhosePageJobsFollowItsDependents()
         {
-            Sql("drop view if exists i16_v_sales; drop view if exists i16_v_emp; drop table if exists i16_emp; drop table if exists i16_dept;" +
-                "create table i16_dept (deptno int primary key, dname text); create table i16_emp (empno int primary key, deptno int, ename text);" +
-                "create view i16_v_emp as select e.ename, d.dname from i16_emp e join i16_dept d using (deptno);" +
-                "create view i16_v_sales as select ename from i16_v_emp where dname = 'SALES';");
+            Sql("drop view if exists scan_v_sales; drop view if exists scan_v_emp; drop table if exists scan_emp; drop table if exists scan_dept;" +
+                "create table scan_dept (deptno int primary key, dname text); create table scan_emp (empno int primary key, deptno int, ename text);" +
+                "create view scan_v_emp as select e.ename, d.dname from scan_emp e join scan_dept d using (deptno);" +
+                "create view scan_v_sales as select ename from scan_v_emp where dname = 'SALES';");
             try
             {
                 ucAddJobWizardDatabaseObjectsCtrl page = new ucAddJobWizardDatabaseObjectsCtrl();
@@ -276,22 +276,22 @@ namespace Quest.Tuning.Oracle.Common.Tests
                         Application.DoEvents();
                         Application.ThreadException -= IgnoreLayoutFailure;
                         Get<LookUpEdit>(dialog, "lkpObjectType").EditValue = "View";
-                        Get<TextEdit>(dialog, "edtFilter").Text = "I16_V_SA%";
+                        Get<TextEdit>(dialog, "edtFilter").Text = "SCAN_V_SA%";
                         Call(dialog, "btnRefresh_Click", dialog, EventArgs.Empty);
                         ListBoxControl list = Get<ListBoxControl>(dialog, "lstDatabaseObjects");
-                        Assert.Equal(new[] { "I16_V_SALES" }, Enumerable.Range(0, list.Items.Count).Select(list.GetItemText));
+                        Assert.Equal(new[] { "SCAN_V_SALES" }, Enumerable.Range(0, list.Items.Count).Select(list.GetItemText));
                         list.SetSelected(0, true);
                         Call(dialog, "btnOK_Click", dialog, EventArgs.Empty);
                     }
 
                     DataTable selected = Get<DataSet>(page, "DatabaseObjectDataSet").Tables["tblSelectedObject"];
                     Assert.Single(selected.Rows);
-                    Assert.Equal(new[] { "I16_V_SALES" }, page.AddGroupJob_DatabaseObject.CommonScanJobs.Select(j => j.Name));
+                    Assert.Equal(new[] { "SCAN_V_SALES" }, page.AddGroupJob_DatabaseObject.CommonScanJobs.Select(j => j.Name));
 
                     selected.Rows[0]["IncludeDependents"] = true;
                     List<CommonScanJob> jobs = page.AddGroupJob_DatabaseObject.CommonScanJobs;
 
-                    Assert.Equal(new[] { "I16_V_EMP", "I16_V_SALES" }, jobs.Select(j => j.Name));
+                    Assert.Equal(new[] { "SCAN_V_EMP", "SCAN_V_SALES" }, jobs.Select(j => j.Name));
                     Assert.All(jobs, j => Assert.Equal("SCOTT", j.PathORSchema));
                     Assert.All(jobs, j => Assert.Equal(TCommonScanJobType.Object, j.JobType));
 
@@ -303,14 +303,14 @@ namespace Quest.Tuning.Oracle.Common.Tests
                     page.ResetDatabaseObjectCtrl();
                     page.SearchUser();
                     views().Expanded = true;
-                    tree.FocusedNode = views().Nodes.Single(n => (string)n.GetValue("DatabaseObject") == "SCOTT.I16_V_SALES");
+                    tree.FocusedNode = views().Nodes.Single(n => (string)n.GetValue("DatabaseObject") == "SCOTT.SCAN_V_SALES");
                     Call(page, "btnAdd_Click", page, EventArgs.Empty);
-                    Assert.Equal(new[] { "I16_V_SALES" }, page.AddGroupJob_DatabaseObject.CommonScanJobs.Select(j => j.Name));
+                    Assert.Equal(new[] { "SCAN_V_SALES" }, page.AddGroupJob_DatabaseObject.CommonScanJobs.Select(j => j.Name));
                 }
             }
             finally
             {
-                Sql("drop view if exists i16_v_sales; drop view if exists i16_v_emp; drop table if exists i16_emp; drop table if exists i16_dept;");
+                Sql("drop view if exists scan_v_sales; drop view if exists scan_v_emp; drop table if exists scan_emp; drop table if exists scan_dept;");
             }
             Assert.Empty(FMessages);
         }

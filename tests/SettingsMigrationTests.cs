@@ -22,8 +22,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
     /// </summary>
     public class SettingsMigrationTests : IDisposable
     {
-        const string cTestInstall = "i15 migration test";
-        readonly string FFolder = Path.Combine(Path.GetTempPath(), "i15-migration-" + Guid.NewGuid().ToString("N"));
+        const string cTestInstall = "migration test";
+        readonly string FFolder = Path.Combine(Path.GetTempPath(), "migration-" + Guid.NewGuid().ToString("N"));
         readonly Dictionary<string, Dictionary<string, object>> FSettings = new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase);
         bool FMadeQuestKey;
         bool FMadeProductKey;
