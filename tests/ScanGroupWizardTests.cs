@@ -78,7 +78,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         /// <summary>The start program's wizard on a scott connection, its groups file in a folder of the test's own.</summary>
         frmScanGroupWizard ProgramWizard()
         {
-            FDataFolder = Path.Combine(Path.GetTempPath(), "i23groups" + Guid.NewGuid().ToString("N"));
+            FDataFolder = Path.Combine(Path.GetTempPath(), "scan-groups-" + Guid.NewGuid().ToString("N"));
             TCommon.OnGetApplicationPath += DataFolder;
             frmScanGroupWizard wizard = new frmScanGroupWizard { ShowInTaskbar = false };
             wizard.edtConnection.lkpConnection.EditValue = Scott();
@@ -151,7 +151,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         [Fact]
         public void SourceCodePageBuildsAJobForEachFileAndFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "i16src" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "source-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             try
             {

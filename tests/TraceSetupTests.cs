@@ -138,18 +138,18 @@ namespace Quest.Tuning.Oracle.Common.Tests
             {
                 pg.Open();
                 using (NpgsqlCommand insert = new NpgsqlCommand(
-                    "insert into sys.directories (directory_name, directory_path, readers) values ('I14_TRACE', '/var/log/postgresql', '{PUBLIC}'), ('I14_CLOSED', '/tmp', '{NOBODY}')", pg))
+                    "insert into sys.directories (directory_name, directory_path, readers) values ('TEST_TRACE', '/var/log/postgresql', '{PUBLIC}'), ('TEST_CLOSED', '/tmp', '{NOBODY}')", pg))
                     insert.ExecuteNonQuery();
                 try
                 {
-                    Assert.StartsWith("Validation succeeded", TTraceXpert.UTLValidation(FProfile.ProfileString, "I14_TRACE"));
-                    Assert.StartsWith("ORA-29289", TTraceXpert.UTLValidation(FProfile.ProfileString, "I14_CLOSED"));
-                    Assert.StartsWith("ORA-29280", TTraceXpert.UTLValidation(FProfile.ProfileString, "I14_NO_SUCH_DIRECTORY"));
+                    Assert.StartsWith("Validation succeeded", TTraceXpert.UTLValidation(FProfile.ProfileString, "TEST_TRACE"));
+                    Assert.StartsWith("ORA-29289", TTraceXpert.UTLValidation(FProfile.ProfileString, "TEST_CLOSED"));
+                    Assert.StartsWith("ORA-29280", TTraceXpert.UTLValidation(FProfile.ProfileString, "TEST_NO_SUCH_DIRECTORY"));
                     Assert.StartsWith("ORA-29280", TTraceXpert.UTLValidation(FProfile.ProfileString, "/var/log/postgresql"));
                 }
                 finally
                 {
-                    using (NpgsqlCommand delete = new NpgsqlCommand("delete from sys.directories where directory_name in ('I14_TRACE', 'I14_CLOSED')", pg))
+                    using (NpgsqlCommand delete = new NpgsqlCommand("delete from sys.directories where directory_name in ('TEST_TRACE', 'TEST_CLOSED')", pg))
                         delete.ExecuteNonQuery();
                 }
             }

@@ -22,8 +22,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
     /// </summary>
     public class VirtualIndexEditorTests : IDisposable
     {
-        const string cTable = "I17T_EMP";
-        const string cExisting = "I17T_EMP_SAL_IX";
+        const string cTable = "EDITOR_EMP";
+        const string cExisting = "EDITOR_EMP_SAL_IX";
         readonly ConnectionProfile FConnection;
         readonly string FProfile;
         readonly Form FHost = new Form();
@@ -42,9 +42,9 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
         public VirtualIndexEditorTests()
         {
-            Execute("DROP TABLE IF EXISTS i17t_emp",
-                "CREATE TABLE i17t_emp (empno int, ename varchar(20), sal numeric, deptno int)",
-                "CREATE INDEX i17t_emp_sal_ix ON i17t_emp (sal, deptno)");
+            Execute("DROP TABLE IF EXISTS editor_emp",
+                "CREATE TABLE editor_emp (empno int, ename varchar(20), sal numeric, deptno int)",
+                "CREATE INDEX editor_emp_sal_ix ON editor_emp (sal, deptno)");
             TParaComm.InitializeTParam();
             ConnectionProfile profile = StandInProfiles.Direct("scott", "tiger");
             FConnection = profile;
@@ -55,7 +55,7 @@ namespace Quest.Tuning.Oracle.Common.Tests
         {
             FHost.Dispose();
             TConnectionManager.RemoveConnection(FConnection);
-            Execute("DROP TABLE IF EXISTS i17t_emp");
+            Execute("DROP TABLE IF EXISTS editor_emp");
         }
 
         static T Get<T>(object aOwner, string aField)
