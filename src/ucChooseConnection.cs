@@ -359,20 +359,7 @@ namespace Quest.Tuning.Oracle.Common
         private void lkpConnection_Enter(object sender, EventArgs e)
         {
             // Same reload as on mouse enter, triggered when the editor gains focus.
-            this.lkpConnection.SuspendLayout();
-            frmConnectionManager manager = ConnectionManager = new frmConnectionManager(frmConnectionManager.CallingFrom.cfChooseConnection);
-            try
-            {
-                // InitConnection paints the prompt hint's colour; a chosen profile keeps its own.
-                Color foreColor = this.lkpConnection.ForeColor;
-                this.InitConnection();
-                this.lkpConnection.ForeColor = foreColor;
-            }
-            finally
-            {
-                if (manager != null) { manager.Dispose(); }
-            }
-            this.lkpConnection.ResumeLayout();
+            lkpConnection_MouseEnter(sender, e);
         }
 
         private void lkpConnection_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
