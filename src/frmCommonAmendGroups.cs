@@ -767,14 +767,13 @@ namespace Quest.Tuning.Oracle.Common
                         // values.
                         grdGroupList.Invoke(new delegate_UpdateGroupList(ModifyGroupListInfo));
 
-                        // The engine entry is replaced by the clone, whose unchanged fields are
-                        // still null, not by the merged CurrentHandledGroup.
+                        // The engine entry is replaced by the merged CurrentHandledGroup.
                         for (int i = 0; i < FGroups.Count; i++)
                         {
                             if (FGroups.GetGroup(i).GroupID == aIGroup.GroupID)
                             {
                                 FGroups.RemoveGroup(FGroups.GetGroup(i));
-                                FGroups.AddGroup(aIGroup);
+                                FGroups.AddGroup(CurrentHandledGroup);
                                 break;
                             }
                         }

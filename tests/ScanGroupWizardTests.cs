@@ -249,9 +249,16 @@ namespace Quest.Tuning.Oracle.Common.Tests
 
                 Call(form, "btnDelete_Click", form, EventArgs.Empty);
                 Assert.Equal(new[] { "Kept" }, Enumerable.Range(0, store.Count).Select(i => store[i].GroupName));
+
+                // A change of the comment alone keeps the group, with its name and jobs, in the
+                // list that the manager hands back.
+                Get<MemoEdit>(form, "edtDescription").Text = "one file";
+                Call(form, "btnModify_Click", form, EventArgs.Empty);
                 Call(form, "btnOK_Click", form, EventArgs.Empty);
             }
             Application.DoEvents();
+            Assert.Same(store[0], list.FGroups.GetGroup(0));
+            Assert.Equal("one file", store[0].Description);
             Assert.Contains(rsOracleCommon.GroupNameHasNotBeenEntered, FMessages);
             Assert.Equal(new[] { "Kept" }, Get<DataTable>(list, "FGroupTable").Rows.Cast<DataRow>().Select(r => (string)r["GroupName"]));
         }
