@@ -708,8 +708,9 @@ namespace Quest.Tuning.Oracle.Common
     }
 
     /// <summary>
-    /// Base for concrete job types. The default LoadFromXML reads nothing, and the default ToXML
-    /// returns an empty string, which adds nothing when groups are saved.
+    /// Base for concrete job types. The default LoadFromXML keeps the job's XML and reads its
+    /// JobID, and the default ToXML gives that XML back, so a loaded group saves its jobs again; a
+    /// job not read from XML gives an empty string.
     /// </summary>
     public class Job
     {
@@ -746,12 +747,21 @@ namespace Quest.Tuning.Oracle.Common
             set { FSQLs = value; }
         }
 
+        string FXML;
+
         public virtual void LoadFromXML(string aXML)
         {
+            FXML = aXML;
+            using (StringReader stringReader = new StringReader(aXML))
+            using (XmlReader vReader = XmlReader.Create(stringReader))
+            {
+                if (TXMLOperator.gotoNode(vReader, cTagJobID))
+                    FJobID = TXMLOperator.readNodeValue(vReader);
+            }
         }
 
         public virtual string ToXML(){
-            return "";
+            return FXML ?? "";
         }
     }
 

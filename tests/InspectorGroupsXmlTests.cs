@@ -45,9 +45,12 @@ namespace Quest.Tuning.Oracle.Common.Tests
             Assert.Equal("perf@prod", back.ConProfile);
             Assert.Equal("PERF", back.SchemaForWorkflow);
             Assert.Equal(2, back.Jobs.Count);
+            Assert.Equal("22", back.Jobs[1].JobID);
 
+            // The loaded group is saved again with its jobs.
+            JobGroup saved = (JobGroup)new JobGroups(loaded.ToXML()).GetGroup(0);
             Jobs inspectors = new Jobs();
-            inspectors.LoadInspJobsFromXML(back.Jobs.OrgXML);
+            inspectors.LoadInspJobsFromXML(saved.Jobs.OrgXML);
             InspJob second = (InspJob)inspectors[22];
             Assert.Equal("Top CPU & IO", second.InspName);
             Assert.Equal(TInspJobType.Monitor, second.InspType);
