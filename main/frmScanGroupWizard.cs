@@ -70,11 +70,12 @@ namespace Quest.Tuning.Oracle.Main
 
         public override JobGroups GetInspGroups() { return FInspectorGroups; }
 
-        /// <summary>The inspector jobs of a group read from the groups file.</summary>
+        /// <summary>The inspector jobs of a group read from the groups file (none without a Jobs element).</summary>
         public override Jobs GetInspJobs(JobGroup aInspGroup)
         {
             Jobs jobs = new Jobs();
-            jobs.LoadInspJobsFromXML(aInspGroup.Jobs.OrgXML);
+            if (aInspGroup.Jobs.OrgXML.Length > 0)
+                jobs.LoadInspJobsFromXML(aInspGroup.Jobs.OrgXML);
             return jobs;
         }
 

@@ -399,6 +399,26 @@ namespace Quest.Tuning.Oracle.Common.Tests
         }
 
         [Fact]
+        public void ProgramWizardListsNoInspectorsForAGroupWithoutJobs()
+        {
+            JobGroups read = new JobGroups("<Groups><Group><GroupType>Inspector</GroupType><ID>4</ID><Name>Production</Name><Jobs><Job><JobID>21</JobID><InspName>Top elapsed</InspName></Job></Jobs></Group>"
+                + "<Group><GroupType>Inspector</GroupType><ID>5</ID><Name>Empty</Name></Group></Groups>");
+            using (frmScanGroupWizard wizard = ProgramWizard())
+            {
+                wizard.GetInspGroups().AddGroup(read.GetGroup(0));
+                wizard.GetInspGroups().AddGroup(read.GetGroup(1));
+                ucCommonGroupList list = Get<ucCommonGroupList>(wizard.InspectorPage, "ucCommonGroupList1");
+                list.Groups = wizard.GetInspGroups();
+                DataTable available = Get<DataSet>(wizard.InspectorPage, "InspectorDataSet").Tables["tblAvailableInspector"];
+                list.SelectedGroup = read.GetGroup(0);
+                Assert.Equal(1, available.Rows.Count);
+                list.SelectedGroup = read.GetGroup(1);
+                Assert.Equal(0, available.Rows.Count);
+            }
+            Assert.Empty(FMessages);
+        }
+
+        [Fact]
         public void ProgramWizardKeepsEveryJobOfTheGroupItAdds()
         {
             using (frmScanGroupWizard wizard = ProgramWizard())
