@@ -84,17 +84,18 @@ namespace Quest.Tuning.Oracle.Common
 
         private void gridViewIndexStandard_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
-            // In the standard view the name column is coloured by focus. Other columns are
-            // recoloured only for the focused row, and only once an index is chosen.
+            // In the standard view the name column is a link, in the highlight text colour on the
+            // focused row of a chosen index, whose row style is the active colour. Other columns
+            // are recoloured only for that row.
             if (FEnableCrossHighlight && FIsCardView == false)
             {
                 if (e.Column == colIdxName)
                 {
-                    if(e.RowHandle == gridViewIndexStandard.FocusedRowHandle)
+                    if(e.RowHandle == gridViewIndexStandard.FocusedRowHandle && FChosenIndexHandle != -1)
                     {
-                        e.Appearance.ForeColor = ColorHyperLink;
-                    }else{
                         e.Appearance.ForeColor = SystemColors.HighlightText;
+                    }else{
+                        e.Appearance.ForeColor = ColorHyperLink;
                     }
                     
                 }

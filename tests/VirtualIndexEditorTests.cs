@@ -231,6 +231,13 @@ namespace Quest.Tuning.Oracle.Common.Tests
             grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(h => ((TIndexObject)grid.GetRow(h)).ID == first.ID);
             Application.DoEvents();
             Assert.Equal(new[] { "ENAME", "EMPNO" }, Get<GridControl>(editor, "gridControlIndexedColumn").Rows.Cast<DataGridViewRow>().Select(r => ((TIndexColumn)r.DataBoundItem).Name));
+
+            // With cross highlight on, the index names stay links on the rows' own colour.
+            editor.EnableCrossHighlight = true;
+            var nameColours = new Dictionary<int, System.Drawing.Color>();
+            grid.CustomDrawCell += (s, e) => { if (e.Column == Get<DevExpress.XtraGrid.Columns.GridColumn>(editor, "colIdxName")) nameColours[e.RowHandle] = e.Appearance.ForeColor; };
+            grid.GridControl.Refresh();
+            Assert.Equal(new[] { System.Drawing.Color.Blue, System.Drawing.Color.Blue }, nameColours.Values);
         }
 
         [Fact]
