@@ -178,8 +178,8 @@ namespace Quest.Tuning.Oracle.Common
 
         /// <summary>
         /// True as soon as any segment of aKey1 contains the matching segment of aKey2 as a
-        /// case-sensitive substring. Empty segments on either side are skipped. Only segment
-        /// positions present in both keys are compared.
+        /// substring, ignoring case as MatchedRegKey does. Empty segments on either side are
+        /// skipped. Only segment positions present in both keys are compared.
         /// </summary>
         private bool MatchedRegKeyPrefix ( string [] aKey1, string [] aKey2 )
         {
@@ -189,7 +189,7 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     if ( aKey1 [i] != string.Empty )
                     {
-                        if ( aKey1 [i].Contains ( aKey2 [i] ) )
+                        if ( aKey1 [i].ToUpper ().Contains ( aKey2 [i].ToUpper () ) )
                             return true;
                     }
                 }
