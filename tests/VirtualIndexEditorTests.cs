@@ -235,7 +235,8 @@ namespace Quest.Tuning.Oracle.Common.Tests
             // With cross highlight on, the index names stay links on the rows' own colour.
             editor.EnableCrossHighlight = true;
             var nameColours = new Dictionary<int, System.Drawing.Color>();
-            grid.CustomDrawCell += (s, e) => { if (e.Column == Get<DevExpress.XtraGrid.Columns.GridColumn>(editor, "colIdxName")) nameColours[e.RowHandle] = e.Appearance.ForeColor; };
+            DevExpress.XtraGrid.Columns.GridColumn nameColumn = Get<DevExpress.XtraGrid.Columns.GridColumn>(editor, "colIdxName");
+            grid.CustomDrawCell += (s, e) => { if (e.Column == nameColumn) nameColours[e.RowHandle] = e.Appearance.ForeColor; };
             grid.GridControl.Refresh();
             Assert.Equal(new[] { System.Drawing.Color.Blue, System.Drawing.Color.Blue }, nameColours.Values);
         }
